@@ -1,9 +1,6 @@
 using System;
 using System.Windows.Forms;
-using KENDI_PAKETIM;
-using ADOX;
 using System.Drawing.Printing;
-using DevComponents.AdvTree;
 using DevComponents.Editors;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using BaglantiKatmani;
 
 namespace AK_D2
 {

@@ -2,7 +2,6 @@ using System.Data.OleDb;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Rendering;
-using static AK_D2.frmMesaj;
 
 namespace AK_D2
 {
