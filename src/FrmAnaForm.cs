@@ -236,7 +236,6 @@ namespace AK_D2
         private ColorProgressBar.ColorProgressBar pil10;
         private System.Windows.Forms.Label lblPil;
         private DevComponents.DotNetBar.ButtonX btnPil;
-        private System.ComponentModel.IContainer components = null;
         public frmAnaForm()
         {
             InitializeComponent();
@@ -583,11 +582,12 @@ namespace AK_D2
         #endregion
         #region --------AKILLI KALEM----------------
         /// <summary>
-        /// Only writes the start line to the log; nothing else runs from this handler.
+        /// Writes the start line to the log, then teaches the defined TOMs to the pen.
         /// </summary>
         private void btnAkOgret_Click(object sender, EventArgs e)
         {
             txtAna.Text += "\n\n" + "Akıllı Kaleme TOMlar tanıtılıyor...";
+            AkilliKalemeOgret();
         }
         #endregion
         #region ----------AK_PLUS--------------------

@@ -361,6 +361,7 @@ namespace AK_D2
         private void bbtAkilliOgret_Click(object sender, ClickEventArgs e)
         {
             txtAna.Text += "\n\nAkıllı Kaleme TOMlar tanıtılıyor...";
+            AkilliKalemeOgret();
         }
 		#endregion
 
@@ -368,6 +369,7 @@ namespace AK_D2
 		//Akıllı Kalemdeki TOM listesi
         private void bbtAkilliListesi_Click(object sender, ClickEventArgs e)
         {
+            TomListesi();
         }
 		#endregion
 

@@ -519,16 +519,5 @@ namespace AK_D2
             }
         }
 
-        /// <summary>
-        /// Releases the designer-created components together with the form.
-        /// </summary>
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
     }
 }

@@ -23,10 +23,10 @@ namespace AK_D2
         private void btnTamam_Click(object sender, EventArgs e)
         {
             string kNo = cmbKalemNo.Value.ToString();
-            OrtakDegerler.klmNo = Convert.ToUInt32(cmbKalemNo.Value);
+            OrtakDegerler.klmNo = Convert.ToInt32(cmbKalemNo.Value);
             frmAnaForm frm = new frmAnaForm();
             frm.txtAna.Text = "\nAkıllı Kalem No Öğretme";
-            if (KalemHaberlesme.KalemNoKaydet(portum, OrtakDegerler.klmNo, out OrtakDegerler.hataMesaji))
+            if (KalemHaberlesme.KalemNoKaydet(portum, Convert.ToUInt32(OrtakDegerler.klmNo), out OrtakDegerler.hataMesaji))
             {
                 frm.txtAna.Text += "\nKalem numarası " + kNo + "'dan " + OrtakDegerler.klmNo.ToString() + " olarak değiştirildi.";
             }
