@@ -79,6 +79,7 @@ namespace AK_D2
             // 
             // lblDurum
             // 
+            this.lblDurum.BackColor = System.Drawing.Color.Transparent;
             this.lblDurum.Location = new System.Drawing.Point(12, 45);
             this.lblDurum.Name = "lblDurum";
             this.lblDurum.Size = new System.Drawing.Size(303, 26);
