@@ -30,7 +30,9 @@ namespace AK_D2
         {
             KeyPreview = true;
             OrtakDegerler.tamammi = false;
-            txtYol.Text = ConfigurationManager.AppSettings["VeriTabaniYolu"];
+            // Read from the file itself: Mono keeps the value AppSettings first read.
+            KeyValueConfigurationElement ayar = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).AppSettings.Settings["VeriTabaniYolu"];
+            txtYol.Text = ayar == null ? "" : ayar.Value;
         }
 
         private void btnGozat_Click(object sender, EventArgs e)
@@ -56,7 +58,6 @@ namespace AK_D2
                 ayar.AppSettings.Settings.Remove("VeriTabaniYolu");
                 ayar.AppSettings.Settings.Add("VeriTabaniYolu", yol);
                 ayar.Save(ConfigurationSaveMode.Modified);
-                ConfigurationManager.RefreshSection("appSettings");
             }
             catch (Exception ex)
             {

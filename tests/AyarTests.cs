@@ -44,7 +44,8 @@ namespace AK_D2.Tests
         /// <summary>Runs a main-window entry; 'dialog' works the dialog it opens.</summary>
         private static string Menu(frmAnaForm ana, string giris, Action<Form> dialog)
         {
-            Pencereler.Calistir(() => Pencereler.Cagir(ana, giris, null, EventArgs.Empty), f => { dialog(f); return DialogResult.Cancel; });
+            EventArgs e = giris.StartsWith("bbt") ? new ClickEventArgs() : EventArgs.Empty;
+            Pencereler.Calistir(() => Pencereler.Cagir(ana, giris, null, e), f => { dialog(f); return DialogResult.Cancel; });
             return Pencereler.Alan<LabelX>(ana, "txtAna").Text;
         }
 
@@ -189,7 +190,7 @@ namespace AK_D2.Tests
             });
             Assert.Equal("Veritabanı dosyası bulunamadı.|True", yok);
             Assert.EndsWith("Yeni yolunuz kaydedildi.", log);
-            Assert.Equal(FrmVeriTabani.BaglantiCumlesi(ikinci), OrtakDegerler.conString);
+            Assert.Equal(ikinci, Yol(OrtakDegerler.conString));
             Menu(ana, "bbtKontrolEden_Click", f =>
             {
                 Pencereler.Alan<TextBox>(f, "txtKontrolEden").Text = "Yeni Veritabanı";
