@@ -1,5 +1,7 @@
 using System;
 using System.Configuration;
+using System.Globalization;
+using System.Threading;
 using System.Windows.Forms;
 
 namespace AK_D2
@@ -15,10 +17,24 @@ namespace AK_D2
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            KulturAyarla();
             OrtakDegerler.conString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + ConfigurationManager.AppSettings["VeriTabaniYolu"] + ";" + OrtakDegerler.pwd;
             FrmGiris frm = new FrmGiris();
             if (frm.ShowDialog() == DialogResult.OK)
                 Application.Run(new frmAnaForm());
+        }
+
+        /// <summary>
+        /// The forms cut dates at fixed places of the Turkish short date "dd.MM.yyyy". Mono's
+        /// culture data writes it "d.MM.yyyy", so the pattern is set for every thread.
+        /// </summary>
+        internal static void KulturAyarla()
+        {
+            CultureInfo kultur = (CultureInfo)CultureInfo.CurrentCulture.Clone();
+            if (kultur.Name == "tr-TR")
+                kultur.DateTimeFormat.ShortDatePattern = "dd.MM.yyyy";
+            CultureInfo.DefaultThreadCurrentCulture = kultur;
+            Thread.CurrentThread.CurrentCulture = kultur;
         }
     }
 }

@@ -14,6 +14,8 @@ namespace AK_D2.Tests
 
         static TestDb()
         {
+            // The program's own culture setting, as Program.Main makes it.
+            typeof(OrtakDegerler).Assembly.GetType("AK_D2.Program").GetMethod("KulturAyarla", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).Invoke(null, null);
             Directory.CreateDirectory(klasor);
             EventHandler sil = (s, e) => { try { Directory.Delete(klasor, true); } catch (IOException) { } };
             AppDomain.CurrentDomain.DomainUnload += sil;
