@@ -79,6 +79,7 @@ namespace AK_D2
                             }
                             else cmbTur.DroppedDown = true;
                             break;
+                        case 5:
                         case 6:
                             if (cmbTur.Text != "")
                             {

@@ -48,10 +48,10 @@ namespace AK_D2
                 dt = new DataTable();
                 dt.Load(rdr);
                 con.Close();
-                // For reports 4, 12 and 6, the first row's first two columns hold the firm name
+                // For reports 4, 5, 12 and 6, the first row's first two columns hold the firm name
                 // and the person doing the check. An empty result throws on Rows[0], so frmAd and
                 // kntEden keep their earlier values.
-                if (rprTur == 4 || rprTur == 12 || rprTur == 6)
+                if (rprTur == 4 || rprTur == 5 || rprTur == 12 || rprTur == 6)
                 {
                     frmAd = dt.Rows[0][0].ToString();
                     kntEden = dt.Rows[0][1].ToString();
@@ -128,6 +128,8 @@ namespace AK_D2
                     {
                         gorevliVar = false;
                         yabanciVar = false;
+                        darbeVar = false;
+                        guvGorGrup = 0;
                         foreach (DataRow item in dt.Rows)
                         {
                             // Type "1" rows are tour starts. Their presence switches from the
@@ -317,11 +319,11 @@ namespace AK_D2
                 #region HAREKET RAPORU BUTONU SEÇİİLMİŞ İSE
                 case 2:
                     #region TUR VERİSİ
-                    // Movement report: the flags are reset except darbeVar, which keeps any value
-                    // set earlier.
+                    // Movement report: the flags are reset.
                     gorevliVar = false;
                     yabanciVar = false;
                     noktaVar = false;
+                    darbeVar = false;
                     foreach (DataRow item in dt.Rows)
                     {
                         if (item[2].ToString() == "1")
@@ -516,7 +518,7 @@ namespace AK_D2
                                     // lands on a later day than the previous slot, atladi stays
                                     // set. The first rolled slot keeps today's date; every later
                                     // slot is put on the next day.
-                                    if ((Convert.ToDateTime(tmYeniTarih.ToShortDateString() + " " + dtSaat.Rows[k][1].ToString().Substring(11).Trim()).AddMinutes(turArasi).Day) > Convert.ToDateTime(altLst[k - 1]).Day)
+                                    if ((Convert.ToDateTime(tmYeniTarih.ToShortDateString() + " " + dtSaat.Rows[k][1].ToString().Substring(11).Trim()).AddMinutes(turArasi).Date) > Convert.ToDateTime(altLst[k - 1]).Date)
                                     {
                                         atladi = true;
                                     }
@@ -748,9 +750,7 @@ namespace AK_D2
                                                             eksikRpr.kim = turKim;
                                                             eksikRpr.kimeSicil = tmpEksik;
                                                             eksikRpr.kime = dtTur.Select("sicil=" + tmpEksik)[0][2].ToString();//NOKTA ADI VERİTABANINDAN GELİYOR
-                                                            // Here the point name looked up on the line above is
-                                                            // replaced by its Sicil.
-                                                            eksikRpr.kime = tmpEksik;
+                                                            eksikRpr.kimSicil = turKimSicil;
                                                             eksikRpr.aciklama = " Nokta Gezilmemiş.";
                                                             eksikRpr.basSaat = turBasSaat;
                                                             eksikRpr.basHata = turBasHata;
@@ -830,6 +830,7 @@ namespace AK_D2
                 #region İSTATİSTİK RAPORU BUTONU SEÇİİLMİŞ İSE
                 // Statistics listing: for each day, all records from one gap before the first slot
                 // to one gap after the last slot are matched to slots.
+                case 5:
                 case 6:
                     #region TURLAR var
                     try
@@ -851,7 +852,7 @@ namespace AK_D2
                                     yeniSaatler.Add(tmYeniTarih.ToShortDateString() + " " + dtSaat.Rows[0][1].ToString().Substring(11).Trim());
                                     for (int k = 1; k < dtSaat.Rows.Count; k++)
                                     {
-                                        if ((Convert.ToDateTime(tmYeniTarih.ToShortDateString() + " " + dtSaat.Rows[k][1].ToString().Substring(11).Trim()).AddMinutes(turArasi).Day) > Convert.ToDateTime(yeniSaatler[k - 1]).Day)
+                                        if ((Convert.ToDateTime(tmYeniTarih.ToShortDateString() + " " + dtSaat.Rows[k][1].ToString().Substring(11).Trim()).AddMinutes(turArasi).Date) > Convert.ToDateTime(yeniSaatler[k - 1]).Date)
                                         {
                                             atladi = true;
                                         }
@@ -879,7 +880,7 @@ namespace AK_D2
                                     "(select Ad From TomTanim where TomID=KalemVerileri.TomID),(select Ad From TomTanim where TomID=KalemVerileri.Kimin) from KalemVerileri where VeriTarih between #" +
                                     TarihCevir(Convert.ToDateTime(yeniSaatler[0]).AddMinutes(-turArasi)) +
                                     Convert.ToDateTime(yeniSaatler[0]).AddMinutes(-turArasi).ToString().Substring(yeniSaatler[0].IndexOf(' ')) + "# and #" +
-                                    TarihCevir(Convert.ToDateTime(yeniSaatler[yeniSaatler.Count - 1])) +
+                                    TarihCevir(Convert.ToDateTime(yeniSaatler[yeniSaatler.Count - 1]).AddMinutes(turArasi)) +
                                     Convert.ToDateTime(yeniSaatler[yeniSaatler.Count - 1]).AddMinutes(turArasi).ToString().Substring(yeniSaatler[yeniSaatler.Count - 1].IndexOf(' ')) + "# order by VeriTarih", con);
                                     dt = new DataTable();
                                     da.Fill(dt);
@@ -919,13 +920,11 @@ namespace AK_D2
                                                         // taken one row further back.
                                                         if (OrtakDegerler.lstRpr[OrtakDegerler.lstRpr.Count - 1].tipi == 2) //NOKTALARA GİRERSE
                                                         {
-                                                            if (OrtakDegerler.lstRpr[OrtakDegerler.lstRpr.Count - 1].turAciklama != "Yabancı Cisim Dokundurulmuş" && OrtakDegerler.lstRpr[OrtakDegerler.lstRpr.Count - 1].turAciklama != "Tur Dışı Nokta")
+                                                            if (!(OrtakDegerler.lstRpr[OrtakDegerler.lstRpr.Count - 1].turAciklama + "").Contains("Yabancı Cisim Dokundurulmuş") && !(OrtakDegerler.lstRpr[OrtakDegerler.lstRpr.Count - 1].turAciklama + "").Contains("Tur Dışı Nokta"))
                                                                 turzaman = Convert.ToDateTime(dt.Rows[k - 1][2]);
                                                             else
                                                                 turzaman = Convert.ToDateTime(dt.Rows[k - 2][2]);
-                                                            // TimeSpan.Minutes is only the 0–59 part, so hours
-                                                            // in the span are not added in.
-                                                            turPatrol = turzaman.Subtract(turbasSaatTime).Minutes;
+                                                            turPatrol = (int)turzaman.Subtract(turbasSaatTime).TotalMinutes;
                                                             // The limit is read from the string of schedule row
                                                             // 1. The two digits after the first space are hours,
                                                             // and the two after the first colon are minutes, so
@@ -936,8 +935,8 @@ namespace AK_D2
                                                                 OrtakDegerler.lstRpr[OrtakDegerler.lstRpr.Count - 1].turSureHata = "Tur Süresi Fazla";
                                                             else
                                                                 OrtakDegerler.lstRpr[OrtakDegerler.lstRpr.Count - 1].turSureHata = "";
-                                                            OrtakDegerler.lstRpr[OrtakDegerler.lstRpr.Count - 1].turSure = "Tur Süresi: " + (turzaman.Subtract(turbasSaatTime).Minutes / 60).ToString().PadLeft(2, '0') +
-                                                                    ":" + (turzaman.Subtract(turbasSaatTime).Minutes % 60).ToString().PadLeft(2, '0');
+                                                            OrtakDegerler.lstRpr[OrtakDegerler.lstRpr.Count - 1].turSure = "Tur Süresi: " + (turPatrol / 60).ToString().PadLeft(2, '0') +
+                                                                    ":" + (turPatrol % 60).ToString().PadLeft(2, '0');
                                                             // Later tour lengths are measured from this start
                                                             // row.
                                                             turbasSaatTime = Convert.ToDateTime(dt.Rows[k][2]); //YENİ BİR TUR BAŞLAYACAĞI ZAMAN KULLANILIYOR
@@ -1148,21 +1147,21 @@ namespace AK_D2
                                             else if (dt.Rows[k][4].ToString() == "2")//Normal Nokta
                                             {
                                                 // ikiler holds every point id read since the current
-                                                // tour began. Each new read re-splits it, and each
-                                                // id already seen adds another repeat note.
+                                                // tour began. Each new read (the last id in it) is
+                                                // checked against the ids before it.
                                                 ikiler += dt.Rows[k][3].ToString() + ",";
                                                 tekrarHata = false;
                                                 string[] sclcbuglt = ikiler.Split(',');
                                                 Hashtable hshtbl = new Hashtable();
                                                 for (int i = 0; i < sclcbuglt.Length; i++)
                                                 {
-                                                    if (hshtbl.Contains(sclcbuglt[i]))
+                                                    if (hshtbl.Contains(sclcbuglt[i]) && i == sclcbuglt.Length - 2)
                                                     {
                                                         tekrarHata = true;
                                                         satir.turAciklama += " Tekrar Hatası,";
                                                     }
                                                     else
-                                                        hshtbl.Add(sclcbuglt[i], string.Empty);
+                                                        hshtbl[sclcbuglt[i]] = string.Empty;
                                                 }
                                                 // turKontrol is the expected position in the point
                                                 // table; repeats do not advance it.
@@ -1277,10 +1276,10 @@ namespace AK_D2
                                             #endregion
                                         }
                                         #region Son Tura Dokuman eklemesi
-                                        // When the starts found plus skipped slots leave a slot
-                                        // unused, one "not toured" row is added for the last slot
-                                        // of the day.
-                                        if (herhangiBirOperator + turEn < enAbatama.Count)
+                                        // When the slots used (turEn is the last one) leave the
+                                        // day's last slot unused, one "not toured" row is added
+                                        // for it.
+                                        if (turEn + 1 < enAbatama.Count)
                                         {
                                             satir = new Raporlancaklar();
                                             satir.trSaati = yeniSaatler[yeniSaatler.Count - 1];
@@ -1318,7 +1317,7 @@ namespace AK_D2
                                 }
                                 // A last entry with no tour time means the final tour of the day
                                 // was never closed by a later start, so it is closed here.
-                                if (OrtakDegerler.lstRpr[OrtakDegerler.lstRpr.Count - 1].turSure == null) //EĞER 1 EKİP VARSA O ANA KADAR KOŞMUŞ DEĞİLSE KOŞMADIĞI NOKTALARI VE TUR SÜRESİNİ ALMASI İÇİN
+                                if (OrtakDegerler.lstRpr.Count > 0 && OrtakDegerler.lstRpr[OrtakDegerler.lstRpr.Count - 1].turSure == null) //EĞER 1 EKİP VARSA O ANA KADAR KOŞMUŞ DEĞİLSE KOŞMADIĞI NOKTALARI VE TUR SÜRESİNİ ALMASI İÇİN
                                 {
                                     int SonGirenSira = OrtakDegerler.lstRpr.Count - 1;
                                     turPatrol = 0;
@@ -1334,8 +1333,8 @@ namespace AK_D2
                                         else if (OrtakDegerler.lstRpr[SonGirenSira].tipi == 1)
                                         {
                                             // The tour length runs from the start time to the
-                                            // latest point, again in the 0–59 minute part only.
-                                            turPatrol = altGrupTarih.Subtract(OrtakDegerler.lstRpr[SonGirenSira].grBasSaat).Minutes;
+                                            // latest point, in minutes.
+                                            turPatrol = (int)altGrupTarih.Subtract(OrtakDegerler.lstRpr[SonGirenSira].grBasSaat).TotalMinutes;
                                             if (turPatrol < (Convert.ToInt32(dtSaat.Rows[1][5].ToString().Substring((dtSaat.Rows[1][5].ToString().IndexOf(' ') + 1), 2)) * 60) + Convert.ToInt32(dtSaat.Rows[1][5].ToString().Substring((dtSaat.Rows[1][5].ToString().IndexOf(':') + 1), 2)))
                                                 OrtakDegerler.lstRpr[OrtakDegerler.lstRpr.Count - 1].turSureHata = "Tur Süresi Az";
                                             else if (turPatrol > (Convert.ToInt32(dtSaat.Rows[1][6].ToString().Substring((dtSaat.Rows[1][6].ToString().IndexOf(' ') + 1), 2)) * 60) + Convert.ToInt32(dtSaat.Rows[1][6].ToString().Substring((dtSaat.Rows[1][6].ToString().IndexOf(':') + 1), 2)))
@@ -1420,7 +1419,7 @@ namespace AK_D2
                                     yeniSaatler.Add(tmYeniTarih.ToShortDateString() + " " + dtSaat.Rows[0][1].ToString().Substring(11).Trim());
                                     for (int k = 1; k < dtSaat.Rows.Count; k++)
                                     {
-                                        if ((Convert.ToDateTime(tmYeniTarih.ToShortDateString() + " " + dtSaat.Rows[k][1].ToString().Substring(11).Trim()).AddMinutes(turArasi).Day) > Convert.ToDateTime(yeniSaatler[k - 1]).Day)
+                                        if ((Convert.ToDateTime(tmYeniTarih.ToShortDateString() + " " + dtSaat.Rows[k][1].ToString().Substring(11).Trim()).AddMinutes(turArasi).Date) > Convert.ToDateTime(yeniSaatler[k - 1]).Date)
                                         {
                                             atladi = true;
                                         }
@@ -1445,7 +1444,7 @@ namespace AK_D2
                                     "(select Ad From TomTanim where TomID=KalemVerileri.TomID),(select Ad From TomTanim where TomID=KalemVerileri.Kimin) from KalemVerileri where VeriTarih between #" +
                                     TarihCevir(Convert.ToDateTime(yeniSaatler[0]).AddMinutes(-turArasi)) +
                                     Convert.ToDateTime(yeniSaatler[0]).AddMinutes(-turArasi).ToString().Substring(yeniSaatler[0].IndexOf(' ')) + "# and #" +
-                                    TarihCevir(Convert.ToDateTime(yeniSaatler[yeniSaatler.Count - 1])) +
+                                    TarihCevir(Convert.ToDateTime(yeniSaatler[yeniSaatler.Count - 1]).AddMinutes(turArasi)) +
                                     Convert.ToDateTime(yeniSaatler[yeniSaatler.Count - 1]).AddMinutes(turArasi).ToString().Substring(yeniSaatler[yeniSaatler.Count - 1].IndexOf(' ')) + "# order by VeriTarih", con);
                                     dt = new DataTable();
                                     da.Fill(dt);
@@ -1468,6 +1467,7 @@ namespace AK_D2
                                         // A new counter set is made for every day that has at
                                         // least two records.
                                         ist = new Istatistikler();
+                                        OrtakDegerler.lstIsta.Add(ist);
                                         for (int k = 0; k < dt.Rows.Count; k++)
                                         {
                                             satir = new Raporlancaklar();
@@ -1482,11 +1482,11 @@ namespace AK_D2
                                                         turPatrol = 0;
                                                         if (OrtakDegerler.lstRpr[OrtakDegerler.lstRpr.Count - 1].tipi == 2) //NOKTALARA GİRERSE
                                                         {
-                                                            if (OrtakDegerler.lstRpr[OrtakDegerler.lstRpr.Count - 1].turAciklama != "Yabancı Cisim Dokundurulmuş" && OrtakDegerler.lstRpr[OrtakDegerler.lstRpr.Count - 1].turAciklama != "Tur Dışı Nokta")
+                                                            if (!(OrtakDegerler.lstRpr[OrtakDegerler.lstRpr.Count - 1].turAciklama + "").Contains("Yabancı Cisim Dokundurulmuş") && !(OrtakDegerler.lstRpr[OrtakDegerler.lstRpr.Count - 1].turAciklama + "").Contains("Tur Dışı Nokta"))
                                                                 turzaman = Convert.ToDateTime(dt.Rows[k - 1][2]);
                                                             else
                                                                 turzaman = Convert.ToDateTime(dt.Rows[k - 2][2]);
-                                                            turPatrol = turzaman.Subtract(turbasSaatTime).Minutes;
+                                                            turPatrol = (int)turzaman.Subtract(turbasSaatTime).TotalMinutes;
                                                             if (turPatrol < (Convert.ToInt32(dtSaat.Rows[1][5].ToString().Substring((dtSaat.Rows[1][5].ToString().IndexOf(' ') + 1), 2)) * 60) + Convert.ToInt32(dtSaat.Rows[1][5].ToString().Substring((dtSaat.Rows[1][5].ToString().IndexOf(':') + 1), 2)))
                                                             {
                                                                 OrtakDegerler.lstRpr[OrtakDegerler.lstRpr.Count - 1].turSureHata = "Tur Süresi Az";
@@ -1499,8 +1499,8 @@ namespace AK_D2
                                                             }
                                                             else
                                                                 OrtakDegerler.lstRpr[OrtakDegerler.lstRpr.Count - 1].turSureHata = "";
-                                                            OrtakDegerler.lstRpr[OrtakDegerler.lstRpr.Count - 1].turSure = "Tur Süresi: " + (turzaman.Subtract(turbasSaatTime).Minutes / 60).ToString().PadLeft(2, '0') +
-                                                                    ":" + (turzaman.Subtract(turbasSaatTime).Minutes % 60).ToString().PadLeft(2, '0');
+                                                            OrtakDegerler.lstRpr[OrtakDegerler.lstRpr.Count - 1].turSure = "Tur Süresi: " + (turPatrol / 60).ToString().PadLeft(2, '0') +
+                                                                    ":" + (turPatrol % 60).ToString().PadLeft(2, '0');
                                                             turbasSaatTime = Convert.ToDateTime(dt.Rows[k][2]); //YENİ BİR TUR BAŞLAYACAĞI ZAMAN KULLANILIYOR
                                                             int SonGirenSira = OrtakDegerler.lstRpr.Count - 1;
                                                             tmpMin = "";
@@ -1716,7 +1716,7 @@ namespace AK_D2
                                                 Hashtable hshtbl = new Hashtable();
                                                 for (int i = 0; i < sclcbuglt.Length; i++)
                                                 {
-                                                    if (hshtbl.Contains(sclcbuglt[i]))
+                                                    if (hshtbl.Contains(sclcbuglt[i]) && i == sclcbuglt.Length - 2)
                                                     {
                                                         tekrarHata = true;
                                                         satir.turAciklama += " Tekrar Hatası,";
@@ -1724,7 +1724,7 @@ namespace AK_D2
                                                         ist.noktaKontol -= 1;
                                                     }
                                                     else
-                                                        hshtbl.Add(sclcbuglt[i], string.Empty);
+                                                        hshtbl[sclcbuglt[i]] = string.Empty;
                                                 }
                                                 if (!tekrarHata)
                                                     turKontrol++;//SAATLERE UYGUNSA
@@ -1835,7 +1835,7 @@ namespace AK_D2
                                             #endregion
                                         }
                                         #region Son Tura Dokuman eklemesi
-                                        if (herhangiBirOperator + turEn < enAbatama.Count)
+                                        if (turEn + 1 < enAbatama.Count)
                                         {
                                             satir = new Raporlancaklar();
                                             satir.trSaati = yeniSaatler[yeniSaatler.Count - 1];
@@ -1871,7 +1871,7 @@ namespace AK_D2
                                 catch
                                 {
                                 }
-                                if (OrtakDegerler.lstRpr[OrtakDegerler.lstRpr.Count - 1].turSure == null) //EĞER 1 EKİP VARSA O ANA KADAR KOŞMUŞ DEĞİLSE KOŞMADIĞI NOKTALARI VE TUR SÜRESİNİ ALMASI İÇİN
+                                if (OrtakDegerler.lstRpr.Count > 0 && OrtakDegerler.lstRpr[OrtakDegerler.lstRpr.Count - 1].turSure == null) //EĞER 1 EKİP VARSA O ANA KADAR KOŞMUŞ DEĞİLSE KOŞMADIĞI NOKTALARI VE TUR SÜRESİNİ ALMASI İÇİN
                                 {
                                     int SonGirenSira = OrtakDegerler.lstRpr.Count - 1;
                                     turPatrol = 0;
@@ -1884,7 +1884,7 @@ namespace AK_D2
                                         }
                                         else if (OrtakDegerler.lstRpr[SonGirenSira].tipi == 1)
                                         {
-                                            turPatrol = altGrupTarih.Subtract(OrtakDegerler.lstRpr[SonGirenSira].grBasSaat).Minutes;
+                                            turPatrol = (int)altGrupTarih.Subtract(OrtakDegerler.lstRpr[SonGirenSira].grBasSaat).TotalMinutes;
                                             OrtakDegerler.lstRpr[OrtakDegerler.lstRpr.Count - 1].turSure = "Tur Süresi: " + (turPatrol / 60).ToString().PadLeft(2, '0') + ":" + (turPatrol % 60).ToString().PadLeft(2, '0');
                                             break;
                                         }
@@ -1933,7 +1933,6 @@ namespace AK_D2
                                 }
                                 #endregion
                             }
-                            OrtakDegerler.lstIsta.Add(ist);
                         }
                     }
                     catch
@@ -2028,6 +2027,7 @@ namespace AK_D2
                                         {
                                             arc.raporSecim += secim.adi + ", ";
                                         }
+                                        arc.raporSecim = arc.raporSecim.Remove(arc.raporSecim.Length - 2, 2);
                                     }
                                     OrtakDegerler.lstArac.Add(arc);
                                     arcCnt = 0;
@@ -2274,7 +2274,7 @@ namespace AK_D2
                                     arc.secimBasTarih = dtBaslangic.Value.ToShortDateString() + " " + txtBscZaman.Text.Trim();
                                     arc.secimBitTarih = dtBitis.Value.ToShortDateString() + " " + txtBtsZaman.Text.Trim();
                                     if (OrtakDegerler.lstSecimliRapor.Count == 0)
-                                        arc.raporSecim = "Tüm Görevliler";
+                                        arc.raporSecim = "Tüm Şöförler";
                                     else
                                     {
                                         arc.raporSecim = "";
@@ -2408,7 +2408,7 @@ namespace AK_D2
                                     arc.secimBasTarih = dtBaslangic.Value.ToShortDateString() + " " + txtBscZaman.Text.Trim();
                                     arc.secimBitTarih = dtBitis.Value.ToShortDateString() + " " + txtBtsZaman.Text.Trim();
                                     if (OrtakDegerler.lstSecimliRapor.Count == 0)
-                                        arc.raporSecim = "Tüm Görevliler";
+                                        arc.raporSecim = "Tüm Güzergahlar";
                                     else
                                     {
                                         arc.raporSecim = "";

@@ -87,6 +87,7 @@ namespace AK_D2
                     crTH.SetDataSource(OrtakDegerler.lstRpr);
                     frmRpr.CrRpr.ReportSource = crTH;
                     OrtakDegerler.lstRpr.Clear();
+                    OrtakDegerler.lstKontrol.Clear();
                     frmRpr.Text = "TUR HATALARI RAPORU";
                     frmRpr.ShowDialog();
                     break;

@@ -84,7 +84,6 @@ namespace AK_D2
         Hashtable tekrarlar;
         DataRow[] sclRow;
 
-        private IContainer components = null;
         private DevComponents.DotNetBar.PanelEx panelEx1;
         private DevComponents.DotNetBar.Controls.GroupPanel grpTarih;
         private Label label2;
@@ -157,12 +156,10 @@ namespace AK_D2
                 txtBscZaman.Visible = true;
                 txtBtsZaman.Visible = true;
             }
-            // The label records whether a selection existed when the form opened. The list is then
-            // emptied, so in this mode the records picked earlier only show up in the label text.
-            if (OrtakDegerler.lstSecimliRapor.Count > 0) lblKayit.Text = "Seçilenleri Raporla"; else lblKayit.Text = "Tüm Kayıtları Raporla";
-            // Once the list is emptied, a later "selected" report only has records that are picked
-            // again through btnSecim.
+            // A selection left from an earlier report is emptied first, so a "selected" report only
+            // has records that are picked again through btnSecim.
             OrtakDegerler.lstSecimliRapor.Clear();
+            if (OrtakDegerler.lstSecimliRapor.Count > 0) lblKayit.Text = "Seçilenleri Raporla"; else lblKayit.Text = "Tüm Kayıtları Raporla";
             
         }
 
