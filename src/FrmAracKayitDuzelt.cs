@@ -121,16 +121,15 @@ namespace AK_D2
                     con.Open();
                     Dr = komut.ExecuteReader();
                     iSira = 0;
-                    // Sentinel value for "no previous row yet". The comparisons below test its
-                    // ToString() text, so the first row gets no duration and this date must not
-                    // match a real record.
+                    // Sentinel value for "no previous row yet". The comparisons below test it, so
+                    // the first row gets no duration and this date must not match a real record.
                     gcZaman = Convert.ToDateTime("01.01.2001 00:00");
                     while (Dr.Read())
                     {
                         gunSaat = 0;
                         // A duration is shown only from the second row on, as the gap since the
                         // previous record.
-                        if (gcZaman.ToString() != "01.01.2001 00:00:00")
+                        if (gcZaman != new DateTime(2001, 1, 1))
                         {
                             sr = Convert.ToDateTime(Dr[3]).Subtract(gcZaman);
                             // Whole days are turned into hours so the duration can pass 24. For
@@ -148,7 +147,7 @@ namespace AK_D2
                         grdAracDuzelt.Rows[iSira].Cells[1].Value = zamanTarih;
                         grdAracDuzelt.Rows[iSira].Cells[2].Value = zamanSaat;
                         // The same sentinel check leaves the duration cell empty on the first row.
-                        if (gcZaman.ToString() != "01.01.2001 00:00:00")
+                        if (gcZaman != new DateTime(2001, 1, 1))
                             grdAracDuzelt.Rows[iSira].Cells[3].Value = (gunSaat + sr.Hours).ToString().PadLeft(2, '0') + ":" + sr.Minutes.ToString().PadLeft(2, '0');
 
                         // A stored km of 0 is shown as an empty cell rather than "0".
@@ -175,8 +174,7 @@ namespace AK_D2
                         grdAracDuzelt.Rows[iSira].Cells[6].Value = Dr[2].ToString();
                         grdAracDuzelt.Rows[iSira].Cells[7].Value = Dr[5].ToString();
                         // A record with a KalemNo came from the smart pen. Column 8 marks it as
-                        // such, which makes save update it instead of inserting it and stops
-                        // delete from removing it.
+                        // such, which stops delete from removing it.
                         if (Dr[1].ToString() == "")
                         {
                             grdAracDuzelt.Rows[iSira].Cells[8].Value = false;
@@ -299,7 +297,7 @@ namespace AK_D2
             bndArac.Position = cmbPlaka.SelectedIndex;
             if (bndArac.Position == bndArac.Count - 1)
                 BtnSiraEnabled(true, true, false, false);
-            else if (bndArac.Position > 1)
+            else if (bndArac.Position > 0)
                 BtnSiraEnabled(true, true, true, true);
             else
                 BtnSiraEnabled(false, false, true, true);
@@ -310,7 +308,7 @@ namespace AK_D2
             bndArac.Position = cmbNo.SelectedIndex;
             if (bndArac.Position == bndArac.Count - 1)
                 BtnSiraEnabled(true, true, false, false);
-            else if (bndArac.Position > 1)
+            else if (bndArac.Position > 0)
                 BtnSiraEnabled(true, true, true, true);
             else
                 BtnSiraEnabled(false, false, true, true);
@@ -383,10 +381,10 @@ namespace AK_D2
                     else
                         kmsi = Convert.ToInt32(grdAracDuzelt.Rows[i].Cells[4].Value);
 
-                    // Pen records (column 8 true) are updated by VeriID, and manual rows are
-                    // inserted. Which statement runs depends on whether route and driver are
-                    // filled in.
-                    if (Convert.ToBoolean(grdAracDuzelt.Rows[i].Cells[8].Value))
+                    // Saved records (with a VeriID in column 9) are updated by VeriID, and new
+                    // manual rows are inserted. Which statement runs depends on whether route and
+                    // driver are filled in.
+                    if (Convert.ToString(grdAracDuzelt.Rows[i].Cells[9].Value) != "")
                     {
                         if (!String.IsNullOrEmpty(grdAracDuzelt.Rows[i].Cells[7].Value.ToString().Trim()) && !String.IsNullOrEmpty(grdAracDuzelt.Rows[i].Cells[6].Value.ToString().Trim()))
                         {
@@ -459,6 +457,9 @@ namespace AK_D2
                     komut.ExecuteNonQuery();
                 }
                 con.Close();
+                // Reloading gives the saved manual rows their VeriID and marks, so a second save
+                // does not insert them again.
+                AracVeriDoldur();
             }
             catch (Exception ex)
             {
