@@ -28,9 +28,22 @@ namespace AK_D2
             get { return typeof(DataGridViewMaskedTextBoxEditingControl); }
         }
 
+        /// <summary>
+        /// A cell made writable (ReadOnly = false) stays writable in a read-only column, as the
+        /// form's new rows need; Mono's grid would otherwise take the column's state.
+        /// </summary>
+        public override DataGridViewElementStates GetInheritedState(int rowIndex)
+        {
+            DataGridViewElementStates durum = base.GetInheritedState(rowIndex);
+            return ReadOnly ? durum : durum & ~DataGridViewElementStates.ReadOnly;
+        }
+
         public override void InitializeEditingControl(int rowIndex, object initialFormattedValue, DataGridViewCellStyle dataGridViewCellStyle)
         {
-            base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
+            // The base cell places a new editing control on the grid. Mono's grid has placed it
+            // already, and there the text box cell's base would swap in a TextBox of its own.
+            if (DataGridView.EditingControl.Parent == null)
+                base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
             MaskedTextBox kutu = DataGridView.EditingControl as MaskedTextBox;
             DataGridViewMaskedTextBoxColumn kolon = OwningColumn as DataGridViewMaskedTextBoxColumn;
             if (kutu == null || kolon == null)
