@@ -187,7 +187,7 @@ namespace AK_D2
         /// inserted. A line whose tag has TipID 1 becomes the current guard (bekciTomID), and every
         /// later line is attributed to that guard until another TipID 1 line appears.
         /// </summary>
-        int ZenvoroDosyadanAl(string dosyaAdi)
+        internal int ZenvoroDosyadanAl(string dosyaAdi)
         {
             progressBar1.Value = 0;
             // Lines are counted in a separate pass so the progress bar's maximum is known before
@@ -294,7 +294,7 @@ namespace AK_D2
         /// The first row of each TomID gets 0, and the following rows of that TomID alternate 1, 0,
         /// 1… For example, three reads of one tag get 0, 1, 0.
         /// </summary>
-        void AracYonDuzenle()
+        internal void AracYonDuzenle()
         {
             OleDbDataAdapter adapter = new OleDbDataAdapter("Select VeriID,TomID,Yon,VeriTarih from KalemVerileri where TipID=4 order by TomID,VeriTarih", con);
             DataTable dt = new DataTable();
