@@ -606,6 +606,8 @@ namespace AK_D2
             string kntrlEden = ""; 
             // A local reader that hides the dr field for the rest of this method.
             OleDbDataReader dr;
+            // Emptied first, as the other tag lists do, so rows of an earlier list are not shown again.
+            OrtakDegerler.lstTomlar.Clear();
             komut.Connection = con;
             try
             {

@@ -12,7 +12,9 @@ fi
 mkdir -p tests/results
 RUNNER=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 set +e
-mono "$RUNNER" tests/bin/Debug/net48/AK_D2.Tests.dll -noshadow -xml tests/results/results.xml "$@"
+# The pen stand-in (stubs/Kalem): Mono's SerialPort opens its pty only with this library preloaded.
+gcc -shared -fPIC -O2 -o tests/bin/libptyioctl.so stubs/Kalem/ptyioctl.c -ldl
+LD_PRELOAD=$PWD/tests/bin/libptyioctl.so mono "$RUNNER" tests/bin/Debug/net48/AK_D2.Tests.dll -noshadow -xml tests/results/results.xml "$@"
 [ -n "$XVFB" ] && kill $XVFB
 python3 - <<'PY'
 import xml.etree.ElementTree as E, sys
