@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using System.IO.Ports;
 
@@ -24,8 +25,9 @@ namespace AK_D2
         {
             string kNo = cmbKalemNo.Value.ToString();
             OrtakDegerler.klmNo = Convert.ToInt32(cmbKalemNo.Value);
-            frmAnaForm frm = new frmAnaForm();
-            frm.txtAna.Text = "\nAkıllı Kalem No Öğretme";
+            // The open main window's log, not a new hidden window's, so the pen's answer is seen.
+            frmAnaForm frm = Application.OpenForms.OfType<frmAnaForm>().First();
+            frm.txtAna.Text += "\nAkıllı Kalem No Öğretme";
             if (KalemHaberlesme.KalemNoKaydet(portum, Convert.ToUInt32(OrtakDegerler.klmNo), out OrtakDegerler.hataMesaji))
             {
                 frm.txtAna.Text += "\nKalem numarası " + kNo + "'dan " + OrtakDegerler.klmNo.ToString() + " olarak değiştirildi.";
