@@ -488,7 +488,6 @@ namespace AK_D2
             else
                 MessageBox.Show("Kayıdınız bulunmamaktadır.", "HATA",
                          MessageBoxButtons.OK, MessageBoxIcon.Information);
-            OrtakDegerler.tamammi = true;
         }
 
         /// <summary>
@@ -638,6 +637,7 @@ namespace AK_D2
                                         }
                                         con.Close();
                                         Doldur(tipi);
+                                        OrtakDegerler.tamammi = true;
                                     }
                                     else
                                     {
@@ -819,6 +819,7 @@ namespace AK_D2
                             komut.ExecuteNonQuery();
                             con.Close();
                             Doldur(tipi);
+                            OrtakDegerler.tamammi = true;
                         }
                         else
                         {
@@ -1149,7 +1150,7 @@ namespace AK_D2
                     }
                 }
                 komut.Parameters.Clear();
-                komut.CommandText = "Select * from TomTanim where TomTanimID<>" + lstID + "and Sicil=? and TipID=" + tipi;
+                komut.CommandText = "Select * from TomTanim where TomTanimID<>" + lstID + " and Sicil=? and TipID=" + tipi;
                 komut.Parameters.AddWithValue("?", p);
                 try
                 {
@@ -1182,7 +1183,6 @@ namespace AK_D2
             {
                 Temizle();
             }
-            grdTomTanitim.ClearSelection();
             BtnTomEnabled(true);
             KontrolEnabled(false);
         }
@@ -1302,7 +1302,7 @@ namespace AK_D2
                     {
                         MessageBox.Show("TOM Tanımlı Değil", "HATA", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
-                    else
+                    else if (OrtakDegerler.hataMesaji == "OK")
                     {
                         MessageBox.Show("Bu TOM kullanımda.\nTür: " + klnTur + "\nSicil: " + klnSicil + "\nAd: " + klnAd);
                     }

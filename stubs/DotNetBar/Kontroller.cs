@@ -31,7 +31,23 @@ namespace DevComponents.DotNetBar
 
 namespace DevComponents.DotNetBar.Controls
 {
-    public class DataGridViewX : DataGridView { }
+    public class DataGridViewX : DataGridView
+    {
+        // Mono's CommitEdit stores the edited value again when a CellValueChanged handler moves the
+        // current cell, raising the event for the same cell without end; .NET stores it once.
+        DataGridViewCell degisen;
+
+        protected override void OnCellValueChanged(DataGridViewCellEventArgs e)
+        {
+            DataGridViewCell hucre = e.RowIndex >= 0 && e.ColumnIndex >= 0 ? this[e.ColumnIndex, e.RowIndex] : null;
+            if (hucre != null && hucre == degisen)
+                return;
+            DataGridViewCell onceki = degisen;
+            degisen = hucre;
+            try { base.OnCellValueChanged(e); }
+            finally { degisen = onceki; }
+        }
+    }
 
     public class CheckBoxX : CheckBox { }
 
