@@ -1,14 +1,14 @@
 using System;
-using System.Configuration;
 using System.IO;
 using System.Windows.Forms;
+using System.Xml;
 
 namespace AK_D2
 {
     /// <summary>
-    /// Database path: shows the "VeriTabaniYolu" setting of the program's .exe.config, lets another
-    /// existing file be chosen, stores it and rebuilds OrtakDegerler.conString, so that the forms
-    /// opened afterwards use it.
+    /// Database path: shows the "VeriTabaniYolu" setting of the program's .exe.config (the one
+    /// Program.Main reads), lets another existing file be chosen, stores it and rebuilds
+    /// OrtakDegerler.conString, so that the forms opened afterwards use it.
     /// </summary>
     public partial class FrmVeriTabani : Form
     {
@@ -26,13 +26,23 @@ namespace AK_D2
             return "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + yol + ";" + OrtakDegerler.pwd;
         }
 
+        /// <summary>
+        /// The setting's element in the config file that AppSettings reads. The file is read and
+        /// written as XML: Mono's Configuration.Save drops its dllmap lines, and Mono's AppSettings
+        /// keeps the value it first read.
+        /// </summary>
+        private static XmlElement Ayar(XmlDocument dosya)
+        {
+            dosya.PreserveWhitespace = true;
+            dosya.Load(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile);
+            return (XmlElement)dosya.SelectSingleNode("/configuration/appSettings/add[@key='VeriTabaniYolu']");
+        }
+
         private void FrmVeriTabani_Load(object sender, EventArgs e)
         {
             KeyPreview = true;
             OrtakDegerler.tamammi = false;
-            // Read from the file itself: Mono keeps the value AppSettings first read.
-            KeyValueConfigurationElement ayar = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).AppSettings.Settings["VeriTabaniYolu"];
-            txtYol.Text = ayar == null ? "" : ayar.Value;
+            txtYol.Text = Ayar(new XmlDocument()).GetAttribute("value");
         }
 
         private void btnGozat_Click(object sender, EventArgs e)
@@ -54,10 +64,9 @@ namespace AK_D2
             }
             try
             {
-                Configuration ayar = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
-                ayar.AppSettings.Settings.Remove("VeriTabaniYolu");
-                ayar.AppSettings.Settings.Add("VeriTabaniYolu", yol);
-                ayar.Save(ConfigurationSaveMode.Modified);
+                XmlDocument dosya = new XmlDocument();
+                Ayar(dosya).SetAttribute("value", yol);
+                File.WriteAllText(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile, dosya.OuterXml);
             }
             catch (Exception ex)
             {

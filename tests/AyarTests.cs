@@ -177,6 +177,9 @@ namespace AK_D2.Tests
         [Fact]
         public void VeriTabani_BaskaDosyaSecilirSonrakiFormlarOnuKullanir()
         {
+            // The program's own config (with its dllmap lines) as the one this test domain reads.
+            string ayar = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile;
+            System.IO.File.Copy(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "AK_D2.exe.config"), ayar, true);
             string ilk = OrtakDegerler.conString;
             string ikinci = Yol(TestDb.Yeni());
             frmAnaForm ana = new frmAnaForm();
@@ -190,6 +193,7 @@ namespace AK_D2.Tests
             });
             Assert.Equal("Veritabanı dosyası bulunamadı.|True", yok);
             Assert.EndsWith("Yeni yolunuz kaydedildi.", log);
+            Assert.Contains("<dllmap dll=\"USBapi.dll\"", System.IO.File.ReadAllText(ayar));
             Assert.Equal(ikinci, Yol(OrtakDegerler.conString));
             Menu(ana, "bbtKontrolEden_Click", f =>
             {
