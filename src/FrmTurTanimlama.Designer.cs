@@ -197,7 +197,7 @@ namespace AK_D2
             // 
             // clSaat
             // 
-            this.clSaat.HeaderText = "BAŞLAMA SAATLERİ";
+            this.clSaat.HeaderText = "BAŞLAMA";
             this.clSaat.Name = "clSaat";
             // 
             // grdNoktalar
