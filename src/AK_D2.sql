@@ -92,7 +92,7 @@ CREATE TABLE TurNoktalari (
   SureCok DATETIME
 );
 
-INSERT INTO Firma (Ad, KontrolEden, Portu, SilisinMiKayit, ProxPen) VALUES ('FİRMA ADI', '', '', 0, 0);
+INSERT INTO Firma (Ad, KontrolEden, Portu, SilisinMiKayit, ProxPen) VALUES ('FİRMA ADI', '', 'COM1', 0, 0);
 INSERT INTO Tip (TipID, Ad) VALUES (1, 'Güvenlik Görevlisi');
 INSERT INTO Tip (TipID, Ad) VALUES (2, 'Güvenlik Noktası');
 INSERT INTO Tip (TipID, Ad) VALUES (3, 'Olay');

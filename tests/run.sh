@@ -3,7 +3,7 @@
 set -e
 cd "$(dirname "$0")/.."
 dotnet build tests/AK_D2.Tests.csproj -nologo -v q
-export LANG=tr_TR.UTF-8 LC_ALL=tr_TR.UTF-8 MONO_IOMAP=all
+export LANG=tr_TR.UTF-8 MONO_IOMAP=all
 if [ -z "$DISPLAY" ]; then
   Xvfb :98 >/dev/null 2>&1 & XVFB=$!
   export DISPLAY=:98
@@ -14,7 +14,7 @@ RUNNER=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.conso
 set +e
 # The pen stand-in (stubs/Kalem): Mono's SerialPort opens its pty only with this library preloaded.
 gcc -shared -fPIC -O2 -o tests/bin/libptyioctl.so stubs/Kalem/ptyioctl.c -ldl
-LD_PRELOAD=$PWD/tests/bin/libptyioctl.so mono "$RUNNER" tests/bin/Debug/net48/AK_D2.Tests.dll -noshadow -xml tests/results/results.xml "$@"
+LD_PRELOAD=$PWD/tests/bin/libptyioctl.so mono "$RUNNER" tests/bin/Debug/net48/AK_D2.Tests.exe -noshadow -xml tests/results/results.xml "$@"
 [ -n "$XVFB" ] && kill $XVFB
 python3 - <<'PY'
 import xml.etree.ElementTree as E, sys
