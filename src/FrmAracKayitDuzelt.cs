@@ -121,15 +121,16 @@ namespace AK_D2
                     con.Open();
                     Dr = komut.ExecuteReader();
                     iSira = 0;
-                    // Sentinel value for "no previous row yet". The comparisons below test it, so
-                    // the first row gets no duration and this date must not match a real record.
+                    // Sentinel value for "no previous row yet". The comparisons below test its
+                    // ToString() text, so the first row gets no duration and this date must not
+                    // match a real record.
                     gcZaman = Convert.ToDateTime("01.01.2001 00:00");
                     while (Dr.Read())
                     {
                         gunSaat = 0;
                         // A duration is shown only from the second row on, as the gap since the
                         // previous record.
-                        if (gcZaman != new DateTime(2001, 1, 1))
+                        if (gcZaman.ToString() != "01.01.2001 00:00:00")
                         {
                             sr = Convert.ToDateTime(Dr[3]).Subtract(gcZaman);
                             // Whole days are turned into hours so the duration can pass 24. For
@@ -147,7 +148,7 @@ namespace AK_D2
                         grdAracDuzelt.Rows[iSira].Cells[1].Value = zamanTarih;
                         grdAracDuzelt.Rows[iSira].Cells[2].Value = zamanSaat;
                         // The same sentinel check leaves the duration cell empty on the first row.
-                        if (gcZaman != new DateTime(2001, 1, 1))
+                        if (gcZaman.ToString() != "01.01.2001 00:00:00")
                             grdAracDuzelt.Rows[iSira].Cells[3].Value = (gunSaat + sr.Hours).ToString().PadLeft(2, '0') + ":" + sr.Minutes.ToString().PadLeft(2, '0');
 
                         // A stored km of 0 is shown as an empty cell rather than "0".

@@ -39,8 +39,8 @@ namespace AK_D2.Tests
         static void Yaz(string sql, params object[] degerler)
         {
             using (OleDbConnection con = new OleDbConnection(OrtakDegerler.conString))
-            using (OleDbCommand k = new OleDbCommand(sql, con))
             {
+                OleDbCommand k = new OleDbCommand(sql, con);
                 foreach (object d in degerler) k.Parameters.AddWithValue("?", d ?? DBNull.Value);
                 con.Open();
                 k.ExecuteNonQuery();
@@ -50,8 +50,8 @@ namespace AK_D2.Tests
         static object Oku(string sql)
         {
             using (OleDbConnection con = new OleDbConnection(OrtakDegerler.conString))
-            using (OleDbCommand k = new OleDbCommand(sql, con))
             {
+                OleDbCommand k = new OleDbCommand(sql, con);
                 con.Open();
                 return k.ExecuteScalar();
             }
@@ -105,12 +105,13 @@ namespace AK_D2.Tests
         [Fact]
         public void DuzeltmeKaydedilirVeGeriOkunur()
         {
+            string veriID = Hucre(1, 9);
             grd.Rows[1].Cells[4].Value = "1260";
             grd.Rows[1].Cells[6].Value = "Veli";
             grd.Rows[1].Cells[7].Value = "Havaalanı";
             Assert.Empty(Tikla("btnOnay_Click").Acilanlar);
 
-            Assert.Equal("1260|2|2", Oku("select Km1||'|'||SoforID||'|'||GuzergahID from KalemVerileri where VeriID=2"));
+            Assert.Equal("1260|2|2", Oku("select Km1||'|'||SoforID||'|'||GuzergahID from KalemVerileri where VeriID=" + veriID));
             Assert.Equal(new[] { "60", "70", "Veli" }, new[] { Hucre(1, 5), Hucre(3, 5), Hucre(1, 6) });
         }
 
@@ -133,7 +134,7 @@ namespace AK_D2.Tests
 
             Sec(4);
             Assert.Single(Tikla("btnKayitSil_Click").Acilanlar);
-            Assert.Equal(4L, Convert.ToInt64(Oku("select count(*) from KalemVerileri")));
+            Assert.Equal(4L, Convert.ToInt64(Oku("select count(*) from KalemVerileri where TomID='AAAA0001'")));
             Assert.Equal(4, grd.Rows.Count);
 
             Sec(0);
@@ -150,7 +151,7 @@ namespace AK_D2.Tests
             Sec(0);
             Pencereler p = Tikla("btnKayitSil_Click");
             Assert.Contains("Silinemez", Assert.Single(p.Acilanlar));
-            Assert.Equal(4L, Convert.ToInt64(Oku("select count(*) from KalemVerileri")));
+            Assert.Equal(4L, Convert.ToInt64(Oku("select count(*) from KalemVerileri where TomID='AAAA0001'")));
 
             Pencereler.Cagir(frm, "FrmAracKayitDuzelt_KeyDown", frm, new KeyEventArgs(Keys.Escape));
             Assert.True(frm.IsDisposed);

@@ -47,6 +47,28 @@ namespace DevComponents.DotNetBar.Controls
             try { base.OnCellValueChanged(e); }
             finally { degisen = onceki; }
         }
+
+        // Mono gives the add-row no cell for a column added after it exists (and then fails sizing
+        // a DisplayedCells column); .NET gives it one. The add-row is left out while a column is added.
+        protected override DataGridViewColumnCollection CreateColumnsInstance()
+        {
+            return new Kolonlar(this);
+        }
+
+        class Kolonlar : DataGridViewColumnCollection
+        {
+            readonly DataGridView grid;
+
+            public Kolonlar(DataGridView grid) : base(grid) { this.grid = grid; }
+
+            public override int Add(DataGridViewColumn dataGridViewColumn)
+            {
+                bool ekleme = grid.AllowUserToAddRows;
+                grid.AllowUserToAddRows = false;
+                try { return base.Add(dataGridViewColumn); }
+                finally { grid.AllowUserToAddRows = ekleme; }
+            }
+        }
     }
 
     public class CheckBoxX : CheckBox { }
