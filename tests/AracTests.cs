@@ -73,6 +73,15 @@ namespace AK_D2.Tests
             grd.Rows[satir].Selected = true;
         }
 
+        // Types into a cell through its editing control, as the user does (the mask adds the literals).
+        void Duzenle(int satir, int sutun, string metin)
+        {
+            grd.CurrentCell = grd.Rows[satir].Cells[sutun];
+            Assert.True(grd.BeginEdit(true));
+            grd.EditingControl.Text = metin;
+            grd.EndEdit();
+        }
+
         Pencereler Tikla(string ad)
         {
             return Pencereler.Calistir(() => Pencereler.Cagir(frm, ad, frm, EventArgs.Empty));
@@ -121,8 +130,8 @@ namespace AK_D2.Tests
             Sec(3);
             Tikla("btnYeniKayit_Click");
             Assert.Equal("Çıkış", Hucre(4, 0));
-            grd.Rows[4].Cells[1].Value = "03.02.2024";
-            grd.Rows[4].Cells[2].Value = "09:15";
+            Duzenle(4, 1, "03022024");
+            Duzenle(4, 2, "0915");
             grd.Rows[4].Cells[4].Value = "1400";
             grd.Rows[4].Cells[6].Value = "Ali";
             Assert.Empty(Tikla("btnOnay_Click").Acilanlar);
