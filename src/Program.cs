@@ -18,7 +18,7 @@ namespace AK_D2
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             KulturAyarla();
-            OrtakDegerler.conString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + ConfigurationManager.AppSettings["VeriTabaniYolu"] + ";" + OrtakDegerler.pwd;
+            OrtakDegerler.conString = FrmVeriTabani.BaglantiCumlesi(ConfigurationManager.AppSettings["VeriTabaniYolu"]);
             FrmGiris frm = new FrmGiris();
             if (frm.ShowDialog() == DialogResult.OK)
                 Application.Run(new frmAnaForm());
