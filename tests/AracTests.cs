@@ -39,8 +39,8 @@ namespace AK_D2.Tests
         static void Yaz(string sql, params object[] degerler)
         {
             using (OleDbConnection con = new OleDbConnection(OrtakDegerler.conString))
-            using (OleDbCommand k = new OleDbCommand(sql, con))
             {
+                OleDbCommand k = new OleDbCommand(sql, con);
                 foreach (object d in degerler) k.Parameters.AddWithValue("?", d ?? DBNull.Value);
                 con.Open();
                 k.ExecuteNonQuery();
@@ -50,8 +50,8 @@ namespace AK_D2.Tests
         static object Oku(string sql)
         {
             using (OleDbConnection con = new OleDbConnection(OrtakDegerler.conString))
-            using (OleDbCommand k = new OleDbCommand(sql, con))
             {
+                OleDbCommand k = new OleDbCommand(sql, con);
                 con.Open();
                 return k.ExecuteScalar();
             }
@@ -71,6 +71,15 @@ namespace AK_D2.Tests
         {
             grd.ClearSelection();
             grd.Rows[satir].Selected = true;
+        }
+
+        // Types into a cell through its editing control, as the user does (the mask adds the literals).
+        void Duzenle(int satir, int sutun, string metin)
+        {
+            grd.CurrentCell = grd.Rows[satir].Cells[sutun];
+            Assert.True(grd.BeginEdit(true));
+            grd.EditingControl.Text = metin;
+            grd.EndEdit();
         }
 
         Pencereler Tikla(string ad)
@@ -105,12 +114,13 @@ namespace AK_D2.Tests
         [Fact]
         public void DuzeltmeKaydedilirVeGeriOkunur()
         {
+            string veriID = Hucre(1, 9);
             grd.Rows[1].Cells[4].Value = "1260";
             grd.Rows[1].Cells[6].Value = "Veli";
             grd.Rows[1].Cells[7].Value = "Havaalanı";
             Assert.Empty(Tikla("btnOnay_Click").Acilanlar);
 
-            Assert.Equal("1260|2|2", Oku("select Km1||'|'||SoforID||'|'||GuzergahID from KalemVerileri where VeriID=2"));
+            Assert.Equal("1260|2|2", Oku("select Km1||'|'||SoforID||'|'||GuzergahID from KalemVerileri where VeriID=" + veriID));
             Assert.Equal(new[] { "60", "70", "Veli" }, new[] { Hucre(1, 5), Hucre(3, 5), Hucre(1, 6) });
         }
 
@@ -120,8 +130,8 @@ namespace AK_D2.Tests
             Sec(3);
             Tikla("btnYeniKayit_Click");
             Assert.Equal("Çıkış", Hucre(4, 0));
-            grd.Rows[4].Cells[1].Value = "03.02.2024";
-            grd.Rows[4].Cells[2].Value = "09:15";
+            Duzenle(4, 1, "03022024");
+            Duzenle(4, 2, "0915");
             grd.Rows[4].Cells[4].Value = "1400";
             grd.Rows[4].Cells[6].Value = "Ali";
             Assert.Empty(Tikla("btnOnay_Click").Acilanlar);
@@ -133,7 +143,7 @@ namespace AK_D2.Tests
 
             Sec(4);
             Assert.Single(Tikla("btnKayitSil_Click").Acilanlar);
-            Assert.Equal(4L, Convert.ToInt64(Oku("select count(*) from KalemVerileri")));
+            Assert.Equal(4L, Convert.ToInt64(Oku("select count(*) from KalemVerileri where TomID='AAAA0001'")));
             Assert.Equal(4, grd.Rows.Count);
 
             Sec(0);
@@ -150,7 +160,7 @@ namespace AK_D2.Tests
             Sec(0);
             Pencereler p = Tikla("btnKayitSil_Click");
             Assert.Contains("Silinemez", Assert.Single(p.Acilanlar));
-            Assert.Equal(4L, Convert.ToInt64(Oku("select count(*) from KalemVerileri")));
+            Assert.Equal(4L, Convert.ToInt64(Oku("select count(*) from KalemVerileri where TomID='AAAA0001'")));
 
             Pencereler.Cagir(frm, "FrmAracKayitDuzelt_KeyDown", frm, new KeyEventArgs(Keys.Escape));
             Assert.True(frm.IsDisposed);
