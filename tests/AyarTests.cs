@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using Mono.Data.Sqlite;
@@ -179,39 +180,47 @@ namespace AK_D2.Tests
         {
             // The program's own config (with its dllmap lines) as the one this test domain reads.
             string ayar = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile;
-            System.IO.File.Copy(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "AK_D2.exe.config"), ayar, true);
-            string ilk = OrtakDegerler.conString;
-            string ikinci = Yol(TestDb.Yeni());
-            frmAnaForm ana = new frmAnaForm();
-            string yok = "", gorulen = "", sonraki = "";
-            string log = Menu(ana, "btnVeriTabani_Click", f =>
+            string eski = File.ReadAllText(ayar);
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "AK_D2.exe.config"), ayar, true);
+            try
             {
-                Pencereler.Alan<TextBox>(f, "txtYol").Text = ikinci + ".yok";
-                yok = Mesaj(f, "btnTamam_Click") + "|" + (OrtakDegerler.conString == ilk);
-                Pencereler.Alan<TextBox>(f, "txtYol").Text = ikinci;
-                Tikla(f, "btnTamam_Click");
-            });
-            Assert.Equal("Veritabanı dosyası bulunamadı.|True", yok);
-            Assert.EndsWith("Yeni yolunuz kaydedildi.", log);
-            Assert.Contains("<dllmap dll=\"USBapi.dll\"", System.IO.File.ReadAllText(ayar));
-            Assert.Equal(ikinci, Yol(OrtakDegerler.conString));
-            Menu(ana, "bbtKontrolEden_Click", f =>
+                string ilk = OrtakDegerler.conString;
+                string ikinci = Yol(TestDb.Yeni());
+                frmAnaForm ana = new frmAnaForm();
+                string yok = "", gorulen = "", sonraki = "";
+                string log = Menu(ana, "btnVeriTabani_Click", f =>
+                {
+                    Pencereler.Alan<TextBox>(f, "txtYol").Text = ikinci + ".yok";
+                    yok = Mesaj(f, "btnTamam_Click") + "|" + (OrtakDegerler.conString == ilk);
+                    Pencereler.Alan<TextBox>(f, "txtYol").Text = ikinci;
+                    Tikla(f, "btnTamam_Click");
+                });
+                Assert.Equal("Veritabanı dosyası bulunamadı.|True", yok);
+                Assert.EndsWith("Yeni yolunuz kaydedildi.", log);
+                Assert.Contains("<dllmap dll=\"USBapi.dll\"", File.ReadAllText(ayar));
+                Assert.Equal(ikinci, Yol(OrtakDegerler.conString));
+                Menu(ana, "bbtKontrolEden_Click", f =>
+                {
+                    Pencereler.Alan<TextBox>(f, "txtKontrolEden").Text = "Yeni Veritabanı";
+                    Tikla(f, "btnTamam_Click");
+                });
+                Assert.Equal("Yeni Veritabanı", Deger("select KontrolEden from Firma"));
+                Assert.Equal("", Deger("select KontrolEden from Firma", ilk));
+                log = Menu(ana, "bbtVeriTabani_Click", f =>
+                {
+                    gorulen = Pencereler.Alan<TextBox>(f, "txtYol").Text;
+                    Pencereler.Alan<TextBox>(f, "txtYol").Text = Yol(ilk);
+                    Esc(f);
+                });
+                Assert.Equal(ikinci, gorulen);
+                Assert.EndsWith("İşlem iptal edildi.", log);
+                Menu(ana, "bbtVeriTabani_Click", f => sonraki = Pencereler.Alan<TextBox>(f, "txtYol").Text);
+                Assert.Equal(ikinci, sonraki);
+            }
+            finally
             {
-                Pencereler.Alan<TextBox>(f, "txtKontrolEden").Text = "Yeni Veritabanı";
-                Tikla(f, "btnTamam_Click");
-            });
-            Assert.Equal("Yeni Veritabanı", Deger("select KontrolEden from Firma"));
-            Assert.Equal("", Deger("select KontrolEden from Firma", ilk));
-            log = Menu(ana, "bbtVeriTabani_Click", f =>
-            {
-                gorulen = Pencereler.Alan<TextBox>(f, "txtYol").Text;
-                Pencereler.Alan<TextBox>(f, "txtYol").Text = Yol(ilk);
-                Esc(f);
-            });
-            Assert.Equal(ikinci, gorulen);
-            Assert.EndsWith("İşlem iptal edildi.", log);
-            Menu(ana, "bbtVeriTabani_Click", f => sonraki = Pencereler.Alan<TextBox>(f, "txtYol").Text);
-            Assert.Equal(ikinci, sonraki);
+                File.WriteAllText(ayar, eski);
+            }
         }
 
         [Fact]
