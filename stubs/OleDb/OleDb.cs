@@ -147,7 +147,8 @@ namespace System.Data.OleDb
 
         public OleDbDataReader ExecuteReader(CommandBehavior behavior)
         {
-            OleDbDataReader r = new OleDbDataReader(Hazirla().ExecuteReader(), (behavior & CommandBehavior.CloseConnection) != 0 ? Connection : null);
+            SqliteCommand k = Hazirla();
+            OleDbDataReader r = new OleDbDataReader(k.ExecuteReader(), (behavior & CommandBehavior.CloseConnection) != 0 ? Connection : null, k);
             Connection.okuyucular.Add(r);
             return r;
         }
@@ -190,13 +191,17 @@ namespace System.Data.OleDb
     {
         private readonly SqliteDataReader ic;
         private readonly OleDbConnection kapatilacak;
+        private readonly SqliteCommand komut;
 
-        internal OleDbDataReader(SqliteDataReader ic, OleDbConnection kapatilacak) { this.ic = ic; this.kapatilacak = kapatilacak; }
+        internal OleDbDataReader(SqliteDataReader ic, OleDbConnection kapatilacak, SqliteCommand komut) { this.ic = ic; this.kapatilacak = kapatilacak; this.komut = komut; }
 
         public override void Close()
         {
             if (ic.IsClosed) return;
             ic.Close();
+            // An undisposed SQLite command keeps its statement: the connection then stays open
+            // after Close, and writes made while the reader was open stay uncommitted (locked).
+            komut.Dispose();
             if (kapatilacak != null) kapatilacak.Close();
         }
 
