@@ -220,6 +220,26 @@ namespace AK_D2.Tests
         }
 
         [Fact]
+        public void KayitAktarim_ProxKalemdeKartNumarasiyla()
+        {
+            // A PROX card is one hex digit per byte: card 12AB34CD is the tag 01 02 0A 0B 03 04 0C 0D.
+            Sql("insert into TomTanim (Sicil, Ad, TipID, TomID) values (6, 'Ayşe', 1, '12AB34CD'), (7, 'Depo', 2, '0000BEEF')");
+            kalem.Yaz(4, 85, 0, KalemSimulatoru.Kayit("01020A0B03040C0D", T, 4), KalemSimulatoru.Kayit("000000000B0E0E0F", T.AddMinutes(1), 4));
+            OrtakDegerler.prox = true;
+            try
+            {
+                Pencereler.Cagir(ana, "btnKayitAktarim_Click", null, EventArgs.Empty);
+                Bekle(() => Log.Contains("tanesi aktarıldı") && !ana.lblKytCnt.Visible);
+            }
+            finally
+            {
+                OrtakDegerler.prox = false;
+            }
+            Assert.Contains("Akıllı Kalemdeki 2 kayıdın 2 tanesi aktarıldı ve silindi.", Log);
+            Assert.Equal(new[] { "12AB34CD|12AB34CD", "0000BEEF|12AB34CD" }, Veriler("TomID, Kimin"));
+        }
+
+        [Fact]
         public void DosyadanAl_SecilenYedekAktarilir()
         {
             string yol = Dosya(Satir(3, T, Bekci), Satir(3, T.AddMinutes(1), Nokta));
