@@ -175,8 +175,7 @@ namespace AK_D2
                         grdAracDuzelt.Rows[iSira].Cells[6].Value = Dr[2].ToString();
                         grdAracDuzelt.Rows[iSira].Cells[7].Value = Dr[5].ToString();
                         // A record with a KalemNo came from the smart pen. Column 8 marks it as
-                        // such, which makes save update it instead of inserting it and stops
-                        // delete from removing it.
+                        // such, which stops delete from removing it.
                         if (Dr[1].ToString() == "")
                         {
                             grdAracDuzelt.Rows[iSira].Cells[8].Value = false;
@@ -299,7 +298,7 @@ namespace AK_D2
             bndArac.Position = cmbPlaka.SelectedIndex;
             if (bndArac.Position == bndArac.Count - 1)
                 BtnSiraEnabled(true, true, false, false);
-            else if (bndArac.Position > 1)
+            else if (bndArac.Position > 0)
                 BtnSiraEnabled(true, true, true, true);
             else
                 BtnSiraEnabled(false, false, true, true);
@@ -310,7 +309,7 @@ namespace AK_D2
             bndArac.Position = cmbNo.SelectedIndex;
             if (bndArac.Position == bndArac.Count - 1)
                 BtnSiraEnabled(true, true, false, false);
-            else if (bndArac.Position > 1)
+            else if (bndArac.Position > 0)
                 BtnSiraEnabled(true, true, true, true);
             else
                 BtnSiraEnabled(false, false, true, true);
@@ -383,10 +382,10 @@ namespace AK_D2
                     else
                         kmsi = Convert.ToInt32(grdAracDuzelt.Rows[i].Cells[4].Value);
 
-                    // Pen records (column 8 true) are updated by VeriID, and manual rows are
-                    // inserted. Which statement runs depends on whether route and driver are
-                    // filled in.
-                    if (Convert.ToBoolean(grdAracDuzelt.Rows[i].Cells[8].Value))
+                    // Saved records (with a VeriID in column 9) are updated by VeriID, and new
+                    // manual rows are inserted. Which statement runs depends on whether route and
+                    // driver are filled in.
+                    if (Convert.ToString(grdAracDuzelt.Rows[i].Cells[9].Value) != "")
                     {
                         if (!String.IsNullOrEmpty(grdAracDuzelt.Rows[i].Cells[7].Value.ToString().Trim()) && !String.IsNullOrEmpty(grdAracDuzelt.Rows[i].Cells[6].Value.ToString().Trim()))
                         {
@@ -459,6 +458,9 @@ namespace AK_D2
                     komut.ExecuteNonQuery();
                 }
                 con.Close();
+                // Reloading gives the saved manual rows their VeriID and marks, so a second save
+                // does not insert them again.
+                AracVeriDoldur();
             }
             catch (Exception ex)
             {

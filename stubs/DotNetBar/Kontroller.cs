@@ -31,7 +31,45 @@ namespace DevComponents.DotNetBar
 
 namespace DevComponents.DotNetBar.Controls
 {
-    public class DataGridViewX : DataGridView { }
+    public class DataGridViewX : DataGridView
+    {
+        // Mono's CommitEdit stores the edited value again when a CellValueChanged handler moves the
+        // current cell, raising the event for the same cell without end; .NET stores it once.
+        DataGridViewCell degisen;
+
+        protected override void OnCellValueChanged(DataGridViewCellEventArgs e)
+        {
+            DataGridViewCell hucre = e.RowIndex >= 0 && e.ColumnIndex >= 0 ? this[e.ColumnIndex, e.RowIndex] : null;
+            if (hucre != null && hucre == degisen)
+                return;
+            DataGridViewCell onceki = degisen;
+            degisen = hucre;
+            try { base.OnCellValueChanged(e); }
+            finally { degisen = onceki; }
+        }
+
+        // Mono gives the add-row no cell for a column added after it exists (and then fails sizing
+        // a DisplayedCells column); .NET gives it one. The add-row is left out while a column is added.
+        protected override DataGridViewColumnCollection CreateColumnsInstance()
+        {
+            return new Kolonlar(this);
+        }
+
+        class Kolonlar : DataGridViewColumnCollection
+        {
+            readonly DataGridView grid;
+
+            public Kolonlar(DataGridView grid) : base(grid) { this.grid = grid; }
+
+            public override int Add(DataGridViewColumn dataGridViewColumn)
+            {
+                bool ekleme = grid.AllowUserToAddRows;
+                grid.AllowUserToAddRows = false;
+                try { return base.Add(dataGridViewColumn); }
+                finally { grid.AllowUserToAddRows = ekleme; }
+            }
+        }
+    }
 
     public class CheckBoxX : CheckBox { }
 
