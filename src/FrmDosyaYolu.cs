@@ -37,7 +37,7 @@ namespace AK_D2
                 MessageBox.Show("Boş alanları doldurunuz...", "POLİMEK", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
-            frmAnaForm ana = Application.OpenForms.OfType<frmAnaForm>().First();
+            frmAnaForm ana = Application.OpenForms.OfType<frmAnaForm>().First(f => f.Visible);
             Cursor = Cursors.WaitCursor;
             try
             {

@@ -26,7 +26,7 @@ namespace AK_D2
             string kNo = cmbKalemNo.Value.ToString();
             OrtakDegerler.klmNo = Convert.ToInt32(cmbKalemNo.Value);
             // The open main window's log, not a new hidden window's, so the pen's answer is seen.
-            frmAnaForm frm = Application.OpenForms.OfType<frmAnaForm>().First();
+            frmAnaForm frm = Application.OpenForms.OfType<frmAnaForm>().First(f => f.Visible);
             frm.txtAna.Text += "\nAkıllı Kalem No Öğretme";
             if (KalemHaberlesme.KalemNoKaydet(portum, Convert.ToUInt32(OrtakDegerler.klmNo), out OrtakDegerler.hataMesaji))
             {
