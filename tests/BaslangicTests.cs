@@ -52,7 +52,7 @@ namespace AK_D2.Tests
             Assert.True(Pencereler.Alan<DevComponents.DotNetBar.BubbleBarTab>(ana, "BBTArac").Available);
             Assert.True(Pencereler.Alan<DevComponents.DotNetBar.ExpandablePanel>(ana, "expTanimlar").Enabled);
             Assert.Equal(eOffice2007ColorScheme.Black, GlobalManager.Renderer.ColorTable.InitialColorScheme);
-            ana.Hide();
+            ana.Dispose();
         }
 
         [Fact]
