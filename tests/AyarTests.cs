@@ -9,12 +9,16 @@ namespace AK_D2.Tests
 {
     /// <summary>
     /// The settings and help entries of the main window (issue 7), each run through the main
-    /// window's handler and its dialog's own handlers, on a fresh database.
+    /// window's handler and its dialog's own handlers, on a fresh database; the port search
+    /// finds the pen stand-in.
     /// </summary>
-    public class AyarTests
+    public class AyarTests : IClassFixture<KalemSimulatoru>
     {
-        public AyarTests()
+        readonly KalemSimulatoru kalem;
+
+        public AyarTests(KalemSimulatoru kalem)
         {
+            this.kalem = kalem;
             OrtakDegerler.conString = TestDb.Yeni();
             OrtakDegerler.KullaniciAdiOrtak = "admin";
             OrtakDegerler.FirmaAdiOrtak = "FİRMA ADI";
@@ -148,31 +152,39 @@ namespace AK_D2.Tests
         }
 
         [Fact]
-        public void Port_YazilanAdKaydedilirIptalDegistirmez()
+        public void Port_KalemAranirBulunanKaydedilirKalemIslemiOnuKullanir()
         {
+            kalem.Yaz(7, 45, 0);
             OrtakDegerler.portAdi = "/dev/ttyS0";
             frmAnaForm ana = new frmAnaForm();
-            string gorulen = "", durum = "";
+            string gorulen = "", yok = "", bulundu = "";
             string log = Menu(ana, "btnHaberPort_Click", f =>
             {
-                gorulen = Pencereler.Alan<ComboBox>(f, "cmbPort").Text;
-                Pencereler.Alan<ComboBox>(f, "cmbPort").Text = "/tmp/ak_d2_yok";
+                ComboBox port = Pencereler.Alan<ComboBox>(f, "cmbPort");
+                gorulen = port.Text;
+                port.Text = "/tmp/ak_d2_yok";
                 Tikla(f, "btnAra_Click");
-                durum = Pencereler.Alan<Label>(f, "lblDurum").Text;
+                yok = Pencereler.Alan<Label>(f, "lblDurum").Text;
+                port.Text = kalem.Port;
+                Tikla(f, "btnAra_Click");
+                bulundu = Pencereler.Alan<Label>(f, "lblDurum").Text;
                 Tikla(f, "btnTamam_Click");
             });
             Assert.Equal("/dev/ttyS0", gorulen);
-            Assert.Equal("Akıllı Kalem bulunamadı.", durum);
-            Assert.EndsWith("Haberleşme Portu '/tmp/ak_d2_yok' olarak ayarlandı", log);
-            Assert.Equal("/tmp/ak_d2_yok", OrtakDegerler.portAdi);
-            Assert.Equal("/tmp/ak_d2_yok", Deger("select Portu from Firma"));
+            Assert.Equal("Akıllı Kalem bulunamadı.", yok);
+            Assert.Equal("7 numaralı Akıllı Kalem '" + kalem.Port + "' portunda bulundu.", bulundu);
+            Assert.EndsWith("Haberleşme Portu '" + kalem.Port + "' olarak ayarlandı", log);
+            Assert.Equal(kalem.Port, Deger("select Portu from Firma"));
+            // The main window's next pen operation talks on the chosen port.
+            Pencereler.Cagir(ana, "btnPil_Click", null, EventArgs.Empty);
+            Assert.EndsWith("Pil Durumu: %45", Pencereler.Alan<LabelX>(ana, "txtAna").Text);
             log = Menu(ana, "bbtHabPort_Click", f =>
             {
                 Pencereler.Alan<ComboBox>(f, "cmbPort").Text = "/dev/ttyS1";
                 Esc(f);
             });
             Assert.EndsWith("İşlem iptal edilidi. Eski ayarlarınız geçerli...", log);
-            Assert.Equal("/tmp/ak_d2_yok", OrtakDegerler.portAdi);
+            Assert.Equal(kalem.Port, OrtakDegerler.portAdi);
         }
 
         [Fact]
