@@ -71,9 +71,9 @@ namespace AK_D2
 
         private void bbtCikis_Click(object sender, ClickEventArgs e)
         {
-            // Application.Exit raises FormClosing on open forms, so frmAnaForm_FormClosing still
-            // saves the theme colour, closes the port and calls Environment.Exit.
-            Application.Exit();
+            // Close raises FormClosing, so frmAnaForm_FormClosing saves the theme colour, closes
+            // the port and calls Environment.Exit (called inside Application.Exit, Mono stalls).
+            Close();
         }
 
         //#### Tanımlar ###
@@ -336,8 +336,6 @@ namespace AK_D2
 		//Kayıt aktarma girişi
         private void bbtKayitAktarim_Click(object sender, ClickEventArgs e)
         {
-            // KayitAktar starts the transfer on a separate thread and returns at once, so this
-            // click handler does not wait for the transfer to finish.
             KayitAktar();
         }
 		#endregion
@@ -392,8 +390,8 @@ namespace AK_D2
             txtAna.Text += "\nVeritabanı yolu başlatılıyor...";
             FrmVeriTabani frm = new FrmVeriTabani();
             frm.ShowDialog();
-            // The new database path is confirmed only through tamammi; the connection con used in
-            // this form is not rebuilt here.
+            // The new database path is confirmed only through tamammi; it is used from the next
+            // start, by every part of the program.
             if (OrtakDegerler.tamammi)
                 txtAna.Text += "\nYeni yolunuz kaydedildi.";
             else
@@ -493,8 +491,7 @@ namespace AK_D2
                 con.Close();
                 MessageBox.Show(OrtakDegerler.conHatasi, "POLİMEK", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
-            // The port is closed and the process ended whether or not the colour save succeeded;
-            // Environment.Exit also stops any running transfer thread.
+            // The port is closed and the process ended whether or not the colour save succeeded.
             portum.Close();
             Environment.Exit(0);
         }
@@ -734,15 +731,13 @@ namespace AK_D2
 
 		#region Threat ayarlamaları
         /// <summary>
-        /// Runs kytAkt on a new thread so the window keeps responding during a transfer; the code
-        /// run by kytAkt is off the UI thread.
+        /// Runs kytAkt on the UI thread: it touches the window's controls, and the pen read's
+        /// Application.DoEvents keeps the window painted meanwhile. The menus stay disabled until
+        /// it ends, so a second transfer cannot start during one.
         /// </summary>
         private void KayitAktar()
         {
-            // A new Thread is created on every click and not stored, so nothing here prevents a
-            // second transfer from starting while one is still running.
-            Thread trdKytAkt = new Thread(new ThreadStart(kytAkt));
-            trdKytAkt.Start();
+            kytAkt();
         }
 		#endregion
     }

@@ -157,8 +157,8 @@ namespace AK_D2
         }
         private void AkilliKalemeOgret()
         {
-            Thread acs = new Thread(Ogret);
-            acs.Start();
+            // Ogret touches the window's controls, so it runs on the UI thread.
+            Ogret();
         }
         private void Ogret()
         {

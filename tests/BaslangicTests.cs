@@ -61,7 +61,7 @@ namespace AK_D2.Tests
             string con = TestDb.Yeni();
             ProcessStartInfo bilgi = new ProcessStartInfo("mono", "\"" + typeof(BaslangicTests).Assembly.Location + "\" kapat \"" + con + "\"") { UseShellExecute = false };
             Process p = Process.Start(bilgi);
-            Assert.True(p.WaitForExit(60000));
+            Assert.True(p.WaitForExit(15000));
 
             OrtakDegerler.conString = con;
             FrmGiris frm;
@@ -71,8 +71,9 @@ namespace AK_D2.Tests
         }
 
         /// <summary>
-        /// The child process of SecilenRenkKapanistaKullaniciyaYazilir: the main window of user 1
-        /// picks the silver theme and is closed; its closing saves the colour and ends the process.
+        /// The child process of SecilenRenkKapanistaKullaniciyaYazilir: the running main window of
+        /// user 1 picks the silver theme and is left through the bubble bar's Çıkış; its closing
+        /// saves the colour and ends the process.
         /// </summary>
         static void Main(string[] a)
         {
@@ -82,9 +83,12 @@ namespace AK_D2.Tests
             OrtakDegerler.KullaniciIDOrtak = 1;
             OrtakDegerler.portAdi = "COM1";
             frmAnaForm ana = new frmAnaForm();
-            ana.Show();
-            Pencereler.Cagir(ana, "btnGri_Click", null, EventArgs.Empty);
-            ana.Close();
+            ana.Shown += (s, e) =>
+            {
+                Pencereler.Cagir(ana, "btnGri_Click", null, EventArgs.Empty);
+                Pencereler.Cagir(ana, "bbtCikis_Click", null, new DevComponents.DotNetBar.ClickEventArgs());
+            };
+            Application.Run(ana);
         }
     }
 }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Runtime.Serialization.Json;
 using System.Text;
 using System.Threading;
@@ -116,10 +117,12 @@ namespace AK_D2.Tests
 
         public void Dispose()
         {
-            // The transfer's countdown timer keeps calling into the form: stopped first.
+            // The transfer's countdown timer keeps calling into the form: stopped first. A tick
+            // waiting for the UI thread re-arms the field's timer when it goes on: a spare one.
             System.Threading.Timer tm = Pencereler.Alan<System.Threading.Timer>(ana, "tmThd");
             if (tm != null)
             {
+                typeof(frmAnaForm).GetField("tmThd", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(ana, new System.Threading.Timer(s => { }));
                 ManualResetEvent bitti = new ManualResetEvent(false);
                 tm.Dispose(bitti);
                 while (!bitti.WaitOne(20))
@@ -154,17 +157,6 @@ namespace AK_D2.Tests
         }
 
         string Log { get { return ana.txtAna.Text; } }
-
-        static void Bekle(Func<bool> kosul)
-        {
-            DateTime son = DateTime.Now.AddSeconds(60);
-            while (!kosul())
-            {
-                Assert.True(DateTime.Now < son, "zaman aşımı");
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-        }
 
         string Dosya(params string[] satirlar)
         {
@@ -208,7 +200,6 @@ namespace AK_D2.Tests
                 KalemSimulatoru.Kayit("D9D9D9D9D9D9", T.AddMinutes(5), 5));
             string[] onceki = Directory.GetFiles(Path.Combine(Application.StartupPath, "Log"), "A_*_5.txt");
             Pencereler.Cagir(ana, "btnKayitAktarim_Click", null, EventArgs.Empty);
-            Bekle(() => Log.Contains("tanesi aktarıldı") && !ana.lblKytCnt.Visible);
 
             Assert.Contains("Akıllı Kalemdeki 6 kayıdın 5 tanesi aktarıldı ve silindi.", Log);
             string yedek = Directory.GetFiles(Path.Combine(Application.StartupPath, "Log"), "A_*_5.txt").Except(onceki).Single();
@@ -229,8 +220,7 @@ namespace AK_D2.Tests
             try
             {
                 Pencereler.Cagir(ana, "btnKayitAktarim_Click", null, EventArgs.Empty);
-                Bekle(() => Log.Contains("tanesi aktarıldı") && !ana.lblKytCnt.Visible);
-            }
+                }
             finally
             {
                 OrtakDegerler.prox = false;
@@ -306,6 +296,10 @@ namespace AK_D2.Tests
             Assert.Equal("Pil Durumu: %45", Pencereler.Alan<Label>(ana, "lblPil").Text);
             Assert.Equal(new[] { 1, 1, 1, 1, 1, 0, 0, 0, 0, 0 },
                 Enumerable.Range(1, 10).Select(i => Pencereler.Alan<ColorProgressBar.ColorProgressBar>(ana, "pil" + i).Value));
+            // A lower reading clears the segments above it.
+            kalem.Yaz(1, 25, 0);
+            Pencereler.Cagir(ana, "btnPil_Click", null, EventArgs.Empty);
+            Assert.Equal(3, Enumerable.Range(1, 10).Sum(i => Pencereler.Alan<ColorProgressBar.ColorProgressBar>(ana, "pil" + i).Value));
         }
 
         [Fact]
@@ -330,7 +324,7 @@ namespace AK_D2.Tests
         {
             kalem.Yaz(1, 85, 0);
             Pencereler.Cagir(ana, "btnAkOgret_Click", null, EventArgs.Empty);
-            Bekle(() => Log.Contains("Akıllı Kaleme tanıtılan TOM sayısı: 5") && !ana.lblKytCnt.Visible);
+            Assert.Contains("Akıllı Kaleme tanıtılan TOM sayısı: 5", Log);
             Assert.Equal(new[] { "A1A1A1A1|1", "A2A2A2A2|1", "B2B2B2B2|2", "C4C4C4C4|4", "C5C5C5C5|4" },
                 kalem.Oku().Element("tomlar").Elements().Select(e => e.Element("tag").Value + "|" + e.Element("tip").Value));
         }
@@ -340,7 +334,7 @@ namespace AK_D2.Tests
         {
             kalem.Yaz(1, 85, 0, KalemSimulatoru.Kayit(Nokta, T, 1));
             Pencereler.Cagir(ana, "btnAkOgret_Click", null, EventArgs.Empty);
-            Bekle(() => Log.Contains("Akıllı Kalemde kayıt varken TOM tanıtamazsınız.Kayıt sayısı: 1"));
+            Assert.Contains("Akıllı Kalemde kayıt varken TOM tanıtamazsınız.Kayıt sayısı: 1", Log);
             Assert.Empty(kalem.Oku().Element("tomlar").Elements());
         }
 
