@@ -410,8 +410,8 @@ namespace AK_D2
          
         /// <summary>
         /// Reads the reader's battery percentage and lights one of ten segments for each started
-        /// 10%. For example, 45 fills pil1 to pil5. Segments are only set to 1 here and are never
-        /// cleared.
+        /// 10%. For example, 45 fills pil1 to pil5. All segments are cleared before those up to
+        /// the level are set, so a lower reading shows fewer.
         /// </summary>
         private void btnPil_Click(object sender, EventArgs e)
         {
@@ -434,6 +434,8 @@ namespace AK_D2
             if (OrtakDegerler.klmPil > 0)
             {
                 lblPil.Text = "Pil Durumu: %" + OrtakDegerler.klmPil;
+                foreach (ColorProgressBar.ColorProgressBar pil in new[] { pil1, pil2, pil3, pil4, pil5, pil6, pil7, pil8, pil9, pil10 })
+                    pil.Value = 0;
                 if (OrtakDegerler.klmPil <= 10) pil1.Value = 1;
                 else if (OrtakDegerler.klmPil > 10 && OrtakDegerler.klmPil <= 20)
                 {
