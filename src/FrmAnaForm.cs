@@ -745,8 +745,8 @@ namespace AK_D2
         #endregion
         #region -----VERITABANI YOLU-------
         /// <summary>
-        /// Database path dialog. The success line is based only on tamammi; con was built from the
-        /// connection string when this form was created.
+        /// Database path dialog. The success line is based only on tamammi; the new path is used
+        /// from the next start.
         /// </summary>
         private void btnVeriTabani_Click(object sender, EventArgs e)
         {

@@ -7,8 +7,8 @@ namespace AK_D2
 {
     /// <summary>
     /// Database path: shows the "VeriTabaniYolu" setting of the program's .exe.config (the one
-    /// Program.Main reads), lets another existing file be chosen, stores it and rebuilds
-    /// OrtakDegerler.conString, so that the forms opened afterwards use it.
+    /// Program.Main reads) and lets another existing file be chosen and stored. The whole program
+    /// uses it from its next start; this session keeps its database.
     /// </summary>
     public partial class FrmVeriTabani : Form
     {
@@ -73,7 +73,6 @@ namespace AK_D2
                 MessageBox.Show("Hata oluştu (" + ex.Message + ")", "POLİMEK", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
-            OrtakDegerler.conString = BaglantiCumlesi(yol);
             OrtakDegerler.tamammi = true;
             Close();
         }

@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.IO;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
@@ -188,7 +189,7 @@ namespace AK_D2.Tests
         }
 
         [Fact]
-        public void VeriTabani_BaskaDosyaSecilirSonrakiFormlarOnuKullanir()
+        public void VeriTabani_BaskaDosyaSecilirSonrakiBaslangictaKullanilir()
         {
             // The program's own config (with its dllmap lines) as the one this test domain reads.
             string ayar = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile;
@@ -203,21 +204,17 @@ namespace AK_D2.Tests
                 string log = Menu(ana, "btnVeriTabani_Click", f =>
                 {
                     Pencereler.Alan<TextBox>(f, "txtYol").Text = ikinci + ".yok";
-                    yok = Mesaj(f, "btnTamam_Click") + "|" + (OrtakDegerler.conString == ilk);
+                    yok = Mesaj(f, "btnTamam_Click");
                     Pencereler.Alan<TextBox>(f, "txtYol").Text = ikinci;
                     Tikla(f, "btnTamam_Click");
                 });
-                Assert.Equal("Veritabanı dosyası bulunamadı.|True", yok);
+                Assert.Equal("Veritabanı dosyası bulunamadı.", yok);
                 Assert.EndsWith("Yeni yolunuz kaydedildi.", log);
                 Assert.Contains("<dllmap dll=\"USBapi.dll\"", File.ReadAllText(ayar));
-                Assert.Equal(ikinci, Yol(OrtakDegerler.conString));
-                Menu(ana, "bbtKontrolEden_Click", f =>
-                {
-                    Pencereler.Alan<TextBox>(f, "txtKontrolEden").Text = "Yeni Veritabanı";
-                    Tikla(f, "btnTamam_Click");
-                });
-                Assert.Equal("Yeni Veritabanı", Deger("select KontrolEden from Firma"));
-                Assert.Equal("", Deger("select KontrolEden from Firma", ilk));
+                // The next start reads the new path; this session, the main window included, keeps its database.
+                ExeConfigurationFileMap dosya = new ExeConfigurationFileMap { ExeConfigFilename = ayar };
+                Assert.Equal(ikinci, ConfigurationManager.OpenMappedExeConfiguration(dosya, ConfigurationUserLevel.None).AppSettings.Settings["VeriTabaniYolu"].Value);
+                Assert.Equal(ilk, OrtakDegerler.conString);
                 log = Menu(ana, "bbtVeriTabani_Click", f =>
                 {
                     gorulen = Pencereler.Alan<TextBox>(f, "txtYol").Text;
