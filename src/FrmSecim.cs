@@ -6,7 +6,8 @@ namespace AK_D2
 {
     /// <summary>
     /// Report selection: lists what the report of OrtakDegerler.TarihGirTur can be limited to
-    /// (guards, points, vehicles, drivers or routes). Tamam puts the checked entries into
+    /// (guards, points, drivers or routes; the vehicle reports 7-9 by the guard who recorded the
+    /// entry, KalemVerileri.Kimin). Tamam puts the checked entries into
     /// OrtakDegerler.lstSecimliRapor; Çıkış leaves the list as it was.
     /// </summary>
     public partial class FrmSecim : Form
@@ -24,21 +25,14 @@ namespace AK_D2
         private void FrmSecim_Load(object sender, EventArgs e)
         {
             this.KeyPreview = true;
-            // The reports match guards and points by tag id (Kimin, TomID), vehicles, drivers and
-            // routes by name.
+            // The reports match guards and points by tag id (Kimin, TomID), drivers and routes by
+            // name.
             switch (OrtakDegerler.TarihGirTur)
             {
                 case 2:
                     this.Text = "Güvenlik Noktası Seçimi";
                     komut.CommandText = "select Ad,TomID from TomTanim where TipId=? order by Ad";
                     komut.Parameters.AddWithValue("?", 2);
-                    break;
-                case 7:
-                case 8:
-                case 9:
-                    this.Text = "Araç Seçimi";
-                    komut.CommandText = "select Ad,TomID from TomTanim where TipId=? order by Ad";
-                    komut.Parameters.AddWithValue("?", 4);
                     break;
                 case 10:
                     this.Text = "Şöför Seçimi";

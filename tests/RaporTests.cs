@@ -14,7 +14,7 @@ namespace AK_D2.Tests
     /// <summary>
     /// Reports 1-12 through FrmTarihGiris on a small database: a guard tour of Ali (pen 1) and
     /// one of Veli (pen 2) on tour "Gece" (slots 08:00 and 12:00, points Kapı and Depo), an
-    /// incident, and one trip of vehicle 34 ABC 12 with driver Hasan on route Merkez.
+    /// incident, and one trip of vehicle 34 ABC 12 recorded by Ali, with driver Hasan on route Merkez.
     /// </summary>
     public class RaporTests
     {
@@ -38,8 +38,8 @@ namespace AK_D2.Tests
             Ekle("insert into KalemVerileri(KalemNo,VeriTarih,TomID,TipID,Kimin) values (?,?,?,?,?)",
                 1, Gun.AddHours(16.5), "000000E1", 3, "000000A200000001");
             Ekle("insert into KalemVerileri(KalemNo,VeriTarih,TomID,TipID,Kimin,Yon,Km1,SoforID,GuzergahID) values (?,?,?,?,?,?,?,?,?)",
-                1, Gun.AddHours(17), "000000C1", 4, "000000C1", false, 1000, 1, 1,
-                1, Gun.AddHours(18.5), "000000C1", 4, "000000C1", true, 1040, 1, 1);
+                1, Gun.AddHours(17), "000000C1", 4, "00000001", false, 1000, 1, 1,
+                1, Gun.AddHours(18.5), "000000C1", 4, "00000001", true, 1040, 1, 1);
         }
 
         /// <summary>
@@ -150,16 +150,16 @@ namespace AK_D2.Tests
         [InlineData(3, "1", "Ali", "kime", "Depo")]
         [InlineData(7, null, null, "kmFark", "40")]
         [InlineData(7, "1", null, "sure", "01:30")]
-        [InlineData(7, null, "34 ABC 12", "raporSecim", "34 ABC 12")]
-        [InlineData(7, "1", "34 ABC 12", "kmFark", "40")]
+        [InlineData(7, null, "Ali", "raporSecim", "Ali")]
+        [InlineData(7, "1", "Ali", "kmFark", "40")]
         [InlineData(8, null, null, "girisKm", "1040")]
         [InlineData(8, "1", null, "plaka", "34 ABC 12")]
-        [InlineData(8, null, "34 ABC 12", "raporSecim", "34 ABC 12")]
-        [InlineData(8, "1", "34 ABC 12", "girisKm", "1040")]
+        [InlineData(8, null, "Ali", "raporSecim", "Ali")]
+        [InlineData(8, "1", "Ali", "girisKm", "1040")]
         [InlineData(9, null, null, "cikisKm", "1000")]
         [InlineData(9, "1", null, "plaka", "34 ABC 12")]
-        [InlineData(9, null, "34 ABC 12", "raporSecim", "34 ABC 12")]
-        [InlineData(9, "1", "34 ABC 12", "cikisKm", "1000")]
+        [InlineData(9, null, "Ali", "raporSecim", "Ali")]
+        [InlineData(9, "1", "Ali", "cikisKm", "1000")]
         [InlineData(10, null, null, "raporSecim", "Tüm Şöförler")]
         [InlineData(10, "1", null, "kmFark", "40")]
         [InlineData(10, null, "Hasan", "SoforAd", "Hasan")]
