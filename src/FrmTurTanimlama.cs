@@ -214,6 +214,19 @@ namespace AK_D2
 
                 komut.Connection = con;
                 con.Open();
+                // TurNoktalari and the reports know a tour by its name: a name another tour has is
+                // refused.
+                komut.Parameters.Clear();
+                komut.CommandText = "select count(*) from Turlar where TurAd=? and TurID<>?";
+                komut.Parameters.AddWithValue("@TurAd", txtTurAd.Text.Trim());
+                komut.Parameters.AddWithValue("@TurID", seciliTurID);
+                if (Convert.ToInt32(komut.ExecuteScalar()) > 0)
+                {
+                    con.Close();
+                    MessageBox.Show("'" + txtTurAd.Text.Trim() + "' tur adı kullanılmaktadır.", "HATA", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    txtTurAd.Focus();
+                    return;
+                }
                 komut.Parameters.Clear();
                 if (seciliTurID == -1)
                     komut.CommandText = "Insert Into Turlar(TurAd,IlkBaslama,ErkenTolerans,GecTolerans,TurSureMin,TurSureMax,NoktaSayisi,Sirali) values (?,?,?,?,?,?,?,?)";

@@ -176,6 +176,25 @@ namespace AK_D2.Tests
         }
 
         [Fact]
+        public void AlinmisTurAdiReddedilir()
+        {
+            FrmTurTanimlama tanim = Ac();
+            Gir(tanim, "A Turu", "00:10", new[] { "08:00" }, new[] { "Kapı", "00:00", "00:15" }, new[] { "Depo", "00:00", "00:15" });
+            Kaydet(tanim);
+            Pencereler.Cagir(tanim, "btnEkle_Click", null, EventArgs.Empty);
+            Gir(tanim, "A Turu", "00:10", new[] { "12:00" }, new[] { "Otopark", "00:00", "00:15" });
+            Assert.Equal(new[] { "'A Turu' tur adı kullanılmaktadır." }, Pencereler.Calistir(() => Kaydet(tanim)).Acilanlar);
+            Assert.Equal(1, Sayi("select count(*) from Turlar"));
+            Assert.Equal(2, Sayi("select count(*) from TurNoktalari"));
+            // An edit keeps the tour's own name.
+            TurSec(tanim, 0);
+            Gir(tanim, "A Turu", "00:20", new[] { "09:00" }, new[] { "Otopark", "00:00", "00:15" });
+            Assert.Empty(Pencereler.Calistir(() => Kaydet(tanim)).Acilanlar);
+            tanim.Close();
+            Assert.Equal(1, Sayi("select count(*) from TurNoktalari where TurAd='A Turu'"));
+        }
+
+        [Fact]
         public void TurSilinir()
         {
             FrmTurTanimlama tanim = Ac();
