@@ -3,6 +3,7 @@
 -- Dates are DATETIME (stored as 'yyyy-MM-dd HH:mm:ss' text, read back as DateTime), Yes/No
 -- fields are BIT (read back as Boolean; never Null, as in Jet), AutoNumber ids are
 -- INTEGER PRIMARY KEY AUTOINCREMENT, other numbers INT, text compares case-insensitively.
+-- A number column refuses a text that is no number (SQLite would keep it), as Jet does.
 CREATE TABLE Firma (
   Id INTEGER PRIMARY KEY AUTOINCREMENT,
   Ad TEXT COLLATE NOCASE,
@@ -32,37 +33,37 @@ CREATE TABLE Tip (
 -- One row per tag owner: guard (TipID 1), checkpoint (2), incident code (3), vehicle (4).
 CREATE TABLE TomTanim (
   TomTanimID INTEGER PRIMARY KEY AUTOINCREMENT,
-  Sicil INT,
+  Sicil INT CHECK (typeof(Sicil) <> 'text'),
   Ad TEXT COLLATE NOCASE,
-  TipID INT,
+  TipID INT CHECK (typeof(TipID) <> 'text'),
   TomID TEXT COLLATE NOCASE,
   Tanimli BIT NOT NULL DEFAULT 0
 );
 
 CREATE TABLE Sofor (
   SoforID INTEGER PRIMARY KEY AUTOINCREMENT,
-  Sicil INT,
+  Sicil INT CHECK (typeof(Sicil) <> 'text'),
   Ad TEXT COLLATE NOCASE
 );
 
 CREATE TABLE Guzergah (
   GuzergahID INTEGER PRIMARY KEY AUTOINCREMENT,
-  Sicil INT,
+  Sicil INT CHECK (typeof(Sicil) <> 'text'),
   Ad TEXT COLLATE NOCASE
 );
 
 -- The records read from the pens (KalemNo Null: a vehicle record entered by hand).
 CREATE TABLE KalemVerileri (
   VeriID INTEGER PRIMARY KEY AUTOINCREMENT,
-  KalemNo INT,
+  KalemNo INT CHECK (typeof(KalemNo) <> 'text'),
   VeriTarih DATETIME,
   TomID TEXT COLLATE NOCASE,
-  TipID INT,
+  TipID INT CHECK (typeof(TipID) <> 'text'),
   Kimin TEXT COLLATE NOCASE,
   Yon BIT NOT NULL DEFAULT 0,
-  GuzergahID INT,
-  SoforID INT,
-  Km1 INT
+  GuzergahID INT CHECK (typeof(GuzergahID) <> 'text'),
+  SoforID INT CHECK (typeof(SoforID) <> 'text'),
+  Km1 INT CHECK (typeof(Km1) <> 'text')
 );
 
 -- Tours: the tour, its start times, and its checkpoints in order (joined by TurAd).
@@ -75,19 +76,19 @@ CREATE TABLE Turlar (
   GecTolerans DATETIME,
   TurSureMin DATETIME,
   TurSureMax DATETIME,
-  NoktaSayisi INT,
+  NoktaSayisi INT CHECK (typeof(NoktaSayisi) <> 'text'),
   Sirali BIT NOT NULL DEFAULT 0
 );
 
 CREATE TABLE TurSaatleri (
-  TurID INT,
+  TurID INT CHECK (typeof(TurID) <> 'text'),
   Saat DATETIME
 );
 
 CREATE TABLE TurNoktalari (
   TurAd TEXT COLLATE NOCASE,
   TomID TEXT COLLATE NOCASE,
-  Sira INT,
+  Sira INT CHECK (typeof(Sira) <> 'text'),
   SureAz DATETIME,
   SureCok DATETIME
 );

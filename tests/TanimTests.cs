@@ -270,6 +270,10 @@ namespace AK_D2.Tests
             g.EndEdit();
             Tikla(f, "btnKaydet_Click");
             Assert.Equal("Değişti", Deger("select Ad from " + tablo + " where Sicil=2"));
+            // A text in the number column is refused as Jet refuses it: the code's message, the sicil unchanged.
+            g.Rows[0].Cells[0].Value = "zz";
+            Assert.EndsWith("güncellenirken hata oluştu.", Tikla(f, "btnKaydet_Click").Acilanlar.Single());
+            Assert.Equal("Değişti", Deger("select Ad from " + tablo + " where Sicil=2"));
 
             g.ClearSelection();
             g.Rows[1].Selected = true;
