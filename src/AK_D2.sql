@@ -99,7 +99,3 @@ INSERT INTO Tip (TipID, Ad) VALUES (2, 'Güvenlik Noktası');
 INSERT INTO Tip (TipID, Ad) VALUES (3, 'Olay');
 INSERT INTO Tip (TipID, Ad) VALUES (4, 'Araç');
 INSERT INTO Kullanici (Ad, Sifre, Renk, AKplus, Ayarlar, Arac, Tanimlar, Raporlar) VALUES ('admin', 'admin', '-16776961', 1, 1, 1, 1, 1);
--- The record import inserts with "select top 1 <values> from KalemVerileri where not exists (..)",
--- which adds nothing while the table is empty: this empty row (no date, pen or type, so no
--- report, list or vehicle query picks it up) lets the first import add its records.
-INSERT INTO KalemVerileri (KalemNo) VALUES (NULL);

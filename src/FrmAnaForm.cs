@@ -317,8 +317,8 @@ namespace AK_D2
                 txtAna.Text += "\n" + "Güzergahlar uygulaması iptal edildi";
         }
         /// <summary>
-        /// Port settings dialog. The success line prints OrtakDegerler.portAdi, which is the value
-        /// later copied into portum.PortName before pen reads.
+        /// Port settings dialog. The chosen OrtakDegerler.portAdi is copied into portum.PortName
+        /// and printed in the success line.
         /// </summary>
         private void btnHaberPort_Click(object sender, EventArgs e)
         {
@@ -327,6 +327,7 @@ namespace AK_D2
             frm.ShowDialog();
             if (OrtakDegerler.tamammi == true)
             {
+                portum.PortName = OrtakDegerler.portAdi;
                 txtAna.Text += "\n" + "Haberleşme Portu '" + OrtakDegerler.portAdi + "' olarak ayarlandı";
             }
             else

@@ -477,11 +477,11 @@ namespace AK_D2
                 portum.Read(gelen, 0, derece);
                 Reply = bytToHex(gelen);
             }
-            // On this path the method returns without closing the port.
             if (Reply.Length<18)
             {
                 hataMesaji = "Eksik data geldi";
                 kayitSayisi = 0;
+                portum.Close();
                 return false;
             }
             if (Reply.Length > 18)
@@ -1003,6 +1003,9 @@ namespace AK_D2
                 Komut[9] = islenmis[0];
                 byte toplam = (byte)(Komut[2] + Komut[3] + Komut[4] + Komut[5] + Komut[6] + Komut[7] + Komut[8] + Komut[9]);
                 Komut[10] = toplam;
+                // Only the answer to this tag's 01 command counts: a missing or short answer
+                // leaves Reply without the AA AA 01 start.
+                Reply = "";
                 portum.Write(Komut, 0, Komut.Length);
                 Thread.Sleep(40);
                 if (portum.BytesToRead > 0)
@@ -1012,9 +1015,7 @@ namespace AK_D2
                     portum.Read(gelen, 0, derece);
                     Reply = bytToHex(gelen);
                 }
-                // Reply keeps its previous value when nothing new arrives, so a missing answer is
-                // judged on the reply to command 13.
-                if (Reply.Substring(0, 6) == "AAAA01")
+                if (Reply.StartsWith("AAAA01"))
                 {
                     try
                     {
@@ -1037,8 +1038,8 @@ namespace AK_D2
 
         /// <summary>
         /// Fetches the next visit record with command 0C. It keeps asking until a reply of exactly
-        /// 19 bytes (38 hex characters) arrives, so this method does not return while the pen keeps
-        /// giving other lengths. The port is closed after every attempt.
+        /// 19 bytes (38 hex characters) arrives, and gives up after ten attempts without one. The
+        /// port is closed after every attempt.
         /// </summary>
         public static bool KayitOku(SerialPort portum, ref uint kayitIndex, ref string tomID, ref uint tipID, ref DateTime kayitTarihi, out string hataMesaji)
         {
@@ -1048,8 +1049,14 @@ namespace AK_D2
             Gonder = new byte[6];
             bool ilk = true;
             Reply = "";
+            int deneme = 0;
             while (Reply.Length != 38)
             {
+                if (deneme++ == 10)
+                {
+                    hataMesaji = Reply.Length < 38 ? "Eksik veri" : "Fazla veri";
+                    return false;
+                }
                 Gonder[0] = 0xAA;    //Header 
                 Gonder[1] = 0xAA;    //Header 
                 Gonder[2] = 0x0C;    //Komut 

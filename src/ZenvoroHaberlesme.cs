@@ -76,10 +76,13 @@ namespace AK_D2
             if (portum.BytesToRead > 0)
             {
                 // Each pass reads everything that is buffered at that moment and decides by its
-                // first byte; the loop is left only through a return.
+                // first byte; the loop is left through a return, or when nothing more arrives.
                 while (true)
                 {
                     int byteSayi = portum.BytesToRead;
+                    // Nothing more has come: the pen did not answer the confirmation.
+                    if (byteSayi == 0)
+                        break;
                     byte[] bytelar = new byte[byteSayi];
                     portum.Read(bytelar, 0, byteSayi);
                     // 105 is the code of 'i', the command just sent, so a match means the pen has
@@ -138,7 +141,8 @@ namespace AK_D2
                     }
                 }
             }
-            // Reached when nothing arrived within the first second after the command.
+            // Reached when nothing arrived within the first second after the command, or after
+            // the confirmation.
             portum.Close();
             hataMesaji = "Port Hatası";
             gun = 0;
@@ -165,17 +169,18 @@ namespace AK_D2
             kom[0] = Convert.ToByte('b');
             // Each field is padded to two decimal digits and that text is turned into one byte by
             // Hex; SaatTarihOku_Zenvoro reads the same fields back by taking each byte's hex
-            // digits as decimal digits.
-            kom2[0] = new Hex(System.DateTime.Now.Hour.ToString().PadLeft(2, '0')).ToBytes()[0];
-            kom2[1] = new Hex(System.DateTime.Now.Minute.ToString().PadLeft(2, '0')).ToBytes()[0];
-            kom2[2] = new Hex(System.DateTime.Now.Second.ToString().PadLeft(2, '0')).ToBytes()[0];
-            kom2[3] = new Hex(System.DateTime.Now.Day.ToString().PadLeft(2, '0')).ToBytes()[0];
-            kom2[4] = new Hex(System.DateTime.Now.Month.ToString().PadLeft(2, '0')).ToBytes()[0];
+            // digits as decimal digits. Every field comes from the same reading of the clock.
+            DateTime simdi = System.DateTime.Now;
+            kom2[0] = new Hex(simdi.Hour.ToString().PadLeft(2, '0')).ToBytes()[0];
+            kom2[1] = new Hex(simdi.Minute.ToString().PadLeft(2, '0')).ToBytes()[0];
+            kom2[2] = new Hex(simdi.Second.ToString().PadLeft(2, '0')).ToBytes()[0];
+            kom2[3] = new Hex(simdi.Day.ToString().PadLeft(2, '0')).ToBytes()[0];
+            kom2[4] = new Hex(simdi.Month.ToString().PadLeft(2, '0')).ToBytes()[0];
             // Characters 2 and 3 of the four-digit year are its last two digits.
-            kom2[5] = new Hex(System.DateTime.Now.Year.ToString().Substring(2, 2)).ToBytes()[0];
+            kom2[5] = new Hex(simdi.Year.ToString().Substring(2, 2)).ToBytes()[0];
             // DayOfWeek numbers Sunday as 0; Sunday is sent as "07" and Monday to Saturday as "01"
             // to "06".
-            kom2[6] = new Hex(Convert.ToInt32(System.DateTime.Now.DayOfWeek) == 0 ? "07" : Convert.ToInt32(System.DateTime.Now.DayOfWeek).ToString().PadLeft(2, '0')).ToBytes()[0];
+            kom2[6] = new Hex(Convert.ToInt32(simdi.DayOfWeek) == 0 ? "07" : Convert.ToInt32(simdi.DayOfWeek).ToString().PadLeft(2, '0')).ToBytes()[0];
             kom2[7] = Convert.ToByte('!');
 
             try
@@ -205,6 +210,9 @@ namespace AK_D2
                 while (true)
                 {
                     int byteSayi = portum.BytesToRead;
+                    // Nothing more has come: the pen did not answer the confirmation.
+                    if (byteSayi == 0)
+                        break;
                     byte[] bytelar = new byte[byteSayi];
                     portum.Read(bytelar, 0, byteSayi);
                     // 98 is the code of 'b'; only after this echo is the time frame sent.
@@ -229,7 +237,7 @@ namespace AK_D2
                     }
                     else if (bytelar[0] == 120)
                     {
-                        // On a 120 reply the method returns at once without calling Close.
+                        portum.Close();
                         hataMesaji = "Tanımsız Komut";
                         return false;
                     }
@@ -242,6 +250,7 @@ namespace AK_D2
                     }
                 }
             }
+            portum.Close();
             hataMesaji = "Port Hatası";
             return false;
         }
@@ -417,8 +426,16 @@ namespace AK_D2
                     if (byteSayi > 0)
                     {
                         // The record data is read into the same buffer from index 0, overwriting
-                        // the echo read earlier.
-                        portum.Read(bytelar, 0, bytelar.Length);
+                        // the echo read earlier. While the buffer is not full, the pen has one
+                        // more second each time to send the rest.
+                        int okunan = portum.Read(bytelar, 0, bytelar.Length);
+                        while (okunan < bytelar.Length)
+                        {
+                            Thread.Sleep(1000);
+                            if (portum.BytesToRead == 0)
+                                break;
+                            okunan += portum.Read(bytelar, okunan, bytelar.Length - okunan);
+                        }
                         // With porxx false each number byte becomes two padded hex digits; with
                         // porxx true the bytes are not padded.
                         if (!porxx)
@@ -628,6 +645,9 @@ namespace AK_D2
                 while (true)
                 {
                     int byteSayi = portum.BytesToRead;
+                    // Nothing more has come: the pen did not answer the confirmation.
+                    if (byteSayi == 0)
+                        break;
                     byte[] bytelar = new byte[byteSayi];
                     portum.Read(bytelar, 0, byteSayi);
                     // 103 is the code of 'g', the command just sent.
@@ -796,6 +816,9 @@ namespace AK_D2
                 while (true)
                 {
                     int byteSayi = portum.BytesToRead;
+                    // Nothing more has come: the pen did not answer the confirmation.
+                    if (byteSayi == 0)
+                        break;
                     byte[] bytelar = new byte[byteSayi];
                     portum.Read(bytelar, 0, byteSayi);
                     // 121 is the code of 'y'.
@@ -818,7 +841,7 @@ namespace AK_D2
                     }
                     else if (bytelar[0] == 120)
                     {
-                        // On a 120 reply the method returns without calling Close.
+                        portum.Close();
                         hataMesaji = "Tanımsız Komut";
                         return false;
                     }
@@ -829,6 +852,7 @@ namespace AK_D2
                     }
                 }
             }
+            portum.Close();
             hataMesaji = "Port Hatası";
             return false;
         }

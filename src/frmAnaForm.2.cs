@@ -61,10 +61,12 @@ namespace AK_D2
             txtAna.Text += "\nHaberleşme Portu Ayarları başlatılıyor...";
             FrmPortAra frm = new FrmPortAra();
             frm.ShowDialog();
-            // This handler does not reassign portum.PortName itself; frmAnaForm_Load is where
-            // portAdi is saved to Firma and copied onto portum.
+            // The chosen port is copied onto portum at once, so every later pen operation uses it.
             if (OrtakDegerler.tamammi)
+            {
+                portum.PortName = OrtakDegerler.portAdi;
                 txtAna.Text += "\nHaberleşme Portu '" + OrtakDegerler.portAdi + "' olarak ayarlandı";
+            }
             else
                 txtAna.Text += "\nİşlem iptal edilidi. Eski ayarlarınız geçerli...";
         }

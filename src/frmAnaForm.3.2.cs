@@ -231,7 +231,7 @@ namespace AK_D2
                             lblKytCnt.Visible = true;
                             if (KalemHaberlesme.TomOgret(portum,ogrenilecekTom, progressBar1,lblKytCnt, out olan))
                             {
-                                this.txtAna.Text += "\nAkıllı Kaleme tanıtılan TOM sayısı: " + ogrenilecekTom.Count;
+                                this.txtAna.Text += "\nAkıllı Kaleme tanıtılan TOM sayısı: " + olan;
                             }
                             progressBar1.PerformStep();
                             con.Close();

@@ -36,6 +36,7 @@ namespace AK_D2
             kayitSayisi = 0;
             string zaman = "";
             int kazandirilanKytSyis = 0;
+            bool aktarildi = false;
             komut.Connection = con;
             YuklemeEnable(false, true);
             progressBar1.Value = 0;
@@ -54,9 +55,9 @@ namespace AK_D2
                     // at 00. For the 25500 ms example, Minutes is 0, so the text reads "01:00".
                     txtAna.Text = txtAna.Text + "\n" + kayitSayisi + " kayıdın aktarımı başladı. Tahmini aktarım süresi: " + (TimeSpan.FromMilliseconds(ttBekleme).Minutes + 1).ToString().PadLeft(2, '0') + ":00";
                     startTime = DateTime.Now;
-                    // The first tick comes after one second. Callback then reschedules the timer
-                    // itself as a one-shot each time.
-                    tmThd = new System.Threading.Timer(Callback, null, 1000, 1000);
+                    // The first tick comes after one second, as a one-shot. Callback then
+                    // reschedules the timer itself each time.
+                    tmThd = new System.Threading.Timer(Callback, null, 1000, Timeout.Infinite);
                     try
                     {
                         progressBar1.PerformStep();
@@ -95,6 +96,9 @@ namespace AK_D2
                                     // both the backup and the import source. The returned count
                                     // covers only the rows actually inserted.
                                     kazandirilanKytSyis = ZenvoroDosyadanAl(path);
+                                    // The pen may be cleared only when every record it counted
+                                    // was read, backed up and imported.
+                                    aktarildi = oKayitlar.Count == kayitSayisi;
                                 }
                             }
                             catch (Exception exp)
@@ -111,7 +115,7 @@ namespace AK_D2
                         // Directions are recalculated whether or not the read succeeded, because
                         // AracYonDuzenle works on the whole table.
                         AracYonDuzenle();
-                        if (OrtakDegerler.silisinmi)
+                        if (OrtakDegerler.silisinmi && aktarildi)
                         {
                             // Passing true makes the deletion silent, and its result is not
                             // checked here.
@@ -196,7 +200,6 @@ namespace AK_D2
             OleDbDataReader Oread;
             int sayi = progressBar1.Maximum;
             komut.Connection = con;
-            StreamReader sr = new StreamReader(dosyaAdi);
             bekciTomID = "";
             // One connection stays open for all lines and is closed after the loop.
             con.Open();
@@ -208,6 +211,7 @@ namespace AK_D2
             komut.CommandText = "select tomtanim.TipID,tomtanim.TomID from tomtanim";
             Oread = komut.ExecuteReader();
             dtTanimlar.Load(Oread);
+            StreamReader sr = new StreamReader(dosyaAdi);
             while ((str = sr.ReadLine()) != null)
             {
                 try
@@ -235,7 +239,7 @@ namespace AK_D2
                         // The insert happens only when no row with the same five values exists, so
                         // importing the same file again adds nothing. ExecuteNonQuery returns 0
                         // for a skipped duplicate, and the counter is not increased.
-                        komut.CommandText = "Insert Into KalemVerileri(KalemNo,VeriTarih,TomID,TipID,Kimin) select top 1 @kNo,@vTrh,@tomId,@tip,@kimin from KalemVerileri where not exists (Select KalemNo,VeriTarih,TomID,TipID,Kimin from KalemVerileri Where KalemNo=@kNo and VeriTarih=@vTrh and TomID=@tomId and TipID=@tip and Kimin=@kimin)";
+                        komut.CommandText = "Insert Into KalemVerileri(KalemNo,VeriTarih,TomID,TipID,Kimin) select top 1 @kNo,@vTrh,@tomId,@tip,@kimin from Firma where not exists (Select KalemNo,VeriTarih,TomID,TipID,Kimin from KalemVerileri Where KalemNo=@kNo and VeriTarih=@vTrh and TomID=@tomId and TipID=@tip and Kimin=@kimin)";
                         komut.Parameters.Add("@kNo", OleDbType.Integer).Value = bol[0].Trim();
                         komut.Parameters.Add("@vTrh", OleDbType.Date).Value = bol[1];
                         komut.Parameters.Add("@tomId", OleDbType.Char).Value = bol[2].Trim();
@@ -249,7 +253,7 @@ namespace AK_D2
                         // Lines that come before any guard tag in the file take Kimin from an
                         // existing KalemVerileri row of the same reader with a non-empty Kimin.
                         // The duplicate check uses that same lookup.
-                        komut.CommandText = "Insert Into KalemVerileri(KalemNo,VeriTarih,TomID,TipID,Kimin) select top 1 @kNo,@vTrh,@tomId,@tip,(select top 1 kimin from KalemVerileri where Kimin<>'' and KalemNo=@kNo order by VeriTarih,VeriId desc) from KalemVerileri where not exists (Select KalemNo,VeriTarih,TomID,TipID,Kimin from KalemVerileri Where KalemNo=@kNo and VeriTarih=@vTrh and TomID=@tomId and TipID=@tip and Kimin=(select top 1 kimin from KalemVerileri where Kimin<>'' and KalemNo=@kNo order by VeriTarih,VeriId desc))";
+                        komut.CommandText = "Insert Into KalemVerileri(KalemNo,VeriTarih,TomID,TipID,Kimin) select top 1 @kNo,@vTrh,@tomId,@tip,(select top 1 kimin from KalemVerileri where Kimin<>'' and KalemNo=@kNo order by VeriTarih desc,VeriId desc) from Firma where not exists (Select KalemNo,VeriTarih,TomID,TipID,Kimin from KalemVerileri Where KalemNo=@kNo and VeriTarih=@vTrh and TomID=@tomId and TipID=@tip and Kimin=(select top 1 kimin from KalemVerileri where Kimin<>'' and KalemNo=@kNo order by VeriTarih desc,VeriId desc))";
                         komut.Parameters.Add("@kNo", OleDbType.Integer).Value = bol[0].Trim();
                         komut.Parameters.Add("@vTrh", OleDbType.Date).Value = bol[1].Trim();
                         komut.Parameters.Add("@tomId", OleDbType.Char).Value = bol[2].Trim();

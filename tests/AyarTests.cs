@@ -176,7 +176,9 @@ namespace AK_D2.Tests
             Assert.Equal("7 numaralı Akıllı Kalem '" + kalem.Port + "' portunda bulundu.", bulundu);
             Assert.EndsWith("Haberleşme Portu '" + kalem.Port + "' olarak ayarlandı", log);
             Assert.Equal(kalem.Port, Deger("select Portu from Firma"));
-            // The main window's next pen operation talks on the chosen port.
+            // The main window's next pen operation talks on the chosen port, also one that does
+            // not set the port name itself.
+            Assert.EndsWith("İşlem iptal edildi", Menu(ana, "bbtKalemNo_Click", Esc));
             Pencereler.Cagir(ana, "btnPil_Click", null, EventArgs.Empty);
             Assert.EndsWith("Pil Durumu: %45", Pencereler.Alan<LabelX>(ana, "txtAna").Text);
             log = Menu(ana, "bbtHabPort_Click", f =>

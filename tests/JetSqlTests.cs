@@ -13,8 +13,8 @@ namespace AK_D2.Tests
     public class JetSqlTests
     {
         // frmAnaForm.3.cs ZenvoroDosyadanAl: a line after a guard tag, and a line before any.
-        const string BekciyleEkle = "Insert Into KalemVerileri(KalemNo,VeriTarih,TomID,TipID,Kimin) select top 1 @kNo,@vTrh,@tomId,@tip,@kimin from KalemVerileri where not exists (Select KalemNo,VeriTarih,TomID,TipID,Kimin from KalemVerileri Where KalemNo=@kNo and VeriTarih=@vTrh and TomID=@tomId and TipID=@tip and Kimin=@kimin)";
-        const string BekcisizEkle = "Insert Into KalemVerileri(KalemNo,VeriTarih,TomID,TipID,Kimin) select top 1 @kNo,@vTrh,@tomId,@tip,(select top 1 kimin from KalemVerileri where Kimin<>'' and KalemNo=@kNo order by VeriTarih,VeriId desc) from KalemVerileri where not exists (Select KalemNo,VeriTarih,TomID,TipID,Kimin from KalemVerileri Where KalemNo=@kNo and VeriTarih=@vTrh and TomID=@tomId and TipID=@tip and Kimin=(select top 1 kimin from KalemVerileri where Kimin<>'' and KalemNo=@kNo order by VeriTarih,VeriId desc))";
+        const string BekciyleEkle = "Insert Into KalemVerileri(KalemNo,VeriTarih,TomID,TipID,Kimin) select top 1 @kNo,@vTrh,@tomId,@tip,@kimin from Firma where not exists (Select KalemNo,VeriTarih,TomID,TipID,Kimin from KalemVerileri Where KalemNo=@kNo and VeriTarih=@vTrh and TomID=@tomId and TipID=@tip and Kimin=@kimin)";
+        const string BekcisizEkle = "Insert Into KalemVerileri(KalemNo,VeriTarih,TomID,TipID,Kimin) select top 1 @kNo,@vTrh,@tomId,@tip,(select top 1 kimin from KalemVerileri where Kimin<>'' and KalemNo=@kNo order by VeriTarih desc,VeriId desc) from Firma where not exists (Select KalemNo,VeriTarih,TomID,TipID,Kimin from KalemVerileri Where KalemNo=@kNo and VeriTarih=@vTrh and TomID=@tomId and TipID=@tip and Kimin=(select top 1 kimin from KalemVerileri where Kimin<>'' and KalemNo=@kNo order by VeriTarih desc,VeriId desc))";
 
         static OleDbConnection Ac()
         {

@@ -68,6 +68,35 @@ namespace AK_D2.Tests
             File.Copy(DurumDosyasi + ".yeni", DurumDosyasi, true);
         }
 
+        /// <summary>The pen pauses 'saniye' seconds in the middle of its record dump.</summary>
+        public void DokumArasi(double saniye)
+        {
+            string json = File.ReadAllText(DurumDosyasi);
+            File.WriteAllText(DurumDosyasi + ".yeni", "{\"dokumArasi\": " + saniye.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + json.Substring(1));
+            File.Copy(DurumDosyasi + ".yeni", DurumDosyasi, true);
+        }
+
+        /// <summary>Stops the simulator as soon as it has echoed the command letter: the pen answers no confirmation.</summary>
+        public void EchodanSonraDurdur(char komut)
+        {
+            string log = Path.Combine(Dizin, "kalem.log"), satir = " <- " + ((int)komut).ToString("x2") + "\n";
+            long bas = new FileInfo(log).Length;
+            new Thread(() =>
+            {
+                while (true)
+                {
+                    using (FileStream f = new FileStream(log, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+                    {
+                        f.Seek(bas, SeekOrigin.Begin);
+                        if (new StreamReader(f).ReadToEnd().Contains(satir))
+                            break;
+                    }
+                    Thread.Sleep(10);
+                }
+                Durdur();
+            }) { IsBackground = true }.Start();
+        }
+
         /// <summary>One record on the pen: 8-byte tag (16 hex digits), time, pen number.</summary>
         public static string Kayit(string tag, DateTime zaman, int kalemNo)
         {
@@ -186,6 +215,7 @@ namespace AK_D2.Tests
             Assert.Equal(7, gosterilen);
             Assert.Equal("12", kalem.Oku().Element("kalemNo").Value);
             Assert.Contains("Akıllı Kalem numarası 12 olarak güncellendi", Log);
+            Assert.Contains(" olarak değiştirildi.", Log);
         }
 
         [Fact]
@@ -208,6 +238,34 @@ namespace AK_D2.Tests
             Assert.Equal(new[] { "5|" + Bekci + "|1|0", "5|" + Nokta + "|2|0", "5|" + Arac + "|4|0", "5|" + Arac + "|4|1", "5|" + Arac + "|4|0" },
                 Veriler("KalemNo, TomID, TipID, cast(Yon as int)"));
             Assert.Empty(kalem.Oku().Element("kayitlar").Elements());
+        }
+
+        [Fact]
+        public void KayitAktarim_KalemDokumunuAraVererekGonderirse()
+        {
+            kalem.Yaz(5, 85, 0, KalemSimulatoru.Kayit(Bekci, T, 5), KalemSimulatoru.Kayit(Nokta, T.AddMinutes(1), 5));
+            kalem.DokumArasi(0.5);
+            Pencereler.Cagir(ana, "btnKayitAktarim_Click", null, EventArgs.Empty);
+            Assert.Contains("Akıllı Kalemdeki 2 kayıdın 2 tanesi aktarıldı ve silindi.", Log);
+        }
+
+        [Fact]
+        public void KayitAktarim_YedeklenemezseKalemSilinmez()
+        {
+            kalem.Yaz(5, 85, 0, KalemSimulatoru.Kayit(Nokta, T, 5));
+            string log = Path.Combine(Application.StartupPath, "Log");
+            Directory.Move(log, log + ".yok");
+            try
+            {
+                Pencereler p = Pencereler.Calistir(() => Pencereler.Cagir(ana, "btnKayitAktarim_Click", null, EventArgs.Empty));
+                Assert.StartsWith("Kayıtlar yedeklenirken hata oluştu", Assert.Single(p.Acilanlar));
+            }
+            finally
+            {
+                Directory.Move(log + ".yok", log);
+            }
+            Assert.Contains("Akıllı Kalemdeki 1 kayıdın 0 tanesi aktarıldı.", Log);
+            Assert.Single(kalem.Oku().Element("kayitlar").Elements());
         }
 
         [Fact]
@@ -253,6 +311,9 @@ namespace AK_D2.Tests
             Assert.Equal(3, n);
             Assert.Equal(new[] { Bekci + "|" + Bekci, Nokta + "|" + Bekci, Nokta + "|" + Bekci, Bekci2 + "|" + Bekci2, Nokta + "|" + Bekci2 },
                 Veriler("TomID, Kimin"));
+            // The pen's latest guard, not its first.
+            Pencereler.Cagir(ana, "ZenvoroDosyadanAl", Dosya(Satir(2, T.AddHours(5), Nokta)));
+            Assert.Equal(Nokta + "|" + Bekci2, Veriler("TomID, Kimin").Last());
         }
 
         [Fact]
@@ -330,6 +391,26 @@ namespace AK_D2.Tests
         }
 
         [Fact]
+        public void TomOgret_KalemYoldaSusarsaOgrenilenlerSayilir()
+        {
+            kalem.Yaz(1, 85, 0);
+            Label sayac = Pencereler.Alan<Label>(ana, "lblKytCnt");
+            EventHandler ikinciTom = (s, e) => { if (sayac.Text == "1") kalem.Durdur(); };
+            sayac.TextChanged += ikinciTom;
+            try
+            {
+                Pencereler.Cagir(ana, "btnAkOgret_Click", null, EventArgs.Empty);
+            }
+            finally
+            {
+                sayac.TextChanged -= ikinciTom;
+                kalem.Baslat();
+            }
+            Assert.Contains("Akıllı Kaleme tanıtılan TOM sayısı: 1", Log);
+            Assert.Single(kalem.Oku().Element("tomlar").Elements());
+        }
+
+        [Fact]
         public void TomOgret_KalemdeKayitVarkenYapilmaz()
         {
             kalem.Yaz(1, 85, 0, KalemSimulatoru.Kayit(Nokta, T, 1));
@@ -349,6 +430,37 @@ namespace AK_D2.Tests
                     return DialogResult.OK;
                 });
             Assert.Equal(new[] { 5, 5 }, satirSayilari);
+        }
+
+        [Fact]
+        public void KalemOnayaCevapVermezse_PortHatasi()
+        {
+            kalem.Yaz(1, 85, 0, KalemSimulatoru.Kayit(Nokta, T, 1));
+            try
+            {
+                string saat = null;
+                kalem.EchodanSonraDurdur('i');
+                Pencereler.Calistir(() => Pencereler.Cagir(ana, "btnSaatTarih_Click", null, EventArgs.Empty), f =>
+                {
+                    saat = Pencereler.Alan<Label>(f, "lblKalemSaat").Text;
+                    return DialogResult.Cancel;
+                });
+                Assert.Equal("Port Hatası", saat);
+                kalem.Baslat();
+                FrmSaatTarih frm = new FrmSaatTarih();
+                Pencereler.Cagir(frm, "FrmSaatTarih_Load", null, EventArgs.Empty);
+                kalem.EchodanSonraDurdur('b');
+                Pencereler p = Pencereler.Calistir(() => Pencereler.Cagir(frm, "btnTamam_Click", null, EventArgs.Empty));
+                kalem.Baslat();
+                kalem.EchodanSonraDurdur('g');
+                p.Acilanlar.AddRange(Pencereler.Calistir(() => Pencereler.Cagir(ana, "btnSilme_Click", null, EventArgs.Empty)).Acilanlar);
+                Assert.Equal(new[] { OrtakDegerler.portHatasi + " (Port Hatası)", "Akıllı Kalemdeki tüm verileri silmek istediğinize eminmisiniz?", OrtakDegerler.portHatasi }, p.Acilanlar);
+                Assert.Single(kalem.Oku().Element("kayitlar").Elements());
+            }
+            finally
+            {
+                kalem.Baslat();
+            }
         }
 
         [Fact]
@@ -381,6 +493,15 @@ namespace AK_D2.Tests
                 Assert.Contains("Pil durumu okunamadı.", Log);
                 Assert.Contains("İşlem sırasında hata oluştu", Log);
                 Assert.True(Pencereler.Alan<DevComponents.DotNetBar.Bar>(ana, "MenuBar").Enabled);
+                // A record read gives up when no reply comes.
+                uint sira = 0, tip = 0;
+                string tom = "", hata;
+                DateTime zaman = T;
+                bool? okundu = null;
+                Thread oku = new Thread(() => okundu = KalemHaberlesme.KayitOku(new System.IO.Ports.SerialPort(kalem.Port), ref sira, ref tom, ref tip, ref zaman, out hata)) { IsBackground = true };
+                oku.Start();
+                Assert.True(oku.Join(10000));
+                Assert.False(okundu);
             }
             finally
             {

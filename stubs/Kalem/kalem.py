@@ -263,7 +263,10 @@ class Kalem:
                 dokum += bytes.fromhex(r["tag"]) + bytes([
                     bcd(z.hour), bcd(z.minute), bcd(z.second), bcd(z.day), bcd(z.month),
                     bcd(z.year % 100), bcd(r["kalemNo"] % 100), 0, 0])
-            self.yaz(dokum + b"!")
+            # Sent in two halves, "dokumArasi" seconds apart (0 unless the state file sets it).
+            self.yaz(dokum[:len(dokum) // 2])
+            time.sleep(v.get("dokumArasi", 0))
+            self.yaz(dokum[len(dokum) // 2:] + b"!")
         elif komut == b"g":
             self.kayitImleci = 0
             self.durum.degistir(lambda v: v.__setitem__("kayitlar", []))
