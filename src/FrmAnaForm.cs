@@ -628,8 +628,9 @@ namespace AK_D2
                 }
                 catch (Exception hata)
                 {
-                    // A failed firm query shows its message and leaves the method before any tag
-                    // rows are read.
+                    // A failed firm query closes the connection, shows its message and leaves the
+                    // method before any tag rows are read.
+                    con.Close();
                     MessageBox.Show("Hata oluştu. (" + hata.Message + ")", "POLİMEK", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }

@@ -185,7 +185,7 @@ namespace AK_D2
                             {
                                 sql = "select Ad,KontrolEden from Firma";
                                 RaporListesiOlustur(sql, rprTur);
-                                if (OrtakDegerler.lstRpr.Count > 0) Raporla(rprTur);
+                                if (lstTur.Count > 0) Raporla(rprTur);
                                 else MessageBox.Show("Seçilen tarihler arasında kayıt bulunmamaktadır", "POLİMEK", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                             }
                             else cmbTur.DroppedDown = true;
@@ -203,9 +203,8 @@ namespace AK_D2
                         case 7:
                             OrtakDegerler.lstArac.Clear();
                             // KalemNo is Null is kept so records with no pen number still appear
-                            // next to the chosen pen's records. This form sorts by VeriID before
-                            // date, so its order is not the all-pens order.
-                            sql = "Select KalemVerileri.VeriTarih,TomTanim.Sicil,TomTanim.Ad,KalemVerileri.Yon,Sofor.Ad,KalemVerileri.Km1,Guzergah.Ad,KalemVerileri.KalemNo,Firma.Ad,Firma.KontrolEden,TomTanim.TipId from ((( KalemVerileri left join TomTanim ON TomTanim.TomID=KalemVerileri.TomID) Left Join Guzergah ON KalemVerileri.GuzergahID=Guzergah.GuzergahID) Left Join Sofor ON KalemVerileri.SoforID=Sofor.SoforID) Left Join Firma On Firma.Id<>KalemVerileri.VeriID  where KalemVerileri.VeriTarih between @bas and @bit and (KalemVerileri.TipID=4 or KalemVerileri.TipID=2) and (KalemNo is Null or KalemNo=" + Convert.ToInt32(cmbKalemNo.Text) + ") order by KalemVerileri.VeriID,KalemVerileri.VeriTarih,TomTanim.Ad";
+                            // next to the chosen pen's records.
+                            sql = "Select KalemVerileri.VeriTarih,TomTanim.Sicil,TomTanim.Ad,KalemVerileri.Yon,Sofor.Ad,KalemVerileri.Km1,Guzergah.Ad,KalemVerileri.KalemNo,Firma.Ad,Firma.KontrolEden,TomTanim.TipId from ((( KalemVerileri left join TomTanim ON TomTanim.TomID=KalemVerileri.TomID) Left Join Guzergah ON KalemVerileri.GuzergahID=Guzergah.GuzergahID) Left Join Sofor ON KalemVerileri.SoforID=Sofor.SoforID) Left Join Firma On Firma.Id<>KalemVerileri.VeriID  where KalemVerileri.VeriTarih between @bas and @bit and (KalemVerileri.TipID=4 or KalemVerileri.TipID=2) and (KalemNo is Null or KalemNo=" + Convert.ToInt32(cmbKalemNo.Text) + ") order by KalemVerileri.VeriTarih,KalemVerileri.VeriID,TomTanim.Ad";
                             RaporListesiOlustur(sql, rprTur);
                             if (OrtakDegerler.lstArac.Count > 0) Raporla(rprTur);
                             else MessageBox.Show("Seçilen tarihler arasında kayıt bulunmamaktadır", "POLİMEK", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);

@@ -141,7 +141,7 @@ namespace AK_D2
                             sorguStr = "select Ad,KontrolEden from Firma";
 
                             RaporListesiOlustur(sorguStr, rprTur);
-                            if (OrtakDegerler.lstRpr.Count > 0) Raporla(rprTur);
+                            if (lstTur.Count > 0) Raporla(rprTur);
                             else MessageBox.Show("Seçilen tarihler arasında kayıt bulunmamaktadır", "MELLANOR", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         }
                         else cmbTur.DroppedDown = true;
@@ -193,7 +193,7 @@ namespace AK_D2
                                         " On Firma.Id<>KalemVerileri.VeriID " +
                                         " where KalemVerileri.VeriTarih between #" + bas + " " + txtBscZaman.Text.Trim() +
                                         ":00# and #" + bit + " " + txtBtsZaman.Text.Trim() + ":00# and (KalemVerileri.TipID=4 or KalemVerileri.TipID=2) and (" + secimIDler + ")" +
-                                        " order by KalemVerileri.VeriID,KalemVerileri.VeriTarih,TomTanim.Ad";
+                                        " order by KalemVerileri.VeriTarih,KalemVerileri.VeriID,TomTanim.Ad";
 
                         RaporListesiOlustur(sorguStr, rprTur);
                         if (OrtakDegerler.lstArac.Count > 0) Raporla(rprTur);
@@ -371,7 +371,7 @@ namespace AK_D2
                             sorguStr = "select Ad,KontrolEden from Firma";
 
                             RaporListesiOlustur(sorguStr, rprTur);
-                            if (OrtakDegerler.lstRpr.Count > 0) Raporla(rprTur);
+                            if (lstTur.Count > 0) Raporla(rprTur);
                             else MessageBox.Show("Seçilen tarihler arasında kayıt bulunmamaktadır", "MELLANOR", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         }
                         else cmbTur.DroppedDown = true;
@@ -415,7 +415,7 @@ namespace AK_D2
                                         " On Firma.Id<>KalemVerileri.VeriID " +
                                         " where KalemVerileri.VeriTarih between #" + bas + " " + txtBscZaman.Text.Trim() +
                                         ":00# and #" + bit + " " + txtBtsZaman.Text.Trim() + ":00# and (KalemNo is Null or KalemNo=" + Convert.ToInt32(cmbKalemNo.Text) + ") and (KalemVerileri.TipID=4 or KalemVerileri.TipID=2) and (" + secimIDler + ")" +
-                                        " order by KalemVerileri.VeriID,KalemVerileri.VeriTarih,TomTanim.Ad";
+                                        " order by KalemVerileri.VeriTarih,KalemVerileri.VeriID,TomTanim.Ad";
 
                         RaporListesiOlustur(sorguStr, rprTur);
                         if (OrtakDegerler.lstArac.Count > 0) Raporla(rprTur);

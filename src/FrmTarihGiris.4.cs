@@ -37,8 +37,7 @@ namespace AK_D2
 
                 OleDbParameter prm1 = komut.Parameters.Add("@bas", OleDbType.Date);
                 // The bound is the picker's date plus the typed time text, parsed with the current
-                // culture. If the text does not parse, the catch below shows a message and the
-                // switch then runs on whatever dt already holds.
+                // culture (btnTamam has checked the time text).
                 prm1.Value = Convert.ToDateTime(dtBaslangic.Value.ToShortDateString() + " " + txtBscZaman.Text.Trim());
 
                 OleDbParameter prm2 = komut.Parameters.Add("@bit", OleDbType.Date);
@@ -49,9 +48,9 @@ namespace AK_D2
                 dt.Load(rdr);
                 con.Close();
                 // For reports 4, 5, 12 and 6, the first row's first two columns hold the firm name
-                // and the person doing the check. An empty result throws on Rows[0], so frmAd and
-                // kntEden keep their earlier values.
-                if (rprTur == 4 || rprTur == 5 || rprTur == 12 || rprTur == 6)
+                // and the person doing the check. With no Firma row, frmAd and kntEden keep their
+                // earlier values.
+                if ((rprTur == 4 || rprTur == 5 || rprTur == 12 || rprTur == 6) && dt.Rows.Count > 0)
                 {
                     frmAd = dt.Rows[0][0].ToString();
                     kntEden = dt.Rows[0][1].ToString();
@@ -60,6 +59,8 @@ namespace AK_D2
             catch (Exception ex)
             {
                 con.Close();
+                // A failed query leaves no rows: an earlier run's table is not reported again.
+                dt = new DataTable();
                 MessageBox.Show(OrtakDegerler.conHatasi + " (" + ex.Message + ")", "MELLANOR", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             // Tour points and tour times are loaded only when the tour combo is shown. The
@@ -231,10 +232,11 @@ namespace AK_D2
                                         lb.guvGorGrup = guvGorGrup;
                                         lb.tarih = Convert.ToDateTime(dt.Rows[i][0]);
                                         eskiTomTarih = Convert.ToDateTime(eskiZaman);
-                                        // Only the time of day is kept on both sides. A step from
-                                        // 23:50 to 00:10 therefore gives a negative span, not 20
-                                        // minutes.
+                                        // Only the time of day is kept on both sides, so a step
+                                        // past midnight (23:50 to 00:10) is moved to the next day:
+                                        // 20 minutes.
                                         saat = Convert.ToDateTime(Convert.ToDateTime(dt.Rows[i][0]).ToShortTimeString());
+                                        if (saat < eskiTomTarih) saat = saat.AddDays(1);
                                         // The first five characters of a TimeSpan string are
                                         // "hh:mm" for positive spans, for example "00:07:00"
                                         // becomes "00:07".
@@ -263,6 +265,7 @@ namespace AK_D2
                                         lb.tarih = Convert.ToDateTime(dt.Rows[i][0]);
                                         eskiTomTarih = Convert.ToDateTime(eskiZaman);
                                         saat = Convert.ToDateTime(Convert.ToDateTime(dt.Rows[i][0]).ToShortTimeString());
+                                        if (saat < eskiTomTarih) saat = saat.AddDays(1);
                                         lb.sure = saat.Subtract(eskiTomTarih).ToString().Substring(0, 5);
                                         eskiZaman = Convert.ToDateTime(dt.Rows[i][0]).ToShortTimeString();
                                         lb.turAciklama = "*DİKKAT*";
@@ -303,6 +306,7 @@ namespace AK_D2
                                         lb.tarih = Convert.ToDateTime(dt.Rows[i][0]);
                                         eskiTomTarih = Convert.ToDateTime(eskiZaman);
                                         saat = Convert.ToDateTime(Convert.ToDateTime(dt.Rows[i][0]).ToShortTimeString());
+                                        if (saat < eskiTomTarih) saat = saat.AddDays(1);
                                         lb.sure = saat.Subtract(eskiTomTarih).ToString().Substring(0, 5);
                                         eskiZaman = Convert.ToDateTime(dt.Rows[i][0]).ToShortTimeString();
                                         lb.turAciklama = "*DİKKAT*";
@@ -819,6 +823,7 @@ namespace AK_D2
                         }
                         catch (Exception hata)
                         {
+                            con.Close();
                             MessageBox.Show("Rapor Hazırlanırken hata oluştu (" + hata.Message + ")", "MELLANOR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
                         #endregion
@@ -1312,8 +1317,10 @@ namespace AK_D2
                                         #endregion
                                     }
                                 }
-                                catch
+                                catch (Exception hata)
                                 {
+                                    // The day's remaining rows are left out of the report: said so.
+                                    MessageBox.Show("Rapor Hazırlanırken hata oluştu (" + tmYeniTarih.ToShortDateString() + ": " + hata.Message + ")", "MELLANOR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 }
                                 // A last entry with no tour time means the final tour of the day
                                 // was never closed by a later start, so it is closed here.
@@ -1868,8 +1875,9 @@ namespace AK_D2
                                         #endregion
                                     }
                                 }
-                                catch
+                                catch (Exception hata)
                                 {
+                                    MessageBox.Show("Rapor Hazırlanırken hata oluştu (" + tmYeniTarih.ToShortDateString() + ": " + hata.Message + ")", "MELLANOR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 }
                                 if (OrtakDegerler.lstRpr.Count > 0 && OrtakDegerler.lstRpr[OrtakDegerler.lstRpr.Count - 1].turSure == null) //EĞER 1 EKİP VARSA O ANA KADAR KOŞMUŞ DEĞİLSE KOŞMADIĞI NOKTALARI VE TUR SÜRESİNİ ALMASI İÇİN
                                 {
@@ -1943,9 +1951,9 @@ namespace AK_D2
 
                 #endregion
                 #region TARİH-PLAKA BUTONU SEÇİİLMİŞ İSE
-                // Date–plate report: each vehicle gate row is paired by plate. The first row of a
-                // plate creates a record with exit data, and a later row for the same plate fills
-                // in return data on the newest record for it.
+                // Date–plate report: each vehicle gate row is paired by plate. A row of a plate with
+                // no open trip creates a record with exit data, and the next row for the same plate
+                // fills in return data on that record.
                 case 7:
                     if (dt.Rows.Count > 0)
                     {
@@ -1958,8 +1966,9 @@ namespace AK_D2
                             if (dt.Rows[i][10].ToString() == "4")//Araç Giriş
                             {
                                 // FindLast returns the newest record with this plate, or null when
-                                // the plate has not been seen yet.
-                                if ((arcBul = OrtakDegerler.lstArac.FindLast(new Predicate<AracVerileri>(objToFind.FindById))) != null)
+                                // the plate has not been seen yet; its return is filled in only while
+                                // it has none (girisKalemNo −1), else a new trip begins.
+                                if ((arcBul = OrtakDegerler.lstArac.FindLast(new Predicate<AracVerileri>(objToFind.FindById))) != null && arcBul.girisKalemNo == -1)
                                 {
                                     arcBul.girisZamani = Convert.ToDateTime(dt.Rows[i][0]);
                                     if (!(dt.Rows[i][5] == DBNull.Value))

@@ -157,6 +157,8 @@ namespace AK_D2
                     frmRpr.ShowDialog();
                     break;
             }
+            // A modal window is not disposed when it closes.
+            frmRpr.Dispose();
         }
         #endregion
         /// <summary>

@@ -265,9 +265,15 @@ namespace AK_D2
 
         private void btnTamam_Click(object sender, EventArgs e)
         {
+            // Both time boxes must hold a time (a masked box takes "25:99" too), else no report runs.
+            DateTime zaman;
+            if (!DateTime.TryParse(txtBscZaman.Text.Trim(), out zaman) || !DateTime.TryParse(txtBtsZaman.Text.Trim(), out zaman))
+            {
+                MessageBox.Show("Saat biçimi geçersiz.", "MELLANOR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             // A start date equal to the end date means a single day, so only then are the two time
-            // boxes parsed and compared. Convert.ToDateTime throws if either box holds text that
-            // is not a time.
+            // boxes compared.
             if (dtBaslangic.Value == dtBitis.Value)
             {
                 // The start time must be strictly earlier than the end time; equal times are

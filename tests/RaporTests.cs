@@ -86,6 +86,12 @@ namespace AK_D2.Tests
         /// </summary>
         static List<object> Rapor(int kod, DateTime bas, DateTime bit, string kalem = null, string secim = null)
         {
+            return Rapor(kod, bas, bit, out Pencereler p, kalem, secim);
+        }
+
+        /// <summary>The same, with the windows that opened meanwhile.</summary>
+        static List<object> Rapor(int kod, DateTime bas, DateTime bit, out Pencereler acilanlar, string kalem = null, string secim = null)
+        {
             OrtakDegerler.TarihGirTur = kod;
             OrtakDegerler.basTrh = bas;
             OrtakDegerler.bitisTrh = bit;
@@ -100,7 +106,7 @@ namespace AK_D2.Tests
                 ComboBoxEx cmbTur = Pencereler.Alan<ComboBoxEx>(frm, "cmbTur");
                 if (cmbTur.Items.Count > 0)
                     cmbTur.SelectedIndex = 0;
-                Pencereler.Calistir(() =>
+                acilanlar = Pencereler.Calistir(() =>
                 {
                     if (secim != null)
                         Pencereler.Cagir(frm, "btnSecim_Click", null, EventArgs.Empty);
@@ -210,6 +216,26 @@ namespace AK_D2.Tests
         }
 
         [Fact]
+        public void Rapor7_IkinciSeferYeniSatir()
+        {
+            Ekle("insert into KalemVerileri(KalemNo,VeriTarih,TomID,TipID,Kimin,Yon,Km1,SoforID,GuzergahID) values (?,?,?,?,?,?,?,?,?)",
+                1, Gun.AddHours(19), "000000C1", 4, "00000001", false, 1050, 1, 1,
+                1, Gun.AddHours(19.75), "000000C1", 4, "00000001", true, 1080, 1, 1);
+            List<object> satirlar = Rapor(7, Gun, Gun);
+            Assert.Equal("40,30", Alanlar(satirlar, "kmFark"));
+            Assert.Equal("01:30,00:45", Alanlar(satirlar, "sure"));
+        }
+
+        [Fact]
+        public void Rapor6_GunIslenemezseUyarilir()
+        {
+            // Kapı read before the day's first start: the day cannot be matched to its slots.
+            Ekle("insert into KalemVerileri(KalemNo,VeriTarih,TomID,TipID,Kimin) values (?,?,?,?,?)", 1, Gun.AddHours(7.5), "000000A1", 2, "00000001");
+            Rapor(6, Gun, Gun, out Pencereler p);
+            Assert.StartsWith("Rapor Hazırlanırken hata oluştu (05.03.2024: ", p.Acilanlar[0]);
+        }
+
+        [Fact]
         public void Secim_SonrakiRaporaTasinmaz()
         {
             Assert.Equal("Veli", Alanlar(Rapor(1, Gun, Gun, secim: "Veli"), "kim"));
@@ -236,6 +262,29 @@ namespace AK_D2.Tests
                 });
                 Assert.Equal(new[] { "Seçilen tarihler arasında kayıt bulunmamaktadır", "Bitiş saati başlangıç saatinden büyük olamaz.",
                     "Bitiş tarihi, başlangıç tarihinden büyük olamaz." }, p.Acilanlar);
+                frm.Close();
+            }
+        }
+
+        [Fact]
+        public void Saat_GecersizseRaporAlinmaz()
+        {
+            OrtakDegerler.TarihGirTur = 1;
+            OrtakDegerler.basTrh = Gun;
+            OrtakDegerler.bitisTrh = Gun.AddDays(1);
+            using (FrmTarihGiris frm = new FrmTarihGiris())
+            {
+                frm.Show();
+                Pencereler p = Pencereler.Calistir(() =>
+                {
+                    Pencereler.Cagir(frm, "btnTamam_Click", null, EventArgs.Empty);
+                    // Two days, then one day, with a start time that is no time.
+                    Pencereler.Alan<MaskedTextBox>(frm, "txtBscZaman").Text = "2599";
+                    Pencereler.Cagir(frm, "btnTamam_Click", null, EventArgs.Empty);
+                    Pencereler.Alan<DateTimeInput>(frm, "dtBitis").Value = Gun;
+                    Pencereler.Cagir(frm, "btnTamam_Click", null, EventArgs.Empty);
+                });
+                Assert.Equal(new[] { "GÜVENLİK GÖREVLİSİ RAPORU", "Saat biçimi geçersiz.", "Saat biçimi geçersiz." }, p.Acilanlar);
                 frm.Close();
             }
         }
