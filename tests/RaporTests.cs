@@ -236,6 +236,32 @@ namespace AK_D2.Tests
         }
 
         [Fact]
+        public void Rapor5_TekrarYalnizcaTekrarlananOkumada()
+        {
+            Ekle("insert into KalemVerileri(KalemNo,VeriTarih,TomID,TipID,Kimin) values (?,?,?,?,?)", 1, Gun.AddMinutes(8 * 60 + 7), "000000A1", 2, "00000001");
+            List<object> satirlar = Rapor(5, Gun, Gun);
+            Assert.Equal("Kapı,Kapı,Depo", string.Join(",", satirlar.Cast<Raporlancaklar>().Where(s => s.kim == "Ali" && s.tipi == 2).Select(s => s.kime)));
+            Assert.Equal("| Tekrar Hatası,|", string.Join("|", satirlar.Cast<Raporlancaklar>().Where(s => s.kim == "Ali" && s.tipi == 2).Select(s => s.turAciklama)));
+        }
+
+        [Fact]
+        public void GeceTuru_GeceYarisiVeAySonu()
+        {
+            // Slots 22:00 and 23:00 on the month's last day; Ali starts 23:50 and reads past midnight.
+            DateTime gun = new DateTime(2024, 3, 31);
+            Ekle("update TurSaatleri set Saat=? where Saat=?", Saat(22, 0), Saat(8, 0), Saat(23, 0), Saat(12, 0));
+            Ekle("insert into KalemVerileri(KalemNo,VeriTarih,TomID,TipID,Kimin) values (?,?,?,?,?)",
+                1, gun.AddMinutes(23 * 60 + 50), "00000001", 1, "00000001", 1, gun.AddMinutes(23 * 60 + 55), "000000A1", 2, "00000001",
+                1, gun.AddMinutes(24 * 60 + 20), "000000A2", 2, "00000001");
+            // The day's window ends an hour after 23:00, on the next day: 22:00 not toured, Ali's
+            // start, Kapı and the unvisited Depo.
+            Assert.Equal(",,Kapı,Depo", Alanlar(Rapor(5, gun, gun), "kime"));
+            // A 00:00 slot falls on April 1st.
+            Ekle("insert into TurSaatleri(TurID,Saat) values (?,?)", 1, Saat(0, 0));
+            Assert.Contains("01.04.2024 00:00", Alanlar(Rapor(4, gun, gun), "trSaat"));
+        }
+
+        [Fact]
         public void Secim_SonrakiRaporaTasinmaz()
         {
             Assert.Equal("Veli", Alanlar(Rapor(1, Gun, Gun, secim: "Veli"), "kim"));
