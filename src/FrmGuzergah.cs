@@ -20,14 +20,15 @@ namespace AK_D2
         OleDbCommand komut = new OleDbCommand();
         OleDbDataReader Dr;
         /// <summary>
-        /// Holds the database IDs of the displayed rows, in grid order. Grid row i maps to
-        /// lstGuzergahlar[i].
+        /// Holds the database IDs of the displayed rows, in the order of dtGuzergah. Table row i
+        /// maps to lstGuzergahlar[i]; a header click sorts only the grid's view, so a grid row is
+        /// matched through the table row it shows.
         /// </summary>
         List<Guzergahlar> lstGuzergahlar = new List<Guzergahlar>();
         /// <summary>
         /// kyd records that something was written this session and is handed on as
-        /// OrtakDegerler.tamammi when the form exits. yeni tells Kaydet whether to insert trailing
-        /// rows or update every row.
+        /// OrtakDegerler.tamammi when the form exits. yeni tells Kaydet to insert trailing rows
+        /// before it updates every row.
         /// </summary>
         bool kyd, yeni;
         DataTable dtGuzergah;
@@ -110,9 +111,9 @@ namespace AK_D2
                 {
                     try
                     {
-                        // The row index selects the ID from lstGuzergahlar, so the grid must not
-                        // be re-sorted or hold new unsaved rows here.
-                        komut.CommandText = "Delete From Guzergah where GuzergahID=" + lstGuzergahlar[grdGuzergah.SelectedRows[0].Index].GuzergahID;
+                        // The row's table index selects the ID from lstGuzergahlar; an unsaved row
+                        // has none there, which throws and shows the error message.
+                        komut.CommandText = "Delete From Guzergah where GuzergahID=" + lstGuzergahlar[dtGuzergah.Rows.IndexOf(((DataRowView)grdGuzergah.SelectedRows[0].DataBoundItem).Row)].GuzergahID;
                         komut.Connection = con;
                         con.Open();
                         komut.ExecuteNonQuery();
@@ -165,16 +166,15 @@ namespace AK_D2
                 int i = grdGuzergah.Rows.Count - lstGuzergahlar.Count;
                 try
                 {
-                    for (int j = 0; j < i; j++)
+                    for (int j = grdGuzergah.Rows.Count - i; j < grdGuzergah.Rows.Count; j++)
                     {
-                        // Always reads row index lstGuzergahlar.Count. ListeyeAt below grows the
-                        // list by one, so each pass moves on to the next unsaved row.
-                        if (grdGuzergah.Rows[lstGuzergahlar.Count].Cells[0].Value.ToString() != "" && grdGuzergah.Rows[lstGuzergahlar.Count].Cells[1].Value.ToString() != "")
+                        // Reads each unsaved row in turn; a row with an empty cell is skipped.
+                        if (grdGuzergah.Rows[j].Cells[0].Value.ToString() != "" && grdGuzergah.Rows[j].Cells[1].Value.ToString() != "")
                         {
                             komut.CommandText = "Insert Into Guzergah(Ad,Sicil) values (?,?)";
                             komut.Parameters.Clear();
-                            komut.Parameters.AddWithValue("@Ad", grdGuzergah.Rows[lstGuzergahlar.Count].Cells[1].Value.ToString());
-                            komut.Parameters.AddWithValue("@Sicil", Convert.ToInt32(grdGuzergah.Rows[lstGuzergahlar.Count].Cells[0].Value));
+                            komut.Parameters.AddWithValue("@Ad", grdGuzergah.Rows[j].Cells[1].Value.ToString());
+                            komut.Parameters.AddWithValue("@Sicil", Convert.ToInt32(grdGuzergah.Rows[j].Cells[0].Value));
                             komut.Connection = con;
                             con.Open();
                             komut.ExecuteNonQuery();
@@ -185,9 +185,7 @@ namespace AK_D2
                             komut.CommandText = "select top 1 GuzergahID from Guzergah order by GuzergahID desc";
                             eklenenID = Convert.ToInt32(komut.ExecuteScalar());
 
-                            // Must run before lstGuzergahlar.Count changes, because the row index
-                            // is read from it.
-                            ListeyeAt(eklenenID, grdGuzergah.Rows[lstGuzergahlar.Count].Cells[1].Value.ToString(), Convert.ToInt32(grdGuzergah.Rows[lstGuzergahlar.Count].Cells[0].Value));
+                            ListeyeAt(eklenenID, grdGuzergah.Rows[j].Cells[1].Value.ToString(), Convert.ToInt32(grdGuzergah.Rows[j].Cells[0].Value));
 
                             con.Close();
                             kyd = true;
@@ -202,12 +200,13 @@ namespace AK_D2
                 }
 
             }
-            else
+            // After the insert, so rows edited through Değiştir while additions were pending are
+            // saved too.
             {
                 try
                 {
-                    // Updates run only when every grid row has a list entry. Grid row i is matched
-                    // to lstGuzergahlar[i] by position, so both must keep the same order.
+                    // Updates run only when every grid row has a list entry. Each grid row is
+                    // matched to lstGuzergahlar through its table row.
                     if (grdGuzergah.Rows.Count == lstGuzergahlar.Count)
                     {
                         komut.Connection = con;
@@ -218,7 +217,7 @@ namespace AK_D2
                             komut.Parameters.Clear();
                             komut.Parameters.AddWithValue("@Sicil", grdGuzergah.Rows[i].Cells[0].Value);
                             komut.Parameters.AddWithValue("@Ad", grdGuzergah.Rows[i].Cells[1].Value.ToString());
-                            komut.Parameters.AddWithValue("@GuzergahID", lstGuzergahlar[grdGuzergah.Rows[i].Index].GuzergahID);
+                            komut.Parameters.AddWithValue("@GuzergahID", lstGuzergahlar[dtGuzergah.Rows.IndexOf(((DataRowView)grdGuzergah.Rows[i].DataBoundItem).Row)].GuzergahID);
                             komut.ExecuteNonQuery();
                         }
                         komut.Parameters.Clear();
@@ -247,8 +246,8 @@ namespace AK_D2
 
         private void btnGuncelle_Click(object sender, EventArgs e)
         {
-            // Extra rows beyond the list mean unsaved additions, so Kaydet is switched to insert
-            // mode.
+            // Extra rows beyond the list mean unsaved additions, so Kaydet inserts them before it
+            // updates.
             if (grdGuzergah.Rows.Count > lstGuzergahlar.Count)
             {
                 yeni = true;
@@ -274,12 +273,14 @@ namespace AK_D2
 
         private void FrmGuzergah_FormClosing(object sender, FormClosingEventArgs e)
         {
+            if (kyd) OrtakDegerler.tamammi = true; else OrtakDegerler.tamammi = false;
             FormKapanirken();
         }
 
         /// <summary>
         /// Writes every route as "Sicil Ad" to Log\Guzergah.txt, replacing the old file. If the
-        /// table is empty, the file is left untouched.
+        /// table is empty, the file is left untouched; if the file cannot be made (no Log folder, a
+        /// locked file), that is reported and the form still closes.
         /// </summary>
         private void FormKapanirken()
         {
@@ -288,7 +289,17 @@ namespace AK_D2
             Dr = komut.ExecuteReader();
             if (Dr.HasRows == true)
             {
-                FileStream fs = new FileStream("Log\\Guzergah.txt", System.IO.FileMode.Create, System.IO.FileAccess.Write);
+                FileStream fs;
+                try
+                {
+                    fs = new FileStream("Log\\Guzergah.txt", System.IO.FileMode.Create, System.IO.FileAccess.Write);
+                }
+                catch
+                {
+                    con.Close();
+                    MessageBox.Show("Güzergahlar Log dosyasına yazılırken hata oluştu.", "POLİMEK", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
                 StreamWriter sw = new StreamWriter(fs);
                 while (Dr.Read())
                 {

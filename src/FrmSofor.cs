@@ -14,9 +14,10 @@ namespace AK_D2
         OleDbCommand komut = new OleDbCommand();
         OleDbDataReader Dr;
         /// <summary>
-        /// Runs parallel to the grid rows: entry i holds the database SoforID of grid row i, which
-        /// the delete and update statements use as their key. Rows at or past lstSoforler.Count are
-        /// unsaved additions.
+        /// Runs parallel to the rows of dtSofor: entry i holds the database SoforID of table row i,
+        /// which the delete and update statements use as their key. Rows at or past
+        /// lstSoforler.Count are unsaved additions. A header click sorts only the grid's view, so a
+        /// grid row is matched through the table row it shows.
         /// </summary>
         List<Soforler> lstSoforler = new List<Soforler>();
         /// <summary>
@@ -25,7 +26,7 @@ namespace AK_D2
         /// </summary>
         bool kyd = false;
         /// <summary>
-        /// Chooses the insert or update path in btnKaydet.
+        /// Makes btnKaydet insert the unsaved rows before its update.
         /// </summary>
         bool yeni = false;
         DataTable dtSofor;
@@ -113,7 +114,7 @@ namespace AK_D2
                     {
                         // Selecting an unsaved row gives an index past the list, which throws and
                         // shows the delete error message.
-                        komut.CommandText = "Delete From Sofor where SoforID=" + lstSoforler[grdSofor.SelectedRows[0].Index].SoforId;
+                        komut.CommandText = "Delete From Sofor where SoforID=" + lstSoforler[dtSofor.Rows.IndexOf(((DataRowView)grdSofor.SelectedRows[0].DataBoundItem).Row)].SoforId;
                         komut.Connection = con;
                         con.Open();
                         komut.ExecuteNonQuery();
@@ -151,17 +152,16 @@ namespace AK_D2
                 try
                 {
                     // Unsaved rows always follow the loaded ones. With 5 loaded and 2 added, sayi
-                    // is 2: row 5 is read, ListeyeAt grows the list to 6, and the next pass reads
-                    // row 6.
+                    // is 2 and rows 5 and 6 are read; a row with an empty cell is skipped.
                     int sayi = grdSofor.Rows.Count - lstSoforler.Count;
-                    for (int i = 0; i < sayi; ++i)
+                    for (int i = grdSofor.Rows.Count - sayi; i < grdSofor.Rows.Count; ++i)
                     {
-                        if (grdSofor.Rows[lstSoforler.Count].Cells[0].Value.ToString() != "" && grdSofor.Rows[lstSoforler.Count].Cells[1].Value.ToString() != "")
+                        if (grdSofor.Rows[i].Cells[0].Value.ToString() != "" && grdSofor.Rows[i].Cells[1].Value.ToString() != "")
                         {
                             komut.CommandText = "Insert Into Sofor(Ad,Sicil) values (?,?)";
                             komut.Parameters.Clear();
-                            komut.Parameters.AddWithValue("@Ad", grdSofor.Rows[lstSoforler.Count].Cells[1].Value.ToString());
-                            komut.Parameters.AddWithValue("@Sicil", Convert.ToInt32(grdSofor.Rows[lstSoforler.Count].Cells[0].Value));
+                            komut.Parameters.AddWithValue("@Ad", grdSofor.Rows[i].Cells[1].Value.ToString());
+                            komut.Parameters.AddWithValue("@Sicil", Convert.ToInt32(grdSofor.Rows[i].Cells[0].Value));
                             komut.Connection = con;
                             con.Open();
                             komut.ExecuteNonQuery();
@@ -171,7 +171,7 @@ namespace AK_D2
                             komut.CommandText = "select top 1 soforID from Sofor order by soforID desc";
                             eklenenID = Convert.ToInt32(komut.ExecuteScalar());
                             con.Close();
-                            ListeyeAt(eklenenID, grdSofor.Rows[lstSoforler.Count].Cells[1].Value.ToString(), Convert.ToInt32(grdSofor.Rows[lstSoforler.Count].Cells[0].Value));
+                            ListeyeAt(eklenenID, grdSofor.Rows[i].Cells[1].Value.ToString(), Convert.ToInt32(grdSofor.Rows[i].Cells[0].Value));
                             kyd = true;
                         }
                     }
@@ -182,12 +182,13 @@ namespace AK_D2
                     MessageBox.Show("Yeni şöför kaydedilirken hata oluştu.", "POLİMEK", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
-            else
+            // After the insert, so rows edited through Değiştir while additions were pending are
+            // saved too.
             {
                 //şöförlerde güncelleme
                 try
                 {
-                    // Runs only when no unsaved rows are pending, and writes every row back, not
+                    // Runs only when no unsaved rows are left, and writes every row back, not
                     // just edited ones.
                     if (lstSoforler.Count == grdSofor.Rows.Count)
                     {
@@ -199,7 +200,7 @@ namespace AK_D2
                             komut.Parameters.Clear();
                             komut.Parameters.AddWithValue("@Sicil", Convert.ToInt32(grdSofor.Rows[i].Cells[0].Value));
                             komut.Parameters.AddWithValue("@Ad", grdSofor.Rows[i].Cells[1].Value.ToString());
-                            komut.Parameters.AddWithValue("@SoforID", lstSoforler[grdSofor.Rows[i].Index].SoforId);
+                            komut.Parameters.AddWithValue("@SoforID", lstSoforler[dtSofor.Rows.IndexOf(((DataRowView)grdSofor.Rows[i].DataBoundItem).Row)].SoforId);
                             komut.ExecuteNonQuery();
                         }
                         con.Close();
@@ -222,7 +223,7 @@ namespace AK_D2
         }
         private void btnGuncelle_Click(object sender, EventArgs e)
         {
-            // Extra grid rows mean pending additions, so the next save takes the insert path.
+            // Extra grid rows mean pending additions, so the next save inserts them first.
             if (grdSofor.Rows.Count > lstSoforler.Count)
             {
                 yeni = true;
@@ -231,7 +232,7 @@ namespace AK_D2
             else
             {
                 yeni = false;
-                seciliIndex = grdSofor.SelectedRows[0].Index;
+                if (grdSofor.SelectedRows.Count > 0) seciliIndex = grdSofor.SelectedRows[0].Index;
                 grdSofor.BeginEdit(true);
             }
         }
@@ -247,6 +248,8 @@ namespace AK_D2
         }
         private void FrmSofor_FormClosing(object sender, FormClosingEventArgs e)
         {
+            if (kyd) OrtakDegerler.tamammi = true;
+            else OrtakDegerler.tamammi = false;
             FormKapanirken();
         }
         private void FormKapanirken()
@@ -257,9 +260,19 @@ namespace AK_D2
             // With no drivers the file is not touched and any earlier log stays.
             if (Dr.HasRows)
             {
-                // Relative path, resolved against the current working directory. FileStream throws
-                // if the Log folder does not exist.
-                FileStream fs = new FileStream(@"Log\Sofor.txt", FileMode.Create, FileAccess.Write);
+                // Relative path, resolved against the current working directory. A missing Log
+                // folder or a locked file is reported, and the form still closes.
+                FileStream fs;
+                try
+                {
+                    fs = new FileStream(@"Log\Sofor.txt", FileMode.Create, FileAccess.Write);
+                }
+                catch
+                {
+                    con.Close();
+                    MessageBox.Show("Şöförler Log dosyasına yazılırken hata oluştu.", "POLİMEK", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
                 StreamWriter sw = new StreamWriter(fs);
                 while (Dr.Read())
                 {

@@ -366,7 +366,9 @@ namespace AK_D2
             prxSicil = "";
             if (grdTomTanitim.Rows.Count > 0)
             {
-                if (!OrtakDegerler.prox)
+                if (!OrtakDegerler.prox && grdTomTanitim.SelectedRows.Count == 0)
+                    MessageBox.Show("Önce Tablodan Seçim Yapınız", "HATA", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                else if (!OrtakDegerler.prox)
                 {
                     lblAciklama.Text = "Öğretiliyor...";
                     lblAciklama.Refresh();
@@ -633,6 +635,10 @@ namespace AK_D2
                                             }
                                             catch
                                             {
+                                                // Reported by the handler below, which keeps the
+                                                // reads on the device and shows no success.
+                                                con.Close();
+                                                throw;
                                             }
                                         }
                                         con.Close();
@@ -758,7 +764,7 @@ namespace AK_D2
         /// </summary>
         private void SeciliyeTomTanit()
         {
-            if (grdTomTanitim.SelectedRows == null)
+            if (grdTomTanitim.SelectedRows.Count == 0)
                 MessageBox.Show("Önce Tablodan Seçim Yapınız", "HATA", MessageBoxButtons.OK, MessageBoxIcon.Information);
             else
             {
@@ -946,7 +952,7 @@ namespace AK_D2
         /// </summary>
         private void grdTomTanitim_Click(object sender, EventArgs e)
         {
-            if (grdTomTanitim.Rows.Count > 0)
+            if (grdTomTanitim.SelectedRows.Count > 0)
             {
                 for (int s = 0; s < lstTomTanim.Count; s++)
                 {
@@ -1261,10 +1267,10 @@ namespace AK_D2
                     try
                     {
                         komut.Parameters.Clear();
-                        // Matches on Ad and TipID only, so every record of this type with the same
-                        // name is deleted.
-                        komut.CommandText = "Delete from TomTanim where Ad=? and TipID=" + tipi;
+                        // Sicil and TipID pick the one record; another of the same name stays.
+                        komut.CommandText = "Delete from TomTanim where Ad=? and Sicil=? and TipID=" + tipi;
                         komut.Parameters.AddWithValue("?", grdTomTanitim.SelectedRows[0].Cells[2].Value.ToString());
+                        komut.Parameters.AddWithValue("?", Convert.ToInt32(grdTomTanitim.SelectedRows[0].Cells[1].Value));
                         komut.Connection = con;
                         con.Open();
                         komut.ExecuteNonQuery();
@@ -1420,7 +1426,8 @@ namespace AK_D2
 
         /// <summary>
         /// Writes every TomTanim row, of all types, to Log\TomTanim.txt, replacing the file. Sicil
-        /// is padded to 15 characters and Ad to 50, e.g. "42" is followed by 13 spaces.
+        /// is padded to 15 characters and Ad to 50, e.g. "42" is followed by 13 spaces. A file that
+        /// cannot be made (no Log folder, a locked file) is reported and the form still closes.
         /// </summary>
         private void FormKapanirken()
         {
@@ -1430,7 +1437,17 @@ namespace AK_D2
             Dr = komut.ExecuteReader();
             if (Dr.HasRows)
             {
-                FileStream fs = new FileStream("Log\\TomTanim.txt", FileMode.Create, FileAccess.Write);
+                FileStream fs;
+                try
+                {
+                    fs = new FileStream("Log\\TomTanim.txt", FileMode.Create, FileAccess.Write);
+                }
+                catch
+                {
+                    con.Close();
+                    MessageBox.Show("Kayıtlar Log dosyasına yazılırken hata oluştu.", "MELLANOR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
                 StreamWriter strm = new StreamWriter(fs);
 
                 while (Dr.Read())
@@ -1624,9 +1641,9 @@ namespace AK_D2
                 {
                     if (aryKayit[i].Length > 9)
                     {
-                        // The lookup uses the id with zeros blanked and trimmed, and ProxKontrol
-                        // pads it back to 8 with '0'. Kartlar stores the raw 8 characters.
-                        cv = ProxKontrol(aryKayit[i].Substring(33, 8).Replace('0', ' ').Trim());
+                        // The lookup uses the id without its leading zeros, and ProxKontrol pads
+                        // it back to 8 with '0'. Kartlar stores the raw 8 characters.
+                        cv = ProxKontrol(aryKayit[i].Substring(33, 8).TrimStart('0'));
                         if (cv == "")
                             onayMsg += "\n" + aryKayit[i].Substring(0, 5).Replace('0', ' ').Trim() + " - " + grdTomTanitim.Rows[Convert.ToInt32(prxSicil.Split(',')[ps].Trim())].Cells[2].Value.ToString();
                         else

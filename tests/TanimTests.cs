@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Data.OleDb;
 using System.Diagnostics;
 using System.IO;
@@ -246,6 +247,57 @@ namespace AK_D2.Tests
             }
         }
 
+        /// <summary>
+        /// A record is deleted alone though another of its type has its name; Tanıt and a grid
+        /// click with no row selected ask for one; a missing Log folder is reported on exit.
+        /// </summary>
+        [Fact]
+        public void TomTanimi_AyniAdliSeciliSilinir_SecimsizTanitUyarir_LogYoksaKapanir()
+        {
+            Yap("insert into TomTanim(Sicil,Ad,TipID) values (3,'Ali',1),(4,'Ali',1)");
+            FrmTomTanitimi f = new FrmTomTanitimi();
+            f.Show();
+            Sec(f, 1);
+            Tikla(f, "btnKayitSil_Click");
+            Assert.Equal(3L, Convert.ToInt64(Deger("select Sicil from TomTanim where Ad='Ali'")));
+
+            Grid(f).ClearSelection();
+            Pencereler.Cagir(f, "grdTomTanitim_Click", null, EventArgs.Empty);
+            Assert.Equal("Önce Tablodan Seçim Yapınız", Tikla(f, "btnTomTanit_Click").Acilanlar.Single());
+
+            Directory.Delete("Log");
+            Assert.Contains("Kayıtlar Log dosyasına yazılırken hata oluştu.", Tikla(f, "btnCikis_Click").Acilanlar);
+            Assert.True(f.IsDisposed);
+        }
+
+        /// <summary>
+        /// A ticked record is removed by another user before the cards are assigned: the error is
+        /// shown, not the success, and the reads stay on the reader for another try.
+        /// </summary>
+        [Fact]
+        public void TomTanimi_ProxTanit_YazilamayanKayitHataGosterirOkumalarKalir()
+        {
+            OrtakDegerler.prox = true;
+            Yap("insert into TomTanim(Sicil,Ad,TipID) values (3,'Veli',1),(4,'Ayşe',1)");
+            File.WriteAllText("prox.txt", "12AB34CD\nFFEE0011\n");
+            FrmTomTanitimi f = new FrmTomTanitimi();
+            f.Show();
+            try
+            {
+                Grid(f).Rows[0].Cells[0].Value = true;
+                Grid(f).Rows[1].Cells[0].Value = true;
+                Yap("delete from TomTanim where Sicil=4");
+                Pencereler p = Tikla(f, "btnTomTanit_Click", w => Pencereler.Metin(w).Contains("Onaylıyor") ? DialogResult.Yes : DialogResult.OK);
+                Assert.StartsWith("Hata oluştu", p.Acilanlar.Last());
+                Assert.DoesNotContain("Tantım başarıyla gerçekleştirildi.", p.Acilanlar);
+                Assert.Equal("12AB34CD\nFFEE0011\n", File.ReadAllText("prox.txt"));
+            }
+            finally
+            {
+                f.Close();
+            }
+        }
+
         [Theory]
         [InlineData("Sofor")]
         [InlineData("Guzergah")]
@@ -283,6 +335,114 @@ namespace AK_D2.Tests
             Pencereler.Cagir(f, "btnCikis_Click", null, EventArgs.Empty);
             Assert.True(OrtakDegerler.tamammi);
             Assert.Equal(new[] { "2 Değişti" }, File.ReadAllLines(Path.Combine("Log", tablo + ".txt")));
+        }
+
+        static Form SoforGuzergah(string tablo)
+        {
+            Form f = tablo == "Sofor" ? (Form)new FrmSofor() : new FrmGuzergah();
+            f.Show();
+            return f;
+        }
+
+        /// <summary>Ekle, then the SİCİL and AD cells typed in.</summary>
+        static void Ekle(Form f, DataGridView g, string sicil, string ad)
+        {
+            Pencereler.Cagir(f, "btnEkle_Click", null, EventArgs.Empty);
+            g.EditingControl.Text = sicil;
+            g.EndEdit();
+            g.Rows[g.Rows.Count - 1].Cells[1].Value = ad;
+        }
+
+        /// <summary>
+        /// After a header click the grid's rows are in another order than the loaded list: the
+        /// selected row is the one deleted, and each row is saved onto its own record.
+        /// </summary>
+        [Theory]
+        [InlineData("Sofor")]
+        [InlineData("Guzergah")]
+        public void SoforGuzergah_BaslikSiralamasindaSilVeGuncelleKendiKaydina(string tablo)
+        {
+            Yap("insert into " + tablo + "(Sicil,Ad) values (1,'Ali'),(2,'Veli'),(3,'Can')");
+            Form f = SoforGuzergah(tablo);
+            DataGridView g = Pencereler.Alan<DataGridView>(f, "grd" + tablo);
+            try
+            {
+                g.Sort(g.Columns[1], ListSortDirection.Descending);
+                g.ClearSelection();
+                g.Rows[0].Selected = true;
+                Tikla(f, "btnSil_Click");
+                Assert.Equal(0L, Convert.ToInt64(Deger("select count(*) from " + tablo + " where Ad='Veli'")));
+                Assert.Equal(2L, Convert.ToInt64(Deger("select count(*) from " + tablo)));
+
+                g.Sort(g.Columns[1], ListSortDirection.Descending);
+                g.CurrentCell = g.Rows[0].Cells[1];
+                Pencereler.Cagir(f, "btnGuncelle_Click", null, EventArgs.Empty);
+                g.EditingControl.Text = "Cem";
+                g.EndEdit();
+                Tikla(f, "btnKaydet_Click");
+                Assert.Equal("1 Ali", Deger("select Sicil||' '||Ad from " + tablo + " where " + tablo + "ID=1"));
+                Assert.Equal("3 Cem", Deger("select Sicil||' '||Ad from " + tablo + " where " + tablo + "ID=3"));
+            }
+            finally
+            {
+                f.Close();
+            }
+        }
+
+        /// <summary>
+        /// Değiştir on an empty table; of two added rows the first lacks its name and is left out,
+        /// the second is saved; an existing row changed through Değiştir while an addition waits is
+        /// saved with it.
+        /// </summary>
+        [Theory]
+        [InlineData("Sofor")]
+        [InlineData("Guzergah")]
+        public void SoforGuzergah_EklenenSatirlarVeBekleyenEklemeyleDegisiklikKaydedilir(string tablo)
+        {
+            Form f = SoforGuzergah(tablo);
+            DataGridView g = Pencereler.Alan<DataGridView>(f, "grd" + tablo);
+            try
+            {
+                Pencereler.Cagir(f, "btnGuncelle_Click", null, EventArgs.Empty);
+                Ekle(f, g, "1", "");
+                Ekle(f, g, "2", "İki");
+                Tikla(f, "btnKaydet_Click");
+                Assert.Equal("2 İki", Deger("select group_concat(Sicil||' '||Ad) from " + tablo));
+
+                Ekle(f, g, "3", "Üç");
+                g.CurrentCell = g.Rows[0].Cells[1];
+                Pencereler.Cagir(f, "btnGuncelle_Click", null, EventArgs.Empty);
+                g.EditingControl.Text = "İkiz";
+                g.EndEdit();
+                Tikla(f, "btnKaydet_Click");
+                Assert.Equal("2 İkiz", Deger("select Sicil||' '||Ad from " + tablo + " where Sicil=2"));
+                Assert.Equal("3 Üç", Deger("select Sicil||' '||Ad from " + tablo + " where Sicil=3"));
+            }
+            finally
+            {
+                f.Close();
+            }
+        }
+
+        /// <summary>
+        /// Closed with the window's close box after a change: the caller is told of the change,
+        /// and a missing Log folder is reported while the form still closes.
+        /// </summary>
+        [Theory]
+        [InlineData("Sofor")]
+        [InlineData("Guzergah")]
+        public void SoforGuzergah_KapatmaKutusuDegisikligiBildirir_LogYoksaKapanir(string tablo)
+        {
+            Yap("insert into " + tablo + "(Sicil,Ad) values (1,'Ali'),(2,'Veli')");
+            Form f = SoforGuzergah(tablo);
+            DataGridView g = Pencereler.Alan<DataGridView>(f, "grd" + tablo);
+            g.ClearSelection();
+            g.Rows[1].Selected = true;
+            Tikla(f, "btnSil_Click");
+            Directory.Delete("Log");
+            Assert.EndsWith("Log dosyasına yazılırken hata oluştu.", Pencereler.Calistir(() => f.Close()).Acilanlar.Single());
+            Assert.True(f.IsDisposed);
+            Assert.True(OrtakDegerler.tamammi);
         }
     }
 }
