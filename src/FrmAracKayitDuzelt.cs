@@ -50,6 +50,11 @@ namespace AK_D2
                 clGuzergah.HeaderText = "Güzergah";
                 clKalemden.Visible = false;
                 clVeriID.Visible = false;
+                // The order of this array fixes the cell indexes used throughout the form: 0 Yön,
+                // 1 Tarih, 2 Saat, 3 Süre, 4 Km, 5 Km fark, 6 Şoför, 7 Güzergah, 8 Kalemden, 9
+                // VeriID. Reordering it breaks every Cells[n] access. Added before the lookups, so a
+                // failed lookup leaves the grid usable.
+                grdAracDuzelt.Columns.AddRange(new DataGridViewColumn[] { clYon, clTarih, clSaat, clSure, clKm, clKmFrk, clSofor, clGuzergah, clKalemden, clVeriID });
 
                 komut.CommandText = "Select SoforID,Ad from Sofor";
                 komut.Connection = con;
@@ -71,12 +76,11 @@ namespace AK_D2
                 Dr.Close();
                 Dr.Dispose();
                 con.Close();
-                // The order of this array fixes the cell indexes used throughout the form: 0 Yön,
-                // 1 Tarih, 2 Saat, 3 Süre, 4 Km, 5 Km fark, 6 Şoför, 7 Güzergah, 8 Kalemden, 9
-                // VeriID. Reordering it breaks every Cells[n] access.
-                grdAracDuzelt.Columns.AddRange(new DataGridViewColumn[] { clYon, clTarih, clSaat, clSure, clKm, clKmFrk, clSofor, clGuzergah, clKalemden, clVeriID });
             }
-            catch { }
+            catch
+            {
+                con.Close();
+            }
         }
 
         private void FrmAracKayitDuzelt_Load(object sender, EventArgs e)
@@ -121,16 +125,15 @@ namespace AK_D2
                     con.Open();
                     Dr = komut.ExecuteReader();
                     iSira = 0;
-                    // Sentinel value for "no previous row yet". The comparisons below test its
-                    // ToString() text, so the first row gets no duration and this date must not
-                    // match a real record.
-                    gcZaman = Convert.ToDateTime("01.01.2001 00:00");
+                    // Sentinel value for "no previous row yet". The comparisons below test it, so
+                    // the first row gets no duration and this date must not match a real record.
+                    gcZaman = new DateTime(2001, 1, 1);
                     while (Dr.Read())
                     {
                         gunSaat = 0;
                         // A duration is shown only from the second row on, as the gap since the
                         // previous record.
-                        if (gcZaman.ToString() != "01.01.2001 00:00:00")
+                        if (gcZaman != new DateTime(2001, 1, 1))
                         {
                             sr = Convert.ToDateTime(Dr[3]).Subtract(gcZaman);
                             // Whole days are turned into hours so the duration can pass 24. For
@@ -148,7 +151,7 @@ namespace AK_D2
                         grdAracDuzelt.Rows[iSira].Cells[1].Value = zamanTarih;
                         grdAracDuzelt.Rows[iSira].Cells[2].Value = zamanSaat;
                         // The same sentinel check leaves the duration cell empty on the first row.
-                        if (gcZaman.ToString() != "01.01.2001 00:00:00")
+                        if (gcZaman != new DateTime(2001, 1, 1))
                             grdAracDuzelt.Rows[iSira].Cells[3].Value = (gunSaat + sr.Hours).ToString().PadLeft(2, '0') + ":" + sr.Minutes.ToString().PadLeft(2, '0');
 
                         // A stored km of 0 is shown as an empty cell rather than "0".
@@ -332,9 +335,12 @@ namespace AK_D2
                             if (satirSayi > 0)
                             {
                                 kalanKm = Convert.ToInt32(grdAracDuzelt.SelectedRows[0].Cells[4].Value.ToString());
-                                // The difference is taken against the km of the row directly
-                                // above.
-                                grdAracDuzelt.Rows[satirSayi].Cells[5].Value = (kalanKm - Convert.ToInt32(grdAracDuzelt.Rows[satirSayi - 1].Cells[4].Value)).ToString();
+                                // The difference is taken against the nearest row above with a
+                                // km, as the loader takes it (0 when there is none).
+                                int oncekiKm = 0;
+                                for (int k = satirSayi - 1; k >= 0 && oncekiKm == 0; k--)
+                                    int.TryParse(Convert.ToString(grdAracDuzelt.Rows[k].Cells[4].Value), out oncekiKm);
+                                grdAracDuzelt.Rows[satirSayi].Cells[5].Value = (kalanKm - oncekiKm).ToString();
                             }
                         }
                         TimeSpan sure;
@@ -344,9 +350,9 @@ namespace AK_D2
                             if (satirSayi > 0)
                             {
                                 gunSaat = 0;
-                                // Only the time-of-day cells are subtracted, so the dates of the
-                                // two rows are not taken into account here.
-                                sure = Convert.ToDateTime(grdAracDuzelt.SelectedRows[0].Cells[2].Value).Subtract(Convert.ToDateTime(grdAracDuzelt.Rows[satirSayi - 1].Cells[2].Value));
+                                // Date and time of both rows, so a gap over midnight is counted
+                                // as the loader counts it.
+                                sure = KayitZamani(grdAracDuzelt.SelectedRows[0]).Subtract(KayitZamani(grdAracDuzelt.Rows[satirSayi - 1]));
                                 if (sure.Days > 0)
                                     gunSaat = (24 * sure.Days);
                                 // Both parts are padded to two digits. For example, 5 h 7 min is
@@ -429,23 +435,23 @@ namespace AK_D2
                             komut.Parameters.AddWithValue("?", grdAracDuzelt.Rows[i].Cells[7].Value.ToString());
                             komut.Parameters.AddWithValue("?", grdAracDuzelt.Rows[i].Cells[6].Value.ToString());
                         }
-                        // For new rows, an untouched combo cell is null, not empty. That is why
-                        // the null tests here differ from the update branch.
-                        if (!String.IsNullOrEmpty(Convert.ToString(grdAracDuzelt.Rows[i].Cells[7].Value).Trim()) && grdAracDuzelt.Rows[i].Cells[6].Value == null)
+                        // For new rows, an untouched combo cell is null and a cleared one empty;
+                        // both count as not chosen.
+                        if (!String.IsNullOrEmpty(Convert.ToString(grdAracDuzelt.Rows[i].Cells[7].Value).Trim()) && String.IsNullOrEmpty(Convert.ToString(grdAracDuzelt.Rows[i].Cells[6].Value).Trim()))
                         {
                             komut.CommandText = "Insert Into KalemVerileri(VeriTarih,TomID,TipID,Yon,GuzergahID,Km1) Select ?,TomTanim.TomID,4," + a + ",Guzergah.GuzergahID," + kmsi + " from TomTanim,Guzergah where TomTanim.Ad=? and Guzergah.Ad=?";
                             komut.Parameters.Add("?", OleDbType.Date).Value = KayitZamani(grdAracDuzelt.Rows[i]);
                             komut.Parameters.AddWithValue("?", cmbPlaka.Text);
                             komut.Parameters.AddWithValue("?", grdAracDuzelt.Rows[i].Cells[7].Value.ToString());
                         }
-                        if (grdAracDuzelt.Rows[i].Cells[7].Value == null && grdAracDuzelt.Rows[i].Cells[6].Value != null)
+                        if (String.IsNullOrEmpty(Convert.ToString(grdAracDuzelt.Rows[i].Cells[7].Value).Trim()) && !String.IsNullOrEmpty(Convert.ToString(grdAracDuzelt.Rows[i].Cells[6].Value).Trim()))
                         {
                             komut.CommandText = "Insert Into KalemVerileri(VeriTarih,TomID,TipID,Yon,SoforID,Km1) Select ?,TomTanim.TomID,4," + a + ",Sofor.SoforID," + kmsi + " from TomTanim,Sofor where TomTanim.Ad=? and Sofor.Ad=?";
                             komut.Parameters.Add("?", OleDbType.Date).Value = KayitZamani(grdAracDuzelt.Rows[i]);
                             komut.Parameters.AddWithValue("?", cmbPlaka.Text);
                             komut.Parameters.AddWithValue("?", grdAracDuzelt.Rows[i].Cells[6].Value.ToString());
                         }
-                        if (grdAracDuzelt.Rows[i].Cells[7].Value == null && grdAracDuzelt.Rows[i].Cells[6].Value == null)
+                        if (String.IsNullOrEmpty(Convert.ToString(grdAracDuzelt.Rows[i].Cells[7].Value).Trim()) && String.IsNullOrEmpty(Convert.ToString(grdAracDuzelt.Rows[i].Cells[6].Value).Trim()))
                         {
                             komut.CommandText = "Insert Into KalemVerileri(VeriTarih,TomID,TipID,Yon,Km1) Select ?,TomTanim.TomID,4," + a + "," + kmsi + " from TomTanim where TomTanim.Ad=?";
                             komut.Parameters.Add("?", OleDbType.Date).Value = KayitZamani(grdAracDuzelt.Rows[i]);

@@ -154,6 +154,25 @@ namespace AK_D2.Tests
             Assert.Equal(4, grd.Rows.Count);
         }
 
+        /// <summary>
+        /// The route cell of a new row entered and left with no route chosen (Mono then holds an
+        /// empty text, not null): the row is saved with its driver.
+        /// </summary>
+        [Fact]
+        public void ElleKayitGuzergahSecilmedenKaydedilir()
+        {
+            Sec(3);
+            Tikla("btnYeniKayit_Click");
+            Duzenle(4, 1, "03022024");
+            Duzenle(4, 2, "0915");
+            grd.Rows[4].Cells[6].Value = "Ali";
+            grd.CurrentCell = grd.Rows[4].Cells[7];
+            Assert.True(grd.BeginEdit(true));
+            grd.EndEdit();
+            Assert.Empty(Tikla("btnOnay_Click").Acilanlar);
+            Assert.Equal(1L, Convert.ToInt64(Oku("select count(*) from KalemVerileri where KalemNo is null and SoforID=1 and GuzergahID is null")));
+        }
+
         [Fact]
         public void KalemKaydiSilinmezEscKapatir()
         {
