@@ -92,8 +92,19 @@ namespace AK_D2
             komut.Parameters.AddWithValue("@Ad", OrtakDegerler.KullaniciAdiOrtak);
             komut.Parameters.AddWithValue("@Sifre", txtSifre.Text.Trim());
             komut.Connection = con;
-            con.Open();
-            if (komut.ExecuteScalar() == null)
+            object bulunan;
+            try
+            {
+                con.Open();
+                bulunan = komut.ExecuteScalar();
+            }
+            catch (Exception ex)
+            {
+                con.Close();
+                MessageBox.Show("Hata Oldu.(" + ex.Message + ")", "POLİMEK", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                return;
+            }
+            if (bulunan == null)
             {
                 con.Close();
                 MessageBox.Show("Şifrenizi yanlış girdiniz.", "POLİMEK", MessageBoxButtons.OK, MessageBoxIcon.Hand); 
