@@ -12,7 +12,9 @@ DIR=${AK_D2_KALEM_DIR:-/tmp/ak_d2-kalem}
 export AK_D2_KALEM_STATE=${AK_D2_KALEM_STATE:-$DIR/kalem.json}
 mkdir -p "$DIR"
 
-calisiyor() { [ -f "$DIR/$1.pid" ] && kill -0 "$(cat "$DIR/$1.pid")" 2>/dev/null; }
+# A killed process that is not reaped yet (a zombie) counts as stopped.
+calisiyor() { [ -f "$DIR/$1.pid" ] && kill -0 "$(cat "$DIR/$1.pid")" 2>/dev/null &&
+    ! grep -qs '^State:[[:space:]]*Z' "/proc/$(cat "$DIR/$1.pid")/status"; }
 durdur() { if calisiyor "$1"; then kill "$(cat "$DIR/$1.pid")"; fi; rm -f "$DIR/$1.pid"; }
 
 case "${1:-start}" in
