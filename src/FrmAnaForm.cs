@@ -45,6 +45,8 @@ namespace AK_D2
         eOffice2007ColorScheme m_BaseColorScheme = eOffice2007ColorScheme.Blue;
         #region KAMERA DEGISKENLERI
         string bekciTomID;
+        /// <summary>Set by ZenvoroDosyadanAl when a line of its file failed to import.</summary>
+        bool satirHatasi;
         string olayNoktaID;
         int kayitSayisi = 0;
         string okunan;

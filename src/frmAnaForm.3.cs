@@ -97,8 +97,8 @@ namespace AK_D2
                                     // covers only the rows actually inserted.
                                     kazandirilanKytSyis = ZenvoroDosyadanAl(path);
                                     // The pen may be cleared only when every record it counted
-                                    // was read, backed up and imported.
-                                    aktarildi = oKayitlar.Count == kayitSayisi;
+                                    // was read, backed up and imported without a failing line.
+                                    aktarildi = oKayitlar.Count == kayitSayisi && !satirHatasi;
                                 }
                             }
                             catch (Exception exp)
@@ -201,6 +201,7 @@ namespace AK_D2
             int sayi = progressBar1.Maximum;
             komut.Connection = con;
             bekciTomID = "";
+            satirHatasi = false;
             // One connection stays open for all lines and is closed after the loop.
             con.Open();
             string str = "";
@@ -264,7 +265,8 @@ namespace AK_D2
                 catch (Exception exp)
                 {
                     // An error is shown for each failing line, and the loop continues with the
-                    // next line.
+                    // next line. A failing line keeps the records on the pen.
+                    satirHatasi = true;
                     MessageBox.Show("Kayıtlar veritabanına aktarılırken hata oluştu (" + exp.Message + ")", "POLİMEK", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }

@@ -250,9 +250,9 @@ namespace AK_D2.Tests
         }
 
         [Fact]
-        public void KayitAktarim_YedeklenemezseKalemSilinmez()
+        public void KayitAktarim_YedeklenemezVeyaAktarilamazsaKalemSilinmez()
         {
-            kalem.Yaz(5, 85, 0, KalemSimulatoru.Kayit(Nokta, T, 5));
+            kalem.Yaz(6, 85, 0, KalemSimulatoru.Kayit(Nokta, T, 6));
             string log = Path.Combine(Application.StartupPath, "Log");
             Directory.Move(log, log + ".yok");
             try
@@ -265,6 +265,11 @@ namespace AK_D2.Tests
                 Directory.Move(log + ".yok", log);
             }
             Assert.Contains("Akıllı Kalemdeki 1 kayıdın 0 tanesi aktarıldı.", Log);
+            Assert.Single(kalem.Oku().Element("kayitlar").Elements());
+            // The database refuses the record: its error is shown, and the pen keeps it.
+            Sql("create trigger red before insert on KalemVerileri begin select raise(abort, 'reddedildi'); end");
+            Pencereler p2 = Pencereler.Calistir(() => Pencereler.Cagir(ana, "btnKayitAktarim_Click", null, EventArgs.Empty));
+            Assert.StartsWith("Kayıtlar veritabanına aktarılırken hata oluştu", Assert.Single(p2.Acilanlar));
             Assert.Single(kalem.Oku().Element("kayitlar").Elements());
         }
 
