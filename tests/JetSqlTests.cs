@@ -12,7 +12,7 @@ namespace AK_D2.Tests
     /// </summary>
     public class JetSqlTests
     {
-        // frmAnaForm.3.cs ZenvoroDosyadanAl: a line after a guard tag, and a line before any.
+        // frmAnaForm.ZenvoroDosyadanAl: a line after a guard tag, and a line before any.
         const string BekciyleEkle = "Insert Into KalemVerileri(KalemNo,VeriTarih,TomID,TipID,Kimin) select top 1 @kNo,@vTrh,@tomId,@tip,@kimin from Firma where not exists (Select KalemNo,VeriTarih,TomID,TipID,Kimin from KalemVerileri Where KalemNo=@kNo and VeriTarih=@vTrh and TomID=@tomId and TipID=@tip and Kimin=@kimin)";
         const string BekcisizEkle = "Insert Into KalemVerileri(KalemNo,VeriTarih,TomID,TipID,Kimin) select top 1 @kNo,@vTrh,@tomId,@tip,(select top 1 kimin from KalemVerileri where Kimin<>'' and KalemNo=@kNo order by VeriTarih desc,VeriId desc) from Firma where not exists (Select KalemNo,VeriTarih,TomID,TipID,Kimin from KalemVerileri Where KalemNo=@kNo and VeriTarih=@vTrh and TomID=@tomId and TipID=@tip and Kimin=(select top 1 kimin from KalemVerileri where Kimin<>'' and KalemNo=@kNo order by VeriTarih desc,VeriId desc))";
 
@@ -74,7 +74,7 @@ namespace AK_D2.Tests
                 foreach (string trh in new[] { "#12/18/2026 10:00:00#", "#12/18/2026 09:00:00#", "#12/19/2026 10:00:00#" })
                     Calistir(con, "Insert Into KalemVerileri(KalemNo,VeriTarih,TomID,TipID,Kimin) values (7," + trh + ",'0000000C',3,'0000000A0000000B')");
 
-                // FrmTarihGiris.3.cs SeciliRaporla case 3, as it builds the text.
+                // FrmTarihGiris.SeciliRaporla case 3, as it builds the text.
                 string bas = "12/18/2026", bit = "12/18/2026";
                 string sorguStr = "Select KalemVerileri.VeriTarih,(select sicil From TomTanim where TomID=Left(kimin,8)),(select Ad From TomTanim where TomID=Left(kimin,8))," +
                             "(select sicil From TomTanim where TomID=Right(kimin,8)),(select Ad From TomTanim where TomID=Right(kimin,8))," +
@@ -113,7 +113,7 @@ namespace AK_D2.Tests
                 ekle.Parameters.AddWithValue("?", "Ahmet");
                 Assert.Equal(1, ekle.ExecuteNonQuery());
 
-                // FrmTarihGiris.2.cs code 8: nested left joins and the Firma row joined with <>.
+                // FrmTarihGiris.HepsiRaporla code 8: nested left joins and the Firma row joined with <>.
                 OleDbCommand rapor = new OleDbCommand("Select KalemVerileri.VeriTarih,TomTanim.Sicil,TomTanim.Ad,KalemVerileri.Yon,Sofor.Ad,KalemVerileri.Km1,Guzergah.Ad,KalemVerileri.KalemNo,Firma.Ad,Firma.KontrolEden,TomTanim.TipId from ((( KalemVerileri left join TomTanim ON TomTanim.TomID=KalemVerileri.TomID) Left Join Guzergah ON KalemVerileri.GuzergahID=Guzergah.GuzergahID) Left Join Sofor ON KalemVerileri.SoforID=Sofor.SoforID) Left Join Firma On Firma.Id<>KalemVerileri.VeriID  where KalemVerileri.VeriTarih between @bas and @bit and (KalemVerileri.TipID=4 or KalemVerileri.TipID=2) order by KalemVerileri.VeriTarih,KalemVerileri.VeriID", con);
                 rapor.Parameters.Add("@bas", OleDbType.Date).Value = "18.12.2026 00:00";
                 rapor.Parameters.Add("@bit", OleDbType.Date).Value = "18.12.2026 23:59";
