@@ -9,7 +9,7 @@ using Xunit;
 namespace AK_D2.Tests
 {
     /// <summary>
-    /// The settings and help entries of the main window (issue 7), each run through the main
+    /// The settings and help entries of the main window, each run through the main
     /// window's handler and its dialog's own handlers, on a fresh database; the port search
     /// finds the pen stand-in.
     /// </summary>
