@@ -24,11 +24,11 @@ namespace AK_D2
             clsTurRpr rpr, eksikRpr;
             AracVerileri arc, arcBul;
             IDToFind objToFind;
-            List<DateTime> enAbatama;
+            List<DateTime> turSaatleri;
             DateTime tmpZaman, turbasSaatTime, turzaman, altGrupTarih;
             long tmpMainZaman, altTurZaman;
-            int turOran, tmpTime, turPatrol, turKontrol, turEn, herhangiBirOperator;
-            string turBasKim, tmpMin;
+            int enYakinSaatSira, tmpTime, turSuresiDk, turNoktaSira, aktifTurSira, cikilmayanTurSayisi;
+            string turBasKim, gezilenTomIdler;
             try
             {
                 con.Open();
@@ -893,19 +893,19 @@ namespace AK_D2
                                     // before, and sometimes the row two before, the current one.
                                     if (dt.Rows.Count > 1)
                                     {
-                                        turOran = 0;
-                                        turPatrol = 0;
-                                        turKontrol = 0;
-                                        turEn = -1;
-                                        herhangiBirOperator = 0;
-                                        enAbatama = new List<DateTime>();
+                                        enYakinSaatSira = 0;
+                                        turSuresiDk = 0;
+                                        turNoktaSira = 0;
+                                        aktifTurSira = -1;
+                                        cikilmayanTurSayisi = 0;
+                                        turSaatleri = new List<DateTime>();
                                         altTurZaman = 0;
                                         turBasKim = "";
                                         turbasSaatTime = new DateTime();
                                         turzaman = new DateTime();
                                         foreach (string item in yeniSaatler)
                                         {
-                                            enAbatama.Add(Convert.ToDateTime(item));
+                                            turSaatleri.Add(Convert.ToDateTime(item));
                                         }
                                         for (int k = 0; k < dt.Rows.Count; k++)
                                         {
@@ -918,7 +918,7 @@ namespace AK_D2
                                                     ikiler = "";
                                                     if (OrtakDegerler.lstRpr.Count > 0)
                                                     {
-                                                        turPatrol = 0;
+                                                        turSuresiDk = 0;
                                                         // When the previous entry is a point, this start row
                                                         // closes the tour before it. If that point was a
                                                         // foreign object or out of tour, the end time is
@@ -929,24 +929,24 @@ namespace AK_D2
                                                                 turzaman = Convert.ToDateTime(dt.Rows[k - 1][2]);
                                                             else
                                                                 turzaman = Convert.ToDateTime(dt.Rows[k - 2][2]);
-                                                            turPatrol = (int)turzaman.Subtract(turbasSaatTime).TotalMinutes;
+                                                            turSuresiDk = (int)turzaman.Subtract(turbasSaatTime).TotalMinutes;
                                                             // The limit is read from the string of schedule row
                                                             // 1. The two digits after the first space are hours,
                                                             // and the two after the first colon are minutes, so
                                                             // "… 01:20:00" gives 80.
-                                                            if (turPatrol < (Convert.ToInt32(dtSaat.Rows[1][5].ToString().Substring((dtSaat.Rows[1][5].ToString().IndexOf(' ') + 1), 2)) * 60) + Convert.ToInt32(dtSaat.Rows[1][5].ToString().Substring((dtSaat.Rows[1][5].ToString().IndexOf(':') + 1), 2)))
+                                                            if (turSuresiDk < (Convert.ToInt32(dtSaat.Rows[1][5].ToString().Substring((dtSaat.Rows[1][5].ToString().IndexOf(' ') + 1), 2)) * 60) + Convert.ToInt32(dtSaat.Rows[1][5].ToString().Substring((dtSaat.Rows[1][5].ToString().IndexOf(':') + 1), 2)))
                                                                 OrtakDegerler.lstRpr[OrtakDegerler.lstRpr.Count - 1].turSureHata = "Tur Süresi Az";
-                                                            else if (turPatrol > (Convert.ToInt32(dtSaat.Rows[1][6].ToString().Substring((dtSaat.Rows[1][6].ToString().IndexOf(' ') + 1), 2)) * 60) + Convert.ToInt32(dtSaat.Rows[1][6].ToString().Substring((dtSaat.Rows[1][6].ToString().IndexOf(':') + 1), 2)))
+                                                            else if (turSuresiDk > (Convert.ToInt32(dtSaat.Rows[1][6].ToString().Substring((dtSaat.Rows[1][6].ToString().IndexOf(' ') + 1), 2)) * 60) + Convert.ToInt32(dtSaat.Rows[1][6].ToString().Substring((dtSaat.Rows[1][6].ToString().IndexOf(':') + 1), 2)))
                                                                 OrtakDegerler.lstRpr[OrtakDegerler.lstRpr.Count - 1].turSureHata = "Tur Süresi Fazla";
                                                             else
                                                                 OrtakDegerler.lstRpr[OrtakDegerler.lstRpr.Count - 1].turSureHata = "";
-                                                            OrtakDegerler.lstRpr[OrtakDegerler.lstRpr.Count - 1].turSure = "Tur Süresi: " + (turPatrol / 60).ToString().PadLeft(2, '0') +
-                                                                    ":" + (turPatrol % 60).ToString().PadLeft(2, '0');
+                                                            OrtakDegerler.lstRpr[OrtakDegerler.lstRpr.Count - 1].turSure = "Tur Süresi: " + (turSuresiDk / 60).ToString().PadLeft(2, '0') +
+                                                                    ":" + (turSuresiDk % 60).ToString().PadLeft(2, '0');
                                                             // Later tour lengths are measured from this start
                                                             // row.
                                                             turbasSaatTime = Convert.ToDateTime(dt.Rows[k][2]); //YENİ BİR TUR BAŞLAYACAĞI ZAMAN KULLANILIYOR
                                                             int SonGirenSira = OrtakDegerler.lstRpr.Count - 1;
-                                                            tmpMin = "";
+                                                            gezilenTomIdler = "";
                                                             // Walks back to the latest start entry, gathering
                                                             // the point ids read since then. With no start entry
                                                             // the index goes negative; the throw is swallowed by
@@ -955,7 +955,7 @@ namespace AK_D2
                                                             {
                                                                 if (OrtakDegerler.lstRpr[SonGirenSira].tipi == 2)
                                                                 {
-                                                                    tmpMin += OrtakDegerler.lstRpr[SonGirenSira].TomId + ",";
+                                                                    gezilenTomIdler += OrtakDegerler.lstRpr[SonGirenSira].TomId + ",";
                                                                 }
                                                                 else if (OrtakDegerler.lstRpr[SonGirenSira].tipi == 1)
                                                                 {
@@ -968,7 +968,7 @@ namespace AK_D2
                                                                 // Contains is a substring test on the comma list, so
                                                                 // an id that is part of a longer read id counts as
                                                                 // visited.
-                                                                if (!tmpMin.Contains(item[0].ToString()))
+                                                                if (!gezilenTomIdler.Contains(item[0].ToString()))
                                                                 {
                                                                     Raporlancaklar lb = new Raporlancaklar();
                                                                     lb.kim = OrtakDegerler.lstRpr[OrtakDegerler.lstRpr.Count - 1].kim;
@@ -997,43 +997,43 @@ namespace AK_D2
                                                 { }
 
                                                 //TURUN ZAMAN FARKI NE ALTTAKİ DİZİADLARIYLA UYUŞUYORSA ONU KURALIM
-                                                turPatrol = 0;
-                                                turKontrol = 0;
-                                                turEn += 1;//SAATLERE GÖRE İLERLER
-                                                turOran = 0;
+                                                turSuresiDk = 0;
+                                                turNoktaSira = 0;
+                                                aktifTurSira += 1;//SAATLERE GÖRE İLERLER
+                                                enYakinSaatSira = 0;
                                                 tmpZaman = Convert.ToDateTime(dt.Rows[k][2]);
                                                 // Picks the slot nearest in absolute ticks to this
                                                 // start. With slots 08:00 and 10:00, a start at
                                                 // 09:10 goes to 10:00.
-                                                tmpMainZaman = Math.Abs(tmpZaman.Ticks - enAbatama[0].Ticks);
-                                                for (int m = 0; m < enAbatama.Count; m++)
+                                                tmpMainZaman = Math.Abs(tmpZaman.Ticks - turSaatleri[0].Ticks);
+                                                for (int m = 0; m < turSaatleri.Count; m++)
                                                 {
-                                                    altTurZaman = Math.Abs(tmpZaman.Ticks - enAbatama[m].Ticks);
+                                                    altTurZaman = Math.Abs(tmpZaman.Ticks - turSaatleri[m].Ticks);
                                                     if (altTurZaman < tmpMainZaman)
                                                     {
                                                         tmpMainZaman = altTurZaman;
-                                                        turOran = m;
+                                                        enYakinSaatSira = m;
                                                     }
                                                 }
                                                 // A start nearest the expected next slot is listed.
                                                 // Otherwise the expected slot is marked not toured,
                                                 // and the start is used for the slot after it if it
                                                 // is nearest to that one.
-                                                if (turOran == turEn)
+                                                if (enYakinSaatSira == aktifTurSira)
                                                 {
                                                     turBasKim = dt.Rows[k][8].ToString();
                                                     satir.kim = dt.Rows[k][8].ToString();
                                                     satir.grBasSaat = tmpZaman;
                                                     satir.kimSicil = dt.Rows[k][6].ToString();
-                                                    satir.trSaati = yeniSaatler[turEn];
+                                                    satir.trSaati = yeniSaatler[aktifTurSira];
                                                     satir.tarih = Convert.ToDateTime("01.01.2000 00:00:00");
                                                     satir.tipi = Convert.ToInt32(dt.Rows[k][4]);
-                                                    if (tmpZaman < Convert.ToDateTime(yeniSaatler[turEn]).AddMinutes(-tlrErk))
-                                                        satir.grBasHata = "Erken Tura Başlama (" + Convert.ToDateTime(yeniSaatler[turEn]).AddMinutes(-tlrErk).Subtract(tmpZaman).Hours.ToString().PadLeft(2, '0') +
-                                                            ":" + Convert.ToDateTime(yeniSaatler[turEn]).AddMinutes(-tlrErk).Subtract(tmpZaman).Minutes.ToString().PadLeft(2, '0') + ")";
-                                                    else if (tmpZaman > Convert.ToDateTime(yeniSaatler[turEn]).AddMinutes(tlrGec))
-                                                        satir.grBasHata = "Geç Tura Başlama (" + tmpZaman.Subtract(Convert.ToDateTime(yeniSaatler[turEn]).AddMinutes(tlrGec)).Hours.ToString().PadLeft(2, '0') +
-                                                            ":" + tmpZaman.Subtract(Convert.ToDateTime(yeniSaatler[turEn]).AddMinutes(tlrGec)).Minutes.ToString().PadLeft(2, '0') + ")";
+                                                    if (tmpZaman < Convert.ToDateTime(yeniSaatler[aktifTurSira]).AddMinutes(-tlrErk))
+                                                        satir.grBasHata = "Erken Tura Başlama (" + Convert.ToDateTime(yeniSaatler[aktifTurSira]).AddMinutes(-tlrErk).Subtract(tmpZaman).Hours.ToString().PadLeft(2, '0') +
+                                                            ":" + Convert.ToDateTime(yeniSaatler[aktifTurSira]).AddMinutes(-tlrErk).Subtract(tmpZaman).Minutes.ToString().PadLeft(2, '0') + ")";
+                                                    else if (tmpZaman > Convert.ToDateTime(yeniSaatler[aktifTurSira]).AddMinutes(tlrGec))
+                                                        satir.grBasHata = "Geç Tura Başlama (" + tmpZaman.Subtract(Convert.ToDateTime(yeniSaatler[aktifTurSira]).AddMinutes(tlrGec)).Hours.ToString().PadLeft(2, '0') +
+                                                            ":" + tmpZaman.Subtract(Convert.ToDateTime(yeniSaatler[aktifTurSira]).AddMinutes(tlrGec)).Minutes.ToString().PadLeft(2, '0') + ")";
                                                     else
                                                         satir.grBasHata = "";
 
@@ -1061,8 +1061,8 @@ namespace AK_D2
                                                 }
                                                 else
                                                 {
-                                                    herhangiBirOperator++;
-                                                    satir.trSaati = yeniSaatler[turEn];
+                                                    cikilmayanTurSayisi++;
+                                                    satir.trSaati = yeniSaatler[aktifTurSira];
                                                     satir.secimBasTarih = dtBaslangic.Value.ToShortDateString();
                                                     satir.secimBitTarih = dtBitis.Value.ToShortDateString();
                                                     satir.raporTur = cmbTur.Text;
@@ -1089,32 +1089,32 @@ namespace AK_D2
                                                     satir.tipi = 0;
                                                     OrtakDegerler.lstRpr.Add(satir);
                                                     OrtakDegerler.lstKontrol.Add(satir);
-                                                    tmpMainZaman = Math.Abs(tmpZaman.Ticks - enAbatama[0].Ticks);
-                                                    for (int m = 0; m < enAbatama.Count; m++)
+                                                    tmpMainZaman = Math.Abs(tmpZaman.Ticks - turSaatleri[0].Ticks);
+                                                    for (int m = 0; m < turSaatleri.Count; m++)
                                                     {
-                                                        altTurZaman = Math.Abs(tmpZaman.Ticks - enAbatama[m].Ticks);
+                                                        altTurZaman = Math.Abs(tmpZaman.Ticks - turSaatleri[m].Ticks);
                                                         if (altTurZaman < tmpMainZaman)
                                                         {
                                                             tmpMainZaman = altTurZaman;
-                                                            turOran = m;
+                                                            enYakinSaatSira = m;
                                                         }
                                                     }
-                                                    if (turOran == turEn + 1)
+                                                    if (enYakinSaatSira == aktifTurSira + 1)
                                                     {
                                                         turBasKim = dt.Rows[k][8].ToString();
                                                         satir = new Raporlancaklar();
                                                         satir.kim = dt.Rows[k][8].ToString();
                                                         satir.grBasSaat = tmpZaman;
                                                         satir.kimSicil = dt.Rows[k][6].ToString();
-                                                        satir.trSaati = yeniSaatler[turEn + 1];
+                                                        satir.trSaati = yeniSaatler[aktifTurSira + 1];
                                                         satir.tipi = Convert.ToInt32(dt.Rows[k][4]);
                                                         satir.turSure = "";
-                                                        if (tmpZaman < Convert.ToDateTime(yeniSaatler[turEn + 1]).AddMinutes(-tlrErk))
-                                                            satir.grBasHata = "Erken Tura Başlama (" + Convert.ToDateTime(yeniSaatler[turEn + 1]).AddMinutes(-tlrErk).Subtract(tmpZaman).Hours.ToString().PadLeft(2, '0') +
-                                                                ":" + Convert.ToDateTime(yeniSaatler[turEn + 1]).AddMinutes(-tlrErk).Subtract(tmpZaman).Minutes.ToString().PadLeft(2, '0') + ")";
-                                                        else if (tmpZaman > Convert.ToDateTime(yeniSaatler[turEn + 1]).AddMinutes(tlrGec))
-                                                            satir.grBasHata = "Geç Tura Başlama (" + tmpZaman.Subtract(Convert.ToDateTime(yeniSaatler[turEn + 1]).AddMinutes(tlrGec)).Hours.ToString().PadLeft(2, '0') +
-                                                                ":" + tmpZaman.Subtract(Convert.ToDateTime(yeniSaatler[turEn + 1]).AddMinutes(tlrGec)).Minutes.ToString().PadLeft(2, '0') + ")";
+                                                        if (tmpZaman < Convert.ToDateTime(yeniSaatler[aktifTurSira + 1]).AddMinutes(-tlrErk))
+                                                            satir.grBasHata = "Erken Tura Başlama (" + Convert.ToDateTime(yeniSaatler[aktifTurSira + 1]).AddMinutes(-tlrErk).Subtract(tmpZaman).Hours.ToString().PadLeft(2, '0') +
+                                                                ":" + Convert.ToDateTime(yeniSaatler[aktifTurSira + 1]).AddMinutes(-tlrErk).Subtract(tmpZaman).Minutes.ToString().PadLeft(2, '0') + ")";
+                                                        else if (tmpZaman > Convert.ToDateTime(yeniSaatler[aktifTurSira + 1]).AddMinutes(tlrGec))
+                                                            satir.grBasHata = "Geç Tura Başlama (" + tmpZaman.Subtract(Convert.ToDateTime(yeniSaatler[aktifTurSira + 1]).AddMinutes(tlrGec)).Hours.ToString().PadLeft(2, '0') +
+                                                                ":" + tmpZaman.Subtract(Convert.ToDateTime(yeniSaatler[aktifTurSira + 1]).AddMinutes(tlrGec)).Minutes.ToString().PadLeft(2, '0') + ")";
                                                         else
                                                             satir.grBasHata = "";
 
@@ -1142,7 +1142,7 @@ namespace AK_D2
                                                         OrtakDegerler.lstRpr.Add(satir);
                                                         // Consumes the extra slot, so the next start expects
                                                         // the slot after it.
-                                                        turEn++;
+                                                        aktifTurSira++;
                                                     }
                                                 }
                                             }
@@ -1156,22 +1156,22 @@ namespace AK_D2
                                                 // checked against the ids before it.
                                                 ikiler += dt.Rows[k][3].ToString() + ",";
                                                 tekrarHata = false;
-                                                string[] sclcbuglt = ikiler.Split(',');
+                                                string[] okunanNoktaIdleri = ikiler.Split(',');
                                                 Hashtable hshtbl = new Hashtable();
-                                                for (int i = 0; i < sclcbuglt.Length; i++)
+                                                for (int i = 0; i < okunanNoktaIdleri.Length; i++)
                                                 {
-                                                    if (hshtbl.Contains(sclcbuglt[i]) && i == sclcbuglt.Length - 2)
+                                                    if (hshtbl.Contains(okunanNoktaIdleri[i]) && i == okunanNoktaIdleri.Length - 2)
                                                     {
                                                         tekrarHata = true;
                                                         satir.turAciklama += " Tekrar Hatası,";
                                                     }
                                                     else
-                                                        hshtbl[sclcbuglt[i]] = string.Empty;
+                                                        hshtbl[okunanNoktaIdleri[i]] = string.Empty;
                                                 }
-                                                // turKontrol is the expected position in the point
+                                                // turNoktaSira is the expected position in the point
                                                 // table; repeats do not advance it.
                                                 if (!tekrarHata)
-                                                    turKontrol++;//SAATLERE UYGUNSA
+                                                    turNoktaSira++;//SAATLERE UYGUNSA
                                                 if (OrtakDegerler.lstRpr[OrtakDegerler.lstRpr.Count - 1].tipi == 1)
                                                     turbasSaatTime = Convert.ToDateTime(dt.Rows[k - 1][2]);
                                                 // LIKE with % on both sides also matches ids that
@@ -1185,7 +1185,7 @@ namespace AK_D2
                                                         satir.turAciklama += " Tur Dışı Nokta,";
                                                     satir.kim = turBasKim;
                                                     satir.tarih = Convert.ToDateTime(dt.Rows[k][2]);
-                                                    satir.trSaati = yeniSaatler[turEn];
+                                                    satir.trSaati = yeniSaatler[aktifTurSira];
                                                     satir.tipi = Convert.ToInt32(dt.Rows[k][4]);
                                                     satir.TomId = dt.Rows[k][3].ToString();
                                                     satir.kime = dt.Rows[k][7].ToString();
@@ -1213,7 +1213,7 @@ namespace AK_D2
                                                     OrtakDegerler.lstRpr.Add(satir);
                                                     // Points outside the tour give back their step, so
                                                     // they do not shift the expected position.
-                                                    turKontrol--;
+                                                    turNoktaSira--;
                                                 }
                                                 else
                                                 {
@@ -1221,12 +1221,12 @@ namespace AK_D2
                                                     satir.kime = dt.Rows[k][7].ToString();
                                                     satir.tarih = Convert.ToDateTime(dt.Rows[k][2]);
                                                     satir.kim = turBasKim;
-                                                    satir.trSaati = yeniSaatler[turEn];
+                                                    satir.trSaati = yeniSaatler[aktifTurSira];
                                                     // The expected point is the dtTur row at
-                                                    // turKontrol−1, which is in Sira order. A point read
+                                                    // turNoktaSira−1, which is in Sira order. A point read
                                                     // before any start gives index −1 and ends the day
                                                     // in the catch.
-                                                    if (dt.Rows[k][3].ToString() != dtTur.Rows[turKontrol - 1][0].ToString())
+                                                    if (dt.Rows[k][3].ToString() != dtTur.Rows[turNoktaSira - 1][0].ToString())
                                                     {
                                                         satir.turAciklama += " Sıra Hatası,";
                                                     }
@@ -1234,15 +1234,15 @@ namespace AK_D2
                                                     // part only. It is compared with the minute part of
                                                     // the point's limits.
                                                     tmpTime = Convert.ToDateTime(dt.Rows[k][2]).Subtract(Convert.ToDateTime(dt.Rows[k - 1][2])).Minutes;
-                                                    if (tmpTime < Convert.ToDateTime(dtTur.Rows[turKontrol - 1][5]).Minute)
+                                                    if (tmpTime < Convert.ToDateTime(dtTur.Rows[turNoktaSira - 1][5]).Minute)
                                                     {
-                                                        satir.turAciklama += " Noktalar arası süre az (-00:" + (Math.Abs(Convert.ToDateTime(dtTur.Rows[turKontrol - 1][5]).Minute - tmpTime)).ToString().PadLeft(2, '0') + "),";
+                                                        satir.turAciklama += " Noktalar arası süre az (-00:" + (Math.Abs(Convert.ToDateTime(dtTur.Rows[turNoktaSira - 1][5]).Minute - tmpTime)).ToString().PadLeft(2, '0') + "),";
                                                     }
                                                     else
                                                     {
-                                                        if (tmpTime > Convert.ToDateTime(dtTur.Rows[turKontrol - 1][6]).Minute)
+                                                        if (tmpTime > Convert.ToDateTime(dtTur.Rows[turNoktaSira - 1][6]).Minute)
                                                         {
-                                                            satir.turAciklama += " Noktalar arası süre çok ( 00:" + (tmpTime - Convert.ToDateTime(dtTur.Rows[turKontrol - 1][6]).Minute).ToString().PadLeft(2, '0') + "),";
+                                                            satir.turAciklama += " Noktalar arası süre çok ( 00:" + (tmpTime - Convert.ToDateTime(dtTur.Rows[turNoktaSira - 1][6]).Minute).ToString().PadLeft(2, '0') + "),";
                                                         }
                                                     }
                                                     satir.tipi = Convert.ToInt32(dt.Rows[k][4]);
@@ -1281,10 +1281,10 @@ namespace AK_D2
                                             #endregion
                                         }
                                         #region Son Tura Dokuman eklemesi
-                                        // When the slots used (turEn is the last one) leave the
+                                        // When the slots used (aktifTurSira is the last one) leave the
                                         // day's last slot unused, one "not toured" row is added
                                         // for it.
-                                        if (turEn + 1 < enAbatama.Count)
+                                        if (aktifTurSira + 1 < turSaatleri.Count)
                                         {
                                             satir = new Raporlancaklar();
                                             satir.trSaati = yeniSaatler[yeniSaatler.Count - 1];
@@ -1327,7 +1327,7 @@ namespace AK_D2
                                 if (OrtakDegerler.lstRpr.Count > 0 && OrtakDegerler.lstRpr[OrtakDegerler.lstRpr.Count - 1].turSure == null) //EĞER 1 EKİP VARSA O ANA KADAR KOŞMUŞ DEĞİLSE KOŞMADIĞI NOKTALARI VE TUR SÜRESİNİ ALMASI İÇİN
                                 {
                                     int SonGirenSira = OrtakDegerler.lstRpr.Count - 1;
-                                    turPatrol = 0;
+                                    turSuresiDk = 0;
                                     // The fixed date means "no point time found yet". The walk
                                     // takes the newest point's time and stops at the start entry.
                                     altGrupTarih = Convert.ToDateTime("11.11.2011 11:11:11");
@@ -1341,25 +1341,25 @@ namespace AK_D2
                                         {
                                             // The tour length runs from the start time to the
                                             // latest point, in minutes.
-                                            turPatrol = (int)altGrupTarih.Subtract(OrtakDegerler.lstRpr[SonGirenSira].grBasSaat).TotalMinutes;
-                                            if (turPatrol < (Convert.ToInt32(dtSaat.Rows[1][5].ToString().Substring((dtSaat.Rows[1][5].ToString().IndexOf(' ') + 1), 2)) * 60) + Convert.ToInt32(dtSaat.Rows[1][5].ToString().Substring((dtSaat.Rows[1][5].ToString().IndexOf(':') + 1), 2)))
+                                            turSuresiDk = (int)altGrupTarih.Subtract(OrtakDegerler.lstRpr[SonGirenSira].grBasSaat).TotalMinutes;
+                                            if (turSuresiDk < (Convert.ToInt32(dtSaat.Rows[1][5].ToString().Substring((dtSaat.Rows[1][5].ToString().IndexOf(' ') + 1), 2)) * 60) + Convert.ToInt32(dtSaat.Rows[1][5].ToString().Substring((dtSaat.Rows[1][5].ToString().IndexOf(':') + 1), 2)))
                                                 OrtakDegerler.lstRpr[OrtakDegerler.lstRpr.Count - 1].turSureHata = "Tur Süresi Az";
-                                            else if (turPatrol > (Convert.ToInt32(dtSaat.Rows[1][6].ToString().Substring((dtSaat.Rows[1][6].ToString().IndexOf(' ') + 1), 2)) * 60) + Convert.ToInt32(dtSaat.Rows[1][6].ToString().Substring((dtSaat.Rows[1][6].ToString().IndexOf(':') + 1), 2)))
+                                            else if (turSuresiDk > (Convert.ToInt32(dtSaat.Rows[1][6].ToString().Substring((dtSaat.Rows[1][6].ToString().IndexOf(' ') + 1), 2)) * 60) + Convert.ToInt32(dtSaat.Rows[1][6].ToString().Substring((dtSaat.Rows[1][6].ToString().IndexOf(':') + 1), 2)))
                                                 OrtakDegerler.lstRpr[OrtakDegerler.lstRpr.Count - 1].turSureHata = "Tur Süresi Fazla";
                                             else
                                                 OrtakDegerler.lstRpr[OrtakDegerler.lstRpr.Count - 1].turSureHata = "";
-                                            OrtakDegerler.lstRpr[OrtakDegerler.lstRpr.Count - 1].turSure = "Tur Süresi: " + (turPatrol / 60).ToString().PadLeft(2, '0') + ":" + (turPatrol % 60).ToString().PadLeft(2, '0');
+                                            OrtakDegerler.lstRpr[OrtakDegerler.lstRpr.Count - 1].turSure = "Tur Süresi: " + (turSuresiDk / 60).ToString().PadLeft(2, '0') + ":" + (turSuresiDk % 60).ToString().PadLeft(2, '0');
                                             break;
                                         }
                                         SonGirenSira--;
                                     }
                                     SonGirenSira = OrtakDegerler.lstRpr.Count - 1;
-                                    tmpMin = "";
+                                    gezilenTomIdler = "";
                                     while (true)
                                     {
                                         if (OrtakDegerler.lstRpr[SonGirenSira].tipi == 2)
                                         {
-                                            tmpMin += OrtakDegerler.lstRpr[SonGirenSira].TomId + ",";
+                                            gezilenTomIdler += OrtakDegerler.lstRpr[SonGirenSira].TomId + ",";
                                         }
                                         else if (OrtakDegerler.lstRpr[SonGirenSira].tipi == 1)
                                         {
@@ -1369,7 +1369,7 @@ namespace AK_D2
                                     }
                                     foreach (DataRow item in dtTur.Rows)//GİRMEDİĞİ NOKTALAR
                                     {
-                                        if (!tmpMin.Contains(item[0].ToString()))
+                                        if (!gezilenTomIdler.Contains(item[0].ToString()))
                                         {
                                             Raporlancaklar lb = new Raporlancaklar();
                                             lb.kim = OrtakDegerler.lstRpr[OrtakDegerler.lstRpr.Count - 1].kim;
@@ -1457,19 +1457,19 @@ namespace AK_D2
                                     da.Fill(dt);
                                     if (dt.Rows.Count > 1)
                                     {
-                                        turOran = 0;
-                                        turPatrol = 0;
-                                        turKontrol = 0;
-                                        turEn = -1;
-                                        herhangiBirOperator = 0;
-                                        enAbatama = new List<DateTime>();
+                                        enYakinSaatSira = 0;
+                                        turSuresiDk = 0;
+                                        turNoktaSira = 0;
+                                        aktifTurSira = -1;
+                                        cikilmayanTurSayisi = 0;
+                                        turSaatleri = new List<DateTime>();
                                         altTurZaman = 0;
                                         turBasKim = "";
                                         turbasSaatTime = new DateTime();
                                         turzaman = new DateTime();
                                         foreach (string item in yeniSaatler)
                                         {
-                                            enAbatama.Add(Convert.ToDateTime(item));
+                                            turSaatleri.Add(Convert.ToDateTime(item));
                                         }
                                         // A new counter set is made for every day that has at
                                         // least two records.
@@ -1486,36 +1486,36 @@ namespace AK_D2
                                                     ikiler = "";
                                                     if (OrtakDegerler.lstRpr.Count > 0)
                                                     {
-                                                        turPatrol = 0;
+                                                        turSuresiDk = 0;
                                                         if (OrtakDegerler.lstRpr[OrtakDegerler.lstRpr.Count - 1].tipi == 2) //NOKTALARA GİRERSE
                                                         {
                                                             if (!(OrtakDegerler.lstRpr[OrtakDegerler.lstRpr.Count - 1].turAciklama + "").Contains("Yabancı Cisim Dokundurulmuş") && !(OrtakDegerler.lstRpr[OrtakDegerler.lstRpr.Count - 1].turAciklama + "").Contains("Tur Dışı Nokta"))
                                                                 turzaman = Convert.ToDateTime(dt.Rows[k - 1][2]);
                                                             else
                                                                 turzaman = Convert.ToDateTime(dt.Rows[k - 2][2]);
-                                                            turPatrol = (int)turzaman.Subtract(turbasSaatTime).TotalMinutes;
-                                                            if (turPatrol < (Convert.ToInt32(dtSaat.Rows[1][5].ToString().Substring((dtSaat.Rows[1][5].ToString().IndexOf(' ') + 1), 2)) * 60) + Convert.ToInt32(dtSaat.Rows[1][5].ToString().Substring((dtSaat.Rows[1][5].ToString().IndexOf(':') + 1), 2)))
+                                                            turSuresiDk = (int)turzaman.Subtract(turbasSaatTime).TotalMinutes;
+                                                            if (turSuresiDk < (Convert.ToInt32(dtSaat.Rows[1][5].ToString().Substring((dtSaat.Rows[1][5].ToString().IndexOf(' ') + 1), 2)) * 60) + Convert.ToInt32(dtSaat.Rows[1][5].ToString().Substring((dtSaat.Rows[1][5].ToString().IndexOf(':') + 1), 2)))
                                                             {
                                                                 OrtakDegerler.lstRpr[OrtakDegerler.lstRpr.Count - 1].turSureHata = "Tur Süresi Az";
                                                                 ist.turSureEksik += 1;
                                                             }
-                                                            else if (turPatrol > (Convert.ToInt32(dtSaat.Rows[1][6].ToString().Substring((dtSaat.Rows[1][6].ToString().IndexOf(' ') + 1), 2)) * 60) + Convert.ToInt32(dtSaat.Rows[1][6].ToString().Substring((dtSaat.Rows[1][6].ToString().IndexOf(':') + 1), 2)))
+                                                            else if (turSuresiDk > (Convert.ToInt32(dtSaat.Rows[1][6].ToString().Substring((dtSaat.Rows[1][6].ToString().IndexOf(' ') + 1), 2)) * 60) + Convert.ToInt32(dtSaat.Rows[1][6].ToString().Substring((dtSaat.Rows[1][6].ToString().IndexOf(':') + 1), 2)))
                                                             {
                                                                 OrtakDegerler.lstRpr[OrtakDegerler.lstRpr.Count - 1].turSureHata = "Tur Süresi Fazla";
                                                                 ist.turSureFazla += 1;
                                                             }
                                                             else
                                                                 OrtakDegerler.lstRpr[OrtakDegerler.lstRpr.Count - 1].turSureHata = "";
-                                                            OrtakDegerler.lstRpr[OrtakDegerler.lstRpr.Count - 1].turSure = "Tur Süresi: " + (turPatrol / 60).ToString().PadLeft(2, '0') +
-                                                                    ":" + (turPatrol % 60).ToString().PadLeft(2, '0');
+                                                            OrtakDegerler.lstRpr[OrtakDegerler.lstRpr.Count - 1].turSure = "Tur Süresi: " + (turSuresiDk / 60).ToString().PadLeft(2, '0') +
+                                                                    ":" + (turSuresiDk % 60).ToString().PadLeft(2, '0');
                                                             turbasSaatTime = Convert.ToDateTime(dt.Rows[k][2]); //YENİ BİR TUR BAŞLAYACAĞI ZAMAN KULLANILIYOR
                                                             int SonGirenSira = OrtakDegerler.lstRpr.Count - 1;
-                                                            tmpMin = "";
+                                                            gezilenTomIdler = "";
                                                             while (true)
                                                             {
                                                                 if (OrtakDegerler.lstRpr[SonGirenSira].tipi == 2)
                                                                 {
-                                                                    tmpMin += OrtakDegerler.lstRpr[SonGirenSira].TomId + ",";
+                                                                    gezilenTomIdler += OrtakDegerler.lstRpr[SonGirenSira].TomId + ",";
                                                                 }
                                                                 else if (OrtakDegerler.lstRpr[SonGirenSira].tipi == 1)
                                                                 {
@@ -1525,7 +1525,7 @@ namespace AK_D2
                                                             }
                                                             foreach (DataRow item in dtTur.Rows)//GİRMEDİĞİ NOKTALAR
                                                             {
-                                                                if (!tmpMin.Contains(item[0].ToString()))
+                                                                if (!gezilenTomIdler.Contains(item[0].ToString()))
                                                                 {
                                                                     Raporlancaklar lb = new Raporlancaklar();
                                                                     lb.kim = OrtakDegerler.lstRpr[OrtakDegerler.lstRpr.Count - 1].kim;
@@ -1551,41 +1551,41 @@ namespace AK_D2
                                                 { }
 
                                                 //TURUN ZAMAN FARKI NE ALTTAKİ DİZİADLARIYLA UYUŞUYORSA ONU KURALIM
-                                                turPatrol = 0;
-                                                turKontrol = 0;
-                                                turEn += 1;//SAATLERE GÖRE İLERLER
-                                                turOran = 0;
+                                                turSuresiDk = 0;
+                                                turNoktaSira = 0;
+                                                aktifTurSira += 1;//SAATLERE GÖRE İLERLER
+                                                enYakinSaatSira = 0;
                                                 tmpZaman = Convert.ToDateTime(dt.Rows[k][2]);
-                                                tmpMainZaman = Math.Abs(tmpZaman.Ticks - enAbatama[0].Ticks);
-                                                for (int m = 0; m < enAbatama.Count; m++)
+                                                tmpMainZaman = Math.Abs(tmpZaman.Ticks - turSaatleri[0].Ticks);
+                                                for (int m = 0; m < turSaatleri.Count; m++)
                                                 {
-                                                    altTurZaman = Math.Abs(tmpZaman.Ticks - enAbatama[m].Ticks);
+                                                    altTurZaman = Math.Abs(tmpZaman.Ticks - turSaatleri[m].Ticks);
                                                     if (altTurZaman < tmpMainZaman)
                                                     {
                                                         tmpMainZaman = altTurZaman;
-                                                        turOran = m;
+                                                        enYakinSaatSira = m;
                                                     }
                                                 }
-                                                if (turOran == turEn)
+                                                if (enYakinSaatSira == aktifTurSira)
                                                 {
                                                     turBasKim = dt.Rows[k][8].ToString();
                                                     satir.kim = dt.Rows[k][8].ToString();
                                                     satir.grBasSaat = tmpZaman;
                                                     satir.kimSicil = dt.Rows[k][6].ToString();
-                                                    satir.trSaati = yeniSaatler[turEn];
+                                                    satir.trSaati = yeniSaatler[aktifTurSira];
                                                     satir.tarih = Convert.ToDateTime("01.01.2000 00:00:00");
                                                     satir.tipi = Convert.ToInt32(dt.Rows[k][4]);
 
-                                                    if (tmpZaman < Convert.ToDateTime(yeniSaatler[turEn]).AddMinutes(-tlrErk))
+                                                    if (tmpZaman < Convert.ToDateTime(yeniSaatler[aktifTurSira]).AddMinutes(-tlrErk))
                                                     {
-                                                        satir.grBasHata = "Erken Tura Başlama (" + Convert.ToDateTime(yeniSaatler[turEn]).AddMinutes(-tlrErk).Subtract(tmpZaman).Hours.ToString().PadLeft(2, '0') +
-                                                            ":" + Convert.ToDateTime(yeniSaatler[turEn]).AddMinutes(-tlrErk).Subtract(tmpZaman).Minutes.ToString().PadLeft(2, '0') + ")";
+                                                        satir.grBasHata = "Erken Tura Başlama (" + Convert.ToDateTime(yeniSaatler[aktifTurSira]).AddMinutes(-tlrErk).Subtract(tmpZaman).Hours.ToString().PadLeft(2, '0') +
+                                                            ":" + Convert.ToDateTime(yeniSaatler[aktifTurSira]).AddMinutes(-tlrErk).Subtract(tmpZaman).Minutes.ToString().PadLeft(2, '0') + ")";
                                                         ist.turErken += 1;
                                                     }
-                                                    else if (tmpZaman > Convert.ToDateTime(yeniSaatler[turEn]).AddMinutes(tlrGec))
+                                                    else if (tmpZaman > Convert.ToDateTime(yeniSaatler[aktifTurSira]).AddMinutes(tlrGec))
                                                     {
-                                                        satir.grBasHata = "Geç Tura Başlama (" + tmpZaman.Subtract(Convert.ToDateTime(yeniSaatler[turEn]).AddMinutes(tlrGec)).Hours.ToString().PadLeft(2, '0') +
-                                                            ":" + tmpZaman.Subtract(Convert.ToDateTime(yeniSaatler[turEn]).AddMinutes(tlrGec)).Minutes.ToString().PadLeft(2, '0') + ")";
+                                                        satir.grBasHata = "Geç Tura Başlama (" + tmpZaman.Subtract(Convert.ToDateTime(yeniSaatler[aktifTurSira]).AddMinutes(tlrGec)).Hours.ToString().PadLeft(2, '0') +
+                                                            ":" + tmpZaman.Subtract(Convert.ToDateTime(yeniSaatler[aktifTurSira]).AddMinutes(tlrGec)).Minutes.ToString().PadLeft(2, '0') + ")";
                                                         ist.turGec += 1;
                                                     }
                                                     else
@@ -1618,8 +1618,8 @@ namespace AK_D2
                                                 }
                                                 else
                                                 {
-                                                    herhangiBirOperator++;
-                                                    satir.trSaati = yeniSaatler[turEn];
+                                                    cikilmayanTurSayisi++;
+                                                    satir.trSaati = yeniSaatler[aktifTurSira];
                                                     satir.secimBasTarih = dtBaslangic.Value.ToShortDateString();
                                                     satir.secimBitTarih = dtBitis.Value.ToShortDateString();
                                                     satir.raporTur = cmbTur.Text;
@@ -1646,36 +1646,36 @@ namespace AK_D2
                                                     satir.tipi = 0;
                                                     OrtakDegerler.lstRpr.Add(satir);
                                                     ist.turDolasilmayan += 1;
-                                                    tmpMainZaman = Math.Abs(tmpZaman.Ticks - enAbatama[0].Ticks);
-                                                    for (int m = 0; m < enAbatama.Count; m++)
+                                                    tmpMainZaman = Math.Abs(tmpZaman.Ticks - turSaatleri[0].Ticks);
+                                                    for (int m = 0; m < turSaatleri.Count; m++)
                                                     {
-                                                        altTurZaman = Math.Abs(tmpZaman.Ticks - enAbatama[m].Ticks);
+                                                        altTurZaman = Math.Abs(tmpZaman.Ticks - turSaatleri[m].Ticks);
                                                         if (altTurZaman < tmpMainZaman)
                                                         {
                                                             tmpMainZaman = altTurZaman;
-                                                            turOran = m;
+                                                            enYakinSaatSira = m;
                                                         }
                                                     }
-                                                    if (turOran == turEn + 1)
+                                                    if (enYakinSaatSira == aktifTurSira + 1)
                                                     {
                                                         turBasKim = dt.Rows[k][8].ToString();
                                                         satir = new Raporlancaklar();
                                                         satir.kim = dt.Rows[k][8].ToString();
                                                         satir.grBasSaat = tmpZaman;
                                                         satir.kimSicil = dt.Rows[k][6].ToString();
-                                                        satir.trSaati = yeniSaatler[turEn + 1];
+                                                        satir.trSaati = yeniSaatler[aktifTurSira + 1];
                                                         satir.tipi = Convert.ToInt32(dt.Rows[k][4]);
                                                         satir.turSure = "";
-                                                        if (tmpZaman < Convert.ToDateTime(yeniSaatler[turEn + 1]).AddMinutes(-tlrErk))
+                                                        if (tmpZaman < Convert.ToDateTime(yeniSaatler[aktifTurSira + 1]).AddMinutes(-tlrErk))
                                                         {
-                                                            satir.grBasHata = "Erken Tura Başlama (" + Convert.ToDateTime(yeniSaatler[turEn + 1]).AddMinutes(-tlrErk).Subtract(tmpZaman).Hours.ToString().PadLeft(2, '0') +
-                                                                ":" + Convert.ToDateTime(yeniSaatler[turEn + 1]).AddMinutes(-tlrErk).Subtract(tmpZaman).Minutes.ToString().PadLeft(2, '0') + ")";
+                                                            satir.grBasHata = "Erken Tura Başlama (" + Convert.ToDateTime(yeniSaatler[aktifTurSira + 1]).AddMinutes(-tlrErk).Subtract(tmpZaman).Hours.ToString().PadLeft(2, '0') +
+                                                                ":" + Convert.ToDateTime(yeniSaatler[aktifTurSira + 1]).AddMinutes(-tlrErk).Subtract(tmpZaman).Minutes.ToString().PadLeft(2, '0') + ")";
                                                             ist.turErken += 1;
                                                         }
-                                                        else if (tmpZaman > Convert.ToDateTime(yeniSaatler[turEn + 1]).AddMinutes(tlrGec))
+                                                        else if (tmpZaman > Convert.ToDateTime(yeniSaatler[aktifTurSira + 1]).AddMinutes(tlrGec))
                                                         {
-                                                            satir.grBasHata = "Geç Tura Başlama (" + tmpZaman.Subtract(Convert.ToDateTime(yeniSaatler[turEn + 1]).AddMinutes(tlrGec)).Hours.ToString().PadLeft(2, '0') +
-                                                                ":" + tmpZaman.Subtract(Convert.ToDateTime(yeniSaatler[turEn + 1]).AddMinutes(tlrGec)).Minutes.ToString().PadLeft(2, '0') + ")";
+                                                            satir.grBasHata = "Geç Tura Başlama (" + tmpZaman.Subtract(Convert.ToDateTime(yeniSaatler[aktifTurSira + 1]).AddMinutes(tlrGec)).Hours.ToString().PadLeft(2, '0') +
+                                                                ":" + tmpZaman.Subtract(Convert.ToDateTime(yeniSaatler[aktifTurSira + 1]).AddMinutes(tlrGec)).Minutes.ToString().PadLeft(2, '0') + ")";
                                                             ist.turGec += 1;
                                                         }
                                                         else
@@ -1705,7 +1705,7 @@ namespace AK_D2
                                                             satir.raporSecim = satir.raporSecim.Remove(satir.raporSecim.Length - 2, 2);
                                                         }
                                                         OrtakDegerler.lstRpr.Add(satir);
-                                                        turEn++;
+                                                        aktifTurSira++;
                                                     }
                                                 }
                                             }
@@ -1719,11 +1719,11 @@ namespace AK_D2
                                                 ist.noktaKontol += 1;
                                                 ikiler += dt.Rows[k][3].ToString() + ",";
                                                 tekrarHata = false;
-                                                string[] sclcbuglt = ikiler.Split(',');
+                                                string[] okunanNoktaIdleri = ikiler.Split(',');
                                                 Hashtable hshtbl = new Hashtable();
-                                                for (int i = 0; i < sclcbuglt.Length; i++)
+                                                for (int i = 0; i < okunanNoktaIdleri.Length; i++)
                                                 {
-                                                    if (hshtbl.Contains(sclcbuglt[i]) && i == sclcbuglt.Length - 2)
+                                                    if (hshtbl.Contains(okunanNoktaIdleri[i]) && i == okunanNoktaIdleri.Length - 2)
                                                     {
                                                         tekrarHata = true;
                                                         satir.turAciklama += " Tekrar Hatası,";
@@ -1731,10 +1731,10 @@ namespace AK_D2
                                                         ist.noktaKontol -= 1;
                                                     }
                                                     else
-                                                        hshtbl[sclcbuglt[i]] = string.Empty;
+                                                        hshtbl[okunanNoktaIdleri[i]] = string.Empty;
                                                 }
                                                 if (!tekrarHata)
-                                                    turKontrol++;//SAATLERE UYGUNSA
+                                                    turNoktaSira++;//SAATLERE UYGUNSA
                                                 if (OrtakDegerler.lstRpr[OrtakDegerler.lstRpr.Count - 1].tipi == 1)
                                                     turbasSaatTime = Convert.ToDateTime(dt.Rows[k - 1][2]);
                                                 DataRow[] noktaSatirlari = dtTur.Select("TOMID like '%" + dt.Rows[k][3] + "%'");
@@ -1754,7 +1754,7 @@ namespace AK_D2
                                                     }
                                                     satir.kim = turBasKim;
                                                     satir.tarih = Convert.ToDateTime(dt.Rows[k][2]);
-                                                    satir.trSaati = yeniSaatler[turEn];
+                                                    satir.trSaati = yeniSaatler[aktifTurSira];
                                                     satir.tipi = Convert.ToInt32(dt.Rows[k][4]);
                                                     satir.TomId = dt.Rows[k][3].ToString();
                                                     satir.kime = dt.Rows[k][7].ToString();
@@ -1780,7 +1780,7 @@ namespace AK_D2
                                                         satir.raporSecim = satir.raporSecim.Remove(satir.raporSecim.Length - 2, 2);
                                                     }
                                                     OrtakDegerler.lstRpr.Add(satir);
-                                                    turKontrol--;
+                                                    turNoktaSira--;
                                                 }
                                                 else
                                                 {
@@ -1788,23 +1788,23 @@ namespace AK_D2
                                                     satir.kime = dt.Rows[k][7].ToString();
                                                     satir.tarih = Convert.ToDateTime(dt.Rows[k][2]);
                                                     satir.kim = turBasKim;
-                                                    satir.trSaati = yeniSaatler[turEn];
-                                                    if (dt.Rows[k][3].ToString() != dtTur.Rows[turKontrol - 1][0].ToString())
+                                                    satir.trSaati = yeniSaatler[aktifTurSira];
+                                                    if (dt.Rows[k][3].ToString() != dtTur.Rows[turNoktaSira - 1][0].ToString())
                                                     {
                                                         satir.turAciklama += " Sıra Hatası,";
                                                         ist.noktaSira += 1;
                                                     }
                                                     tmpTime = Convert.ToDateTime(dt.Rows[k][2]).Subtract(Convert.ToDateTime(dt.Rows[k - 1][2])).Minutes;
-                                                    if (tmpTime < Convert.ToDateTime(dtTur.Rows[turKontrol - 1][5]).Minute)
+                                                    if (tmpTime < Convert.ToDateTime(dtTur.Rows[turNoktaSira - 1][5]).Minute)
                                                     {
-                                                        satir.turAciklama += " Noktalar arası süre az (-00:" + (Math.Abs(Convert.ToDateTime(dtTur.Rows[turKontrol - 1][5]).Minute - tmpTime)).ToString().PadLeft(2, '0') + "),";
+                                                        satir.turAciklama += " Noktalar arası süre az (-00:" + (Math.Abs(Convert.ToDateTime(dtTur.Rows[turNoktaSira - 1][5]).Minute - tmpTime)).ToString().PadLeft(2, '0') + "),";
                                                         ist.noktaErken += 1;
                                                     }
                                                     else
                                                     {
-                                                        if (tmpTime > Convert.ToDateTime(dtTur.Rows[turKontrol - 1][6]).Minute)
+                                                        if (tmpTime > Convert.ToDateTime(dtTur.Rows[turNoktaSira - 1][6]).Minute)
                                                         {
-                                                            satir.turAciklama += " Noktalar arası süre çok ( 00:" + (tmpTime - Convert.ToDateTime(dtTur.Rows[turKontrol - 1][6]).Minute).ToString().PadLeft(2, '0') + "),";
+                                                            satir.turAciklama += " Noktalar arası süre çok ( 00:" + (tmpTime - Convert.ToDateTime(dtTur.Rows[turNoktaSira - 1][6]).Minute).ToString().PadLeft(2, '0') + "),";
                                                             ist.noktaGeç += 1;
                                                         }
                                                     }
@@ -1842,7 +1842,7 @@ namespace AK_D2
                                             #endregion
                                         }
                                         #region Son Tura Dokuman eklemesi
-                                        if (turEn + 1 < enAbatama.Count)
+                                        if (aktifTurSira + 1 < turSaatleri.Count)
                                         {
                                             satir = new Raporlancaklar();
                                             satir.trSaati = yeniSaatler[yeniSaatler.Count - 1];
@@ -1882,7 +1882,7 @@ namespace AK_D2
                                 if (OrtakDegerler.lstRpr.Count > 0 && OrtakDegerler.lstRpr[OrtakDegerler.lstRpr.Count - 1].turSure == null) //EĞER 1 EKİP VARSA O ANA KADAR KOŞMUŞ DEĞİLSE KOŞMADIĞI NOKTALARI VE TUR SÜRESİNİ ALMASI İÇİN
                                 {
                                     int SonGirenSira = OrtakDegerler.lstRpr.Count - 1;
-                                    turPatrol = 0;
+                                    turSuresiDk = 0;
                                     altGrupTarih = Convert.ToDateTime("11.11.2011 11:11:11");
                                     while (true)
                                     {
@@ -1892,19 +1892,19 @@ namespace AK_D2
                                         }
                                         else if (OrtakDegerler.lstRpr[SonGirenSira].tipi == 1)
                                         {
-                                            turPatrol = (int)altGrupTarih.Subtract(OrtakDegerler.lstRpr[SonGirenSira].grBasSaat).TotalMinutes;
-                                            OrtakDegerler.lstRpr[OrtakDegerler.lstRpr.Count - 1].turSure = "Tur Süresi: " + (turPatrol / 60).ToString().PadLeft(2, '0') + ":" + (turPatrol % 60).ToString().PadLeft(2, '0');
+                                            turSuresiDk = (int)altGrupTarih.Subtract(OrtakDegerler.lstRpr[SonGirenSira].grBasSaat).TotalMinutes;
+                                            OrtakDegerler.lstRpr[OrtakDegerler.lstRpr.Count - 1].turSure = "Tur Süresi: " + (turSuresiDk / 60).ToString().PadLeft(2, '0') + ":" + (turSuresiDk % 60).ToString().PadLeft(2, '0');
                                             break;
                                         }
                                         SonGirenSira--;
                                     }
                                     SonGirenSira = OrtakDegerler.lstRpr.Count - 1;
-                                    tmpMin = "";
+                                    gezilenTomIdler = "";
                                     while (true)
                                     {
                                         if (OrtakDegerler.lstRpr[SonGirenSira].tipi == 2)
                                         {
-                                            tmpMin += OrtakDegerler.lstRpr[SonGirenSira].TomId + ",";
+                                            gezilenTomIdler += OrtakDegerler.lstRpr[SonGirenSira].TomId + ",";
                                         }
                                         else if (OrtakDegerler.lstRpr[SonGirenSira].tipi == 1)
                                         {
@@ -1914,7 +1914,7 @@ namespace AK_D2
                                     }
                                     foreach (DataRow item in dtTur.Rows)//GİRMEDİĞİ NOKTALAR
                                     {
-                                        if (!tmpMin.Contains(item[0].ToString()))
+                                        if (!gezilenTomIdler.Contains(item[0].ToString()))
                                         {
                                             Raporlancaklar lb = new Raporlancaklar();
                                             lb.kim = OrtakDegerler.lstRpr[OrtakDegerler.lstRpr.Count - 1].kim;
