@@ -366,13 +366,13 @@ namespace AK_D2
         /// <summary>
         /// Downloads kytSys records with the 'j' command, decodes each 17-byte block into a
         /// clsKayit2 added to kayitlar, and advances progressBar1 once per decoded record. The
-        /// porxx flag chooses how the record number is written as text. Nothing is written to lbl.
+        /// prox flag chooses how the tag id is written as text. Nothing is written to lbl.
         /// </summary>
-        public static bool KayitListesi_Zenvoro(SerialPort portum, List<clsKayit2> kayitlar, int kytSys, ProgressBar progressBar1, Label lbl, bool porxx)
+        public static bool KayitListesi_Zenvoro(SerialPort portum, List<clsKayit2> kayitlar, int kytSys, ProgressBar progressBar1, Label lbl, bool prox)
         {
             // These hold one record's fields across loop passes, because each byte of a block is
             // decoded in a different pass.
-            int gun = 0, sat = 0, dki = 0, ysl = 0, kH2 = 0, ayy = 0, cihPinNo;
+            int gun = 0, sat = 0, dki = 0, saniye = 0, yil = 0, ay = 0, kalemNo;
             byte[] kom = new byte[1];
             byte[] kom2 = new byte[1];
             kom[0] = Convert.ToByte('j');
@@ -407,7 +407,7 @@ namespace AK_D2
             portum.DiscardInBuffer();
             portum.Write(kom, 0, kom.Length);
             Thread.Sleep(1000);
-            string skayitNo = "";
+            string tomId = "";
             if (portum.BytesToRead > 0)
             {
                 // Room for kytSys blocks of 17 bytes plus one byte: with kytSys = 10 the buffer
@@ -436,9 +436,9 @@ namespace AK_D2
                                 break;
                             okunan += portum.Read(bytelar, okunan, bytelar.Length - okunan);
                         }
-                        // With porxx false each number byte becomes two padded hex digits; with
-                        // porxx true the bytes are not padded.
-                        if (!porxx)
+                        // With prox false each tag id byte becomes two padded hex digits; with
+                        // prox true the bytes are not padded.
+                        if (!prox)
                         {
                             for (int i = 0; i < bytelar.Length; i++)
                             {
@@ -447,37 +447,37 @@ namespace AK_D2
                                 Application.DoEvents();
                                 try
                                 {
-                                    // Block layout by offset: 0–7 record number, 8 hour, 9 minute,
+                                    // Block layout by offset: 0–7 tag id, 8 hour, 9 minute,
                                     // 10 second, 11 day, 12 month, 13 two-digit year, 14 pen
                                     // number. Offsets 15 and 16 are skipped.
                                     switch (i % 17)
                                     {
                                         case 0:
-                                            // Offset 0 starts a new number string; each later
-                                            // number byte appends two hex digits, so bytes 0x01,
+                                            // Offset 0 starts a new tag id string; each later
+                                            // tag id byte appends two hex digits, so bytes 0x01,
                                             // 0x0A give "010A".
-                                            skayitNo = Convert.ToInt32(bytelar[i]).ToString("X").PadLeft(2, '0');
+                                            tomId = Convert.ToInt32(bytelar[i]).ToString("X").PadLeft(2, '0');
                                             break;
                                         case 1:
-                                            skayitNo += Convert.ToInt32(bytelar[i]).ToString("X").PadLeft(2, '0');
+                                            tomId += Convert.ToInt32(bytelar[i]).ToString("X").PadLeft(2, '0');
                                             break;
                                         case 2:
-                                            skayitNo += Convert.ToInt32(bytelar[i]).ToString("X").PadLeft(2, '0');
+                                            tomId += Convert.ToInt32(bytelar[i]).ToString("X").PadLeft(2, '0');
                                             break;
                                         case 3:
-                                            skayitNo += Convert.ToInt32(bytelar[i]).ToString("X").PadLeft(2, '0');
+                                            tomId += Convert.ToInt32(bytelar[i]).ToString("X").PadLeft(2, '0');
                                             break;
                                         case 4:
-                                            skayitNo += Convert.ToInt32(bytelar[i]).ToString("X").PadLeft(2, '0');
+                                            tomId += Convert.ToInt32(bytelar[i]).ToString("X").PadLeft(2, '0');
                                             break;
                                         case 5:
-                                            skayitNo += Convert.ToInt32(bytelar[i]).ToString("X").PadLeft(2, '0');
+                                            tomId += Convert.ToInt32(bytelar[i]).ToString("X").PadLeft(2, '0');
                                             break;
                                         case 6:
-                                            skayitNo += Convert.ToInt32(bytelar[i]).ToString("X").PadLeft(2, '0');
+                                            tomId += Convert.ToInt32(bytelar[i]).ToString("X").PadLeft(2, '0');
                                             break;
                                         case 7:
-                                            skayitNo += Convert.ToInt32(bytelar[i]).ToString("X").PadLeft(2, '0');
+                                            tomId += Convert.ToInt32(bytelar[i]).ToString("X").PadLeft(2, '0');
                                             break;
                                         case 8:
                                             // The time and date bytes are read like the clock
@@ -489,28 +489,28 @@ namespace AK_D2
                                             dki = Convert.ToInt32(Convert.ToInt32(bytelar[i]).ToString("X"));
                                             break;
                                         case 10:
-                                            ysl = Convert.ToInt32(Convert.ToInt32(bytelar[i]).ToString("X"));
+                                            saniye = Convert.ToInt32(Convert.ToInt32(bytelar[i]).ToString("X"));
                                             break;
                                         case 11:
                                             gun = Convert.ToInt32(Convert.ToInt32(bytelar[i]).ToString("X"));
                                             break;
                                         case 12:
-                                            ayy = Convert.ToInt32(Convert.ToInt32(bytelar[i]).ToString("X"));
+                                            ay = Convert.ToInt32(Convert.ToInt32(bytelar[i]).ToString("X"));
                                             break;
                                         case 13:
-                                            // kH2 is the two-digit year; 2000 is added when the
+                                            // yil is the two-digit year; 2000 is added when the
                                             // DateTime is built.
-                                            kH2 = Convert.ToInt32(Convert.ToInt32(bytelar[i]).ToString("X"));
+                                            yil = Convert.ToInt32(Convert.ToInt32(bytelar[i]).ToString("X"));
                                             break;
                                         case 14:
-                                            cihPinNo = Convert.ToInt32(Convert.ToInt32(bytelar[i]).ToString("X"));
+                                            kalemNo = Convert.ToInt32(Convert.ToInt32(bytelar[i]).ToString("X"));
                                             // The record is built at offset 14, once all its
                                             // fields are set. Only the first 12 of the 16 hex
-                                            // characters are kept, which are the first six number
+                                            // characters are kept, which are the first six tag id
                                             // bytes. A field that makes an invalid date, such as a
                                             // month of 13, throws here, and that record is skipped
                                             // by the catch.
-                                            kayitlar.Add(new clsKayit2(skayitNo.Substring(0, 12).PadLeft(12, '0'), new DateTime(kH2 + 2000, ayy, gun, sat, dki, ysl), cihPinNo));
+                                            kayitlar.Add(new clsKayit2(tomId.Substring(0, 12).PadLeft(12, '0'), new DateTime(yil + 2000, ay, gun, sat, dki, saniye), kalemNo));
                                             // The bar advances only after the Add succeeds, so
                                             // skipped records do not move it.
                                             progressBar1.Value++;
@@ -537,28 +537,28 @@ namespace AK_D2
                                             // Without padding, a byte below 0x10 adds a single
                                             // digit: bytes 0x01, 0x0A give "1A" here instead of
                                             // "010A".
-                                            skayitNo = Convert.ToInt32(bytelar[i]).ToString("X");
+                                            tomId = Convert.ToInt32(bytelar[i]).ToString("X");
                                             break;
                                         case 1:
-                                            skayitNo += Convert.ToInt32(bytelar[i]).ToString("X");
+                                            tomId += Convert.ToInt32(bytelar[i]).ToString("X");
                                             break;
                                         case 2:
-                                            skayitNo += Convert.ToInt32(bytelar[i]).ToString("X");
+                                            tomId += Convert.ToInt32(bytelar[i]).ToString("X");
                                             break;
                                         case 3:
-                                            skayitNo += Convert.ToInt32(bytelar[i]).ToString("X");
+                                            tomId += Convert.ToInt32(bytelar[i]).ToString("X");
                                             break;
                                         case 4:
-                                            skayitNo += Convert.ToInt32(bytelar[i]).ToString("X");
+                                            tomId += Convert.ToInt32(bytelar[i]).ToString("X");
                                             break;
                                         case 5:
-                                            skayitNo += Convert.ToInt32(bytelar[i]).ToString("X");
+                                            tomId += Convert.ToInt32(bytelar[i]).ToString("X");
                                             break;
                                         case 6:
-                                            skayitNo += Convert.ToInt32(bytelar[i]).ToString("X");
+                                            tomId += Convert.ToInt32(bytelar[i]).ToString("X");
                                             break;
                                         case 7:
-                                            skayitNo += Convert.ToInt32(bytelar[i]).ToString("X");
+                                            tomId += Convert.ToInt32(bytelar[i]).ToString("X");
                                             break;
                                         case 8:
                                             sat = Convert.ToInt32(Convert.ToInt32(bytelar[i]).ToString("X"));
@@ -567,22 +567,22 @@ namespace AK_D2
                                             dki = Convert.ToInt32(Convert.ToInt32(bytelar[i]).ToString("X"));
                                             break;
                                         case 10:
-                                            ysl = Convert.ToInt32(Convert.ToInt32(bytelar[i]).ToString("X"));
+                                            saniye = Convert.ToInt32(Convert.ToInt32(bytelar[i]).ToString("X"));
                                             break;
                                         case 11:
                                             gun = Convert.ToInt32(Convert.ToInt32(bytelar[i]).ToString("X"));
                                             break;
                                         case 12:
-                                            ayy = Convert.ToInt32(Convert.ToInt32(bytelar[i]).ToString("X"));
+                                            ay = Convert.ToInt32(Convert.ToInt32(bytelar[i]).ToString("X"));
                                             break;
                                         case 13:
-                                            kH2 = Convert.ToInt32(Convert.ToInt32(bytelar[i]).ToString("X"));
+                                            yil = Convert.ToInt32(Convert.ToInt32(bytelar[i]).ToString("X"));
                                             break;
                                         case 14:
-                                            cihPinNo = Convert.ToInt32(Convert.ToInt32(bytelar[i]).ToString("X"));
-                                            // The whole unpadded string is kept as the record
-                                            // number, with no cut to 12 characters.
-                                            kayitlar.Add(new clsKayit2(skayitNo, new DateTime(kH2 + 2000, ayy, gun, sat, dki, ysl), cihPinNo));
+                                            kalemNo = Convert.ToInt32(Convert.ToInt32(bytelar[i]).ToString("X"));
+                                            // The whole unpadded string is kept as the tag
+                                            // id, with no cut to 12 characters.
+                                            kayitlar.Add(new clsKayit2(tomId, new DateTime(yil + 2000, ay, gun, sat, dki, saniye), kalemNo));
                                             progressBar1.Value++;
                                             break;
                                     }
