@@ -50,19 +50,19 @@ namespace AK_D2
         public static bool SaatTarihOku(SerialPort portum,out string tarih, out string saat,out string hataMesaji)
         {
             byte[] Gonder;      //Gonderilecek dizi
-            byte[] Gelen;      //Gonderilecek dizi
+            byte[] Giden;      //Gonderilecek dizi
             string Reply;   //Gelen cevap
             Gonder = new byte[1];
-            Gelen = new byte[6];
+            Giden = new byte[6];
             Reply = "";
 
             Gonder[0] = 0;
-            Gelen[0] = 0xAA;    //Header AA
-            Gelen[1] = 0xAA;    //Header AA
-            Gelen[2] = 0x06;    //Komut 06
-            Gelen[3] = 0x06;    //Parametre
-            Gelen[4] = 0x06;    //Parametre
-            Gelen[5] = 0x12;    //Checksum=(Komut+Parametre0+Parametre1+...)
+            Giden[0] = 0xAA;    //Header AA
+            Giden[1] = 0xAA;    //Header AA
+            Giden[2] = 0x06;    //Komut 06
+            Giden[3] = 0x06;    //Parametre
+            Giden[4] = 0x06;    //Parametre
+            Giden[5] = 0x12;    //Checksum=(Komut+Parametre0+Parametre1+...)
 
             // The first Open is allowed to fail, for example when the port is already open. The
             // Close and Open that follow then start from a fresh open, and only a failure there
@@ -99,15 +99,15 @@ namespace AK_D2
                 Thread.Sleep(20);
                 if (portum.BytesToRead > 0)
                 {
-                    int derece = portum.BytesToRead;
-                    byte[] gelen = new byte[derece];
-                    portum.Read(gelen, 0, derece);
+                    int byteSayi = portum.BytesToRead;
+                    byte[] gelen = new byte[byteSayi];
+                    portum.Read(gelen, 0, byteSayi);
                 }
             }
             Thread.Sleep(20);
             portum.DtrEnable = true;
             portum.RtsEnable = true;
-            portum.Write(Gelen, 0, Gelen.Length);
+            portum.Write(Giden, 0, Giden.Length);
             portum.DtrEnable = true;
             portum.RtsEnable = false;
             // The reply is read only once, after 40 ms. A reply that arrives later is not seen and
@@ -115,9 +115,9 @@ namespace AK_D2
             Thread.Sleep(40);
             if (portum.BytesToRead > 0)
             {
-                int derece = portum.BytesToRead;
-                byte[] gelen = new byte[derece];
-                portum.Read(gelen, 0, derece);
+                int byteSayi = portum.BytesToRead;
+                byte[] gelen = new byte[byteSayi];
+                portum.Read(gelen, 0, byteSayi);
                 Reply = bytToHex(gelen);
             }
             if (Reply.Length < 26)
@@ -171,26 +171,26 @@ namespace AK_D2
         public static bool SaatTarihYaz(SerialPort portum,string saatTarih,out string hataMesaji)
         {
             Byte[] Gonder;      //Gonderilecek dizi
-            byte[] Gelen;      //Gonderilecek komut
+            byte[] Giden;      //Gonderilecek komut
             byte[] nihai;
             string Reply;   //Gelen cevap
             DateTime tarih;
             tarih = new DateTime();
             Gonder = new byte[1];
-            Gelen = new byte[10];
+            Giden = new byte[10];
             nihai = new byte[1];
             Reply = "";
             Gonder[0] = 0;
-            Gelen[0] = 0xAA;    //Header 
-            Gelen[1] = 0xAA;    //Header 
-            Gelen[2] = 0x02;    //Komut 
-            Gelen[3] = 0x00;    //Parametre 
-            Gelen[4] = 0x00;    //Parametre 
-            Gelen[5] = 0x00;    //Parametre 
-            Gelen[6] = 0x00;    //Parametre 
-            Gelen[7] = 0x00;    //Parametre 
-            Gelen[8] = 0x00;    //Parametre 
-            Gelen[9] = 0x00;    //Checksum=(Komut+Parametre0+Parametre1+...)
+            Giden[0] = 0xAA;    //Header 
+            Giden[1] = 0xAA;    //Header 
+            Giden[2] = 0x02;    //Komut 
+            Giden[3] = 0x00;    //Parametre 
+            Giden[4] = 0x00;    //Parametre 
+            Giden[5] = 0x00;    //Parametre 
+            Giden[6] = 0x00;    //Parametre 
+            Giden[7] = 0x00;    //Parametre 
+            Giden[8] = 0x00;    //Parametre 
+            Giden[9] = 0x00;    //Checksum=(Komut+Parametre0+Parametre1+...)
             try
             {
                 // Uses the current culture's date format. Text that cannot be parsed returns false
@@ -207,26 +207,26 @@ namespace AK_D2
             // make Substring throw.
             Hex year = new Hex(tarih.Year.ToString().Substring(2, 2));
             nihai = year.ToBytes();
-            Gelen[3] = nihai[0];
+            Giden[3] = nihai[0];
             Hex month = new Hex(tarih.Month.ToString());
             nihai = month.ToBytes();
-            Gelen[4] = nihai[0];
+            Giden[4] = nihai[0];
             Hex day = new Hex(tarih.Day.ToString());
             nihai = day.ToBytes();
-            Gelen[5] = nihai[0];
+            Giden[5] = nihai[0];
             Hex hour = new Hex(tarih.Hour.ToString());
             nihai = hour.ToBytes();
-            Gelen[6] = nihai[0];
+            Giden[6] = nihai[0];
             Hex minu = new Hex(tarih.Minute.ToString());
             nihai = minu.ToBytes();
-            Gelen[7] = nihai[0];
+            Giden[7] = nihai[0];
             Hex sec = new Hex(tarih.Second.ToString());
             nihai = sec.ToBytes();
-            Gelen[8] = nihai[0];
+            Giden[8] = nihai[0];
             // The cast keeps only the low byte of the sum. For example, a sum of 0x12C is stored
             // as 0x2C.
-            byte toplam = (byte)(Gelen[2] + Gelen[3] + Gelen[4] + Gelen[5] + Gelen[6] + Gelen[7] + Gelen[8]);
-            Gelen[9] = toplam;
+            byte toplam = (byte)(Giden[2] + Giden[3] + Giden[4] + Giden[5] + Giden[6] + Giden[7] + Giden[8]);
+            Giden[9] = toplam;
             try { portum.Open(); }
             catch (Exception) { }
             try
@@ -253,23 +253,23 @@ namespace AK_D2
                 Thread.Sleep(20);
                 if (portum.BytesToRead > 0)
                 {
-                    int derece = portum.BytesToRead;
-                    byte[] gelen = new byte[derece];
-                    portum.Read(gelen, 0, derece);
+                    int byteSayi = portum.BytesToRead;
+                    byte[] gelen = new byte[byteSayi];
+                    portum.Read(gelen, 0, byteSayi);
                 }
             }
             Thread.Sleep(20);
             portum.DtrEnable = true;
             portum.RtsEnable = true;
-            portum.Write(Gelen, 0, Gelen.Length);
+            portum.Write(Giden, 0, Giden.Length);
             portum.DtrEnable = true;
             portum.RtsEnable = false;
             Thread.Sleep(40);
             if (portum.BytesToRead > 0)
             {
-                int derece = portum.BytesToRead;
-                byte[] gelen = new byte[derece];
-                portum.Read(gelen, 0, derece);
+                int byteSayi = portum.BytesToRead;
+                byte[] gelen = new byte[byteSayi];
+                portum.Read(gelen, 0, byteSayi);
                 Reply = bytToHex(gelen);
             }
             // Expects at least 13 bytes back. The first 3 are AA AA 02, followed by the date and
@@ -317,18 +317,18 @@ namespace AK_D2
         public static bool KalemAra(SerialPort portum,ref uint kalemNo,out string hataMesaji)
         {
             Byte[] Gonder;      //Gonderilecek dizi
-            byte[] Gelen;      //Gonderilecek komut
+            byte[] Giden;      //Gonderilecek komut
             string Reply;   //Gelen cevap
             Gonder = new byte[1];
-            Gelen = new byte[6];
+            Giden = new byte[6];
             Reply = "";
             Gonder[0] = 0;
-            Gelen[0] = 0xAA;    //Header 
-            Gelen[1] = 0xAA;    //Header 
-            Gelen[2] = 0x08;    //Komut 
-            Gelen[3] = 0x08;    //Parametre 
-            Gelen[4] = 0x08;    //Parametre 
-            Gelen[5] = 0x18;    //Checksum=(Komut+Parametre0+Parametre1+...)
+            Giden[0] = 0xAA;    //Header 
+            Giden[1] = 0xAA;    //Header 
+            Giden[2] = 0x08;    //Komut 
+            Giden[3] = 0x08;    //Parametre 
+            Giden[4] = 0x08;    //Parametre 
+            Giden[5] = 0x18;    //Checksum=(Komut+Parametre0+Parametre1+...)
             try { portum.Open(); }
             catch (Exception) { }
             try
@@ -354,23 +354,23 @@ namespace AK_D2
                 Thread.Sleep(20);
                 if (portum.BytesToRead > 0)
                 {
-                    int derece = portum.BytesToRead;
-                    byte[] gelen = new byte[derece];
-                    portum.Read(gelen, 0, derece);
+                    int byteSayi = portum.BytesToRead;
+                    byte[] gelen = new byte[byteSayi];
+                    portum.Read(gelen, 0, byteSayi);
                 }
             }
             Thread.Sleep(20);
             portum.DtrEnable = true;
             portum.RtsEnable = true;
-            portum.Write(Gelen, 0, Gelen.Length);
+            portum.Write(Giden, 0, Giden.Length);
             portum.DtrEnable = true;
             portum.RtsEnable = false;
             Thread.Sleep(40);
             if (portum.BytesToRead > 0)
             {
-                int derece = portum.BytesToRead;
-                byte[] gelen = new byte[derece];
-                portum.Read(gelen, 0, derece);
+                int byteSayi = portum.BytesToRead;
+                byte[] gelen = new byte[byteSayi];
+                portum.Read(gelen, 0, byteSayi);
                 Reply = bytToHex(gelen);
             }
             if (Reply.Length < 16)
@@ -420,18 +420,18 @@ namespace AK_D2
         {
 
             Byte[] Gonder;      //Gonderilecek dizi
-            byte[] Gelen;      //Gonderilecek komut
+            byte[] Giden;      //Gonderilecek komut
             string Reply;   //Gelen cevap
             Gonder = new byte[1];
-            Gelen = new byte[6];
+            Giden = new byte[6];
             Reply = "";
             Gonder[0] = 0;
-            Gelen[0] = 0xAA;    //Header 
-            Gelen[1] = 0xAA;    //Header 
-            Gelen[2] = 0x07;    //Komut 
-            Gelen[3] = 0x07;    //Parametre 
-            Gelen[4] = 0x07;    //Parametre 
-            Gelen[5] = 0x15;    //Checksum=(Komut+Parametre0+Parametre1+...)
+            Giden[0] = 0xAA;    //Header 
+            Giden[1] = 0xAA;    //Header 
+            Giden[2] = 0x07;    //Komut 
+            Giden[3] = 0x07;    //Parametre 
+            Giden[4] = 0x07;    //Parametre 
+            Giden[5] = 0x15;    //Checksum=(Komut+Parametre0+Parametre1+...)
             try { portum.Open(); }
             catch (Exception) { }
             try
@@ -458,23 +458,23 @@ namespace AK_D2
                 Thread.Sleep(20);
                 if (portum.BytesToRead > 0)
                 {
-                    int derece = portum.BytesToRead;
-                    byte[] gelen = new byte[derece];
-                    portum.Read(gelen, 0, derece);
+                    int byteSayi = portum.BytesToRead;
+                    byte[] gelen = new byte[byteSayi];
+                    portum.Read(gelen, 0, byteSayi);
                 }
             }
             Thread.Sleep(20);
             portum.DtrEnable = true;
             portum.RtsEnable = true;
-            portum.Write(Gelen, 0, Gelen.Length);
+            portum.Write(Giden, 0, Giden.Length);
             portum.DtrEnable = true;
             portum.RtsEnable = false;
             Thread.Sleep(40);
             if (portum.BytesToRead > 0)
             {
-                int derece = portum.BytesToRead;
-                byte[] gelen = new byte[derece];
-                portum.Read(gelen, 0, derece);
+                int byteSayi = portum.BytesToRead;
+                byte[] gelen = new byte[byteSayi];
+                portum.Read(gelen, 0, byteSayi);
                 Reply = bytToHex(gelen);
             }
             if (Reply.Length<18)
@@ -516,23 +516,23 @@ namespace AK_D2
             }
             // After a good count, command 0B is sent on the still-open port. Its reply is read but
             // never checked, and the method returns true whatever came back.
-            Gelen[0] = 0xAA;    //Header =0xAA
-            Gelen[1] = 0xAA;    //Header =0xAA
-            Gelen[2] = 0x0B;    //Komut =0x0B
-            Gelen[3] = 0x0B;    //Parametre
-            Gelen[4] = 0x0B;    //Parametre
-            Gelen[5] = 0x21;    //Checksum=(Komut+Parametre0+Parametre1+...)
+            Giden[0] = 0xAA;    //Header =0xAA
+            Giden[1] = 0xAA;    //Header =0xAA
+            Giden[2] = 0x0B;    //Komut =0x0B
+            Giden[3] = 0x0B;    //Parametre
+            Giden[4] = 0x0B;    //Parametre
+            Giden[5] = 0x21;    //Checksum=(Komut+Parametre0+Parametre1+...)
             portum.DtrEnable = true;
             portum.RtsEnable = true;
-            portum.Write(Gelen, 0, Gelen.Length);
+            portum.Write(Giden, 0, Giden.Length);
             portum.DtrEnable = true;
             portum.RtsEnable = false;
             Thread.Sleep(40);
             if (portum.BytesToRead > 0)
             {
-                int derece = portum.BytesToRead;
-                byte[] gelen = new byte[derece];
-                portum.Read(gelen, 0, derece);
+                int byteSayi = portum.BytesToRead;
+                byte[] gelen = new byte[byteSayi];
+                portum.Read(gelen, 0, byteSayi);
                 Reply = bytToHex(gelen);
             }
             portum.Close();
@@ -547,18 +547,18 @@ namespace AK_D2
         public static bool TomIdOku(SerialPort portum,out string tomID,out string hataMesaji)
         {
             byte[] Gonder;      //Gonderilecek dizi
-            byte[] Gelen;      //Gonderilecek komut
+            byte[] Giden;      //Gonderilecek komut
             string Reply;   //Gelen cevap
             Gonder = new byte[1];
-            Gelen = new byte[6];
+            Giden = new byte[6];
             Reply = "";
             Gonder[0] = 0;
-            Gelen[0] = 0xAA;    //Header 
-            Gelen[1] = 0xAA;    //Header 
-            Gelen[2] = 0x09;    //Komut 
-            Gelen[3] = 0x09;    //Parametre 
-            Gelen[4] = 0x09;    //Parametre 
-            Gelen[5] = 0x1B;    //Checksum=(Komut+Parametre0+Parametre1+...)
+            Giden[0] = 0xAA;    //Header 
+            Giden[1] = 0xAA;    //Header 
+            Giden[2] = 0x09;    //Komut 
+            Giden[3] = 0x09;    //Parametre 
+            Giden[4] = 0x09;    //Parametre 
+            Giden[5] = 0x1B;    //Checksum=(Komut+Parametre0+Parametre1+...)
             try { portum.Open(); }
             catch (Exception) { }
             try
@@ -584,23 +584,23 @@ namespace AK_D2
                 Thread.Sleep(20);
                 if (portum.BytesToRead > 0)
                 {
-                    int derece = portum.BytesToRead;
-                    byte[] gelen = new byte[derece];
-                    portum.Read(gelen, 0, derece);
+                    int byteSayi = portum.BytesToRead;
+                    byte[] gelen = new byte[byteSayi];
+                    portum.Read(gelen, 0, byteSayi);
                 }
             }
             Thread.Sleep(20);
             portum.DtrEnable = true;
             portum.RtsEnable = true;
-            portum.Write(Gelen, 0, Gelen.Length);
+            portum.Write(Giden, 0, Giden.Length);
             portum.DtrEnable = true;
             portum.RtsEnable = false;
             Thread.Sleep(40);
             if (portum.BytesToRead > 0)
             {
-                int derece = portum.BytesToRead;
-                byte[] gelen = new byte[derece];
-                portum.Read(gelen, 0, derece);
+                int byteSayi = portum.BytesToRead;
+                byte[] gelen = new byte[byteSayi];
+                portum.Read(gelen, 0, byteSayi);
                 Reply = bytToHex(gelen);
             }
             // Only 8 bytes are required here, but taking the ID needs 10 bytes (20 characters). A
@@ -647,22 +647,22 @@ namespace AK_D2
         public static bool TomAta(SerialPort portum,string tomSira, string tomTur, string tomID,out string hataMesaji)
         {
             Byte[] Gonder;      //Gonderilecek dizi
-            byte[] Gelen;      //Gonderilecek komut
+            byte[] Giden;      //Gonderilecek komut
             byte[] Komut;      //ID atama komutu
             byte[] islenmis;      //Donusturulmus bayt
             string Reply;   //Gelen cevap
             Gonder = new byte[1];
-            Gelen = new byte[6];
+            Giden = new byte[6];
             Komut = new byte[11];
             islenmis = new byte[1];
             Reply = "";
             Gonder[0] = 0;
-            Gelen[0] = 0xAA;    //Header 
-            Gelen[1] = 0xAA;    //Header 
-            Gelen[2] = 0x07;    //Komut 
-            Gelen[3] = 0x07;    //Parametre 
-            Gelen[4] = 0x07;    //Parametre 
-            Gelen[5] = 0x15;    //Checksum=(Komut+Parametre0+Parametre1+...)
+            Giden[0] = 0xAA;    //Header 
+            Giden[1] = 0xAA;    //Header 
+            Giden[2] = 0x07;    //Komut 
+            Giden[3] = 0x07;    //Parametre 
+            Giden[4] = 0x07;    //Parametre 
+            Giden[5] = 0x15;    //Checksum=(Komut+Parametre0+Parametre1+...)
             try { portum.Open(); }
             catch (Exception) { }
             try
@@ -687,23 +687,23 @@ namespace AK_D2
                 Thread.Sleep(20);
                 if (portum.BytesToRead > 0)
                 {
-                    int derece = portum.BytesToRead;
-                    byte[] gelen = new byte[derece];
-                    portum.Read(gelen, 0, derece);
+                    int byteSayi = portum.BytesToRead;
+                    byte[] gelen = new byte[byteSayi];
+                    portum.Read(gelen, 0, byteSayi);
                 }
             }
             Thread.Sleep(20);
             portum.DtrEnable = true;
             portum.RtsEnable = true;
-            portum.Write(Gelen, 0, Gelen.Length);
+            portum.Write(Giden, 0, Giden.Length);
             portum.DtrEnable = true;
             portum.RtsEnable = false;
             Thread.Sleep(40);
             if (portum.BytesToRead > 0)
             {
-                int derece = portum.BytesToRead;
-                byte[] gelen = new byte[derece];
-                portum.Read(gelen, 0, derece);
+                int byteSayi = portum.BytesToRead;
+                byte[] gelen = new byte[byteSayi];
+                portum.Read(gelen, 0, byteSayi);
                 Reply = bytToHex(gelen);
             }
             if (Reply.Length<18)
@@ -730,9 +730,9 @@ namespace AK_D2
                 Thread.Sleep(20);
                 if (portum.BytesToRead > 0)
                 {
-                    int derece = portum.BytesToRead;
-                    byte[] gelen = new byte[derece];
-                    portum.Read(gelen, 0, derece);
+                    int byteSayi = portum.BytesToRead;
+                    byte[] gelen = new byte[byteSayi];
+                    portum.Read(gelen, 0, byteSayi);
                     Reply = bytToHex(gelen);
                 }
                 if (Reply.Length<2)
@@ -749,23 +749,23 @@ namespace AK_D2
                 }
                 else
                 {
-                    Gelen[0] = 0xAA;    //Header 
-                    Gelen[1] = 0xAA;    //Header 
-                    Gelen[2] = 0x13;    //Komut 
-                    Gelen[3] = 0x13;    //Parametre 
-                    Gelen[4] = 0x13;    //Parametre 
-                    Gelen[5] = 0x39;    //Checksum=(Komut+Parametre0+Parametre1+...)
+                    Giden[0] = 0xAA;    //Header 
+                    Giden[1] = 0xAA;    //Header 
+                    Giden[2] = 0x13;    //Komut 
+                    Giden[3] = 0x13;    //Parametre 
+                    Giden[4] = 0x13;    //Parametre 
+                    Giden[5] = 0x39;    //Checksum=(Komut+Parametre0+Parametre1+...)
                     portum.DtrEnable = true;
                     portum.RtsEnable = true;
-                    portum.Write(Gelen, 0, Gelen.Length);
+                    portum.Write(Giden, 0, Giden.Length);
                     portum.DtrEnable = true;
                     portum.RtsEnable = false;
                     Thread.Sleep(40);
                     if (portum.BytesToRead > 0)
                     {
-                        int derece = portum.BytesToRead;
-                        byte[] gelen = new byte[derece];
-                        portum.Read(gelen, 0, derece);
+                        int byteSayi = portum.BytesToRead;
+                        byte[] gelen = new byte[byteSayi];
+                        portum.Read(gelen, 0, byteSayi);
                         Reply = bytToHex(gelen);
                     }
                     if (Reply.Length<22)
@@ -832,9 +832,9 @@ namespace AK_D2
                         Thread.Sleep(40);
                         if (portum.BytesToRead > 0)
                         {
-                            int derece = portum.BytesToRead;
-                            byte[] gelen = new byte[derece];
-                            portum.Read(gelen, 0, derece);
+                            int byteSayi = portum.BytesToRead;
+                            byte[] gelen = new byte[byteSayi];
+                            portum.Read(gelen, 0, byteSayi);
                             Reply = bytToHex(gelen);
                         }
                         // If the pen sent nothing after this write, Reply still holds the 11-byte
@@ -880,22 +880,22 @@ namespace AK_D2
             int olanlar=0;
             olan = 0;
             Byte[] Gonder;      //Gonderilecek dizi
-            byte[] Gelen;      //Gonderilecek komut
+            byte[] Giden;      //Gonderilecek komut
             byte[] Komut;      //ID atama komutu
             byte[] islenmis;      //Donusturulmus bayt
             string Reply;   //Gelen cevap
             Gonder = new byte[1];
-            Gelen = new byte[6];
+            Giden = new byte[6];
             Komut = new byte[11];
             islenmis = new byte[1];
             Reply = "";
             Gonder[0] = 0;
-            Gelen[0] = 0xAA;    //Header 
-            Gelen[1] = 0xAA;    //Header 
-            Gelen[2] = 0x07;    //Komut 
-            Gelen[3] = 0x07;    //Parametre 
-            Gelen[4] = 0x07;    //Parametre 
-            Gelen[5] = 0x15;    //Checksum=(Komut+Parametre0+Parametre1+...)
+            Giden[0] = 0xAA;    //Header 
+            Giden[1] = 0xAA;    //Header 
+            Giden[2] = 0x07;    //Komut 
+            Giden[3] = 0x07;    //Parametre 
+            Giden[4] = 0x07;    //Parametre 
+            Giden[5] = 0x15;    //Checksum=(Komut+Parametre0+Parametre1+...)
             try { portum.Open(); }
             catch (Exception) { }
             try
@@ -927,43 +927,43 @@ namespace AK_D2
                     Thread.Sleep(20);
                     if (portum.BytesToRead > 0)
                     {
-                        int derece = portum.BytesToRead;
-                        byte[] gelen = new byte[derece];
-                        portum.Read(gelen, 0, derece);
+                        int byteSayi = portum.BytesToRead;
+                        byte[] gelen = new byte[byteSayi];
+                        portum.Read(gelen, 0, byteSayi);
                     }
                 }
                 Thread.Sleep(20);
-                portum.Write(Gelen, 0, Gelen.Length);
+                portum.Write(Giden, 0, Giden.Length);
                 Thread.Sleep(40);
                 if (portum.BytesToRead > 0)
                 {
-                    int derece = portum.BytesToRead;
-                    byte[] gelen = new byte[derece];
-                    portum.Read(gelen, 0, derece);
+                    int byteSayi = portum.BytesToRead;
+                    byte[] gelen = new byte[byteSayi];
+                    portum.Read(gelen, 0, byteSayi);
                     Reply = bytToHex(gelen);
                 }
                 portum.Write(Gonder, 0, Gonder.Length);
                 Thread.Sleep(20);
                 if (portum.BytesToRead > 0)
                 {
-                    int derece = portum.BytesToRead;
-                    byte[] gelen = new byte[derece];
-                    portum.Read(gelen, 0, derece);
+                    int byteSayi = portum.BytesToRead;
+                    byte[] gelen = new byte[byteSayi];
+                    portum.Read(gelen, 0, byteSayi);
                     Reply = bytToHex(gelen);
                 }
-                Gelen[0] = 0xAA;    //Header 
-                Gelen[1] = 0xAA;    //Header 
-                Gelen[2] = 0x13;    //Komut 
-                Gelen[3] = 0x13;    //Parametre 
-                Gelen[4] = 0x13;    //Parametre 
-                Gelen[5] = 0x39;    //Checksum=(Komut+Parametre0+Parametre1+...)
-                portum.Write(Gelen, 0, Gelen.Length);
+                Giden[0] = 0xAA;    //Header 
+                Giden[1] = 0xAA;    //Header 
+                Giden[2] = 0x13;    //Komut 
+                Giden[3] = 0x13;    //Parametre 
+                Giden[4] = 0x13;    //Parametre 
+                Giden[5] = 0x39;    //Checksum=(Komut+Parametre0+Parametre1+...)
+                portum.Write(Giden, 0, Giden.Length);
                 Thread.Sleep(40);
                 if (portum.BytesToRead > 0)
                 {
-                    int derece = portum.BytesToRead;
-                    byte[] gelen = new byte[derece];
-                    portum.Read(gelen, 0, derece);
+                    int byteSayi = portum.BytesToRead;
+                    byte[] gelen = new byte[byteSayi];
+                    portum.Read(gelen, 0, byteSayi);
                     Reply = bytToHex(gelen);
                 }
                 Komut[0] = 0xAA;    //Header 
@@ -1010,9 +1010,9 @@ namespace AK_D2
                 Thread.Sleep(40);
                 if (portum.BytesToRead > 0)
                 {
-                    int derece = portum.BytesToRead;
-                    byte[] gelen = new byte[derece];
-                    portum.Read(gelen, 0, derece);
+                    int byteSayi = portum.BytesToRead;
+                    byte[] gelen = new byte[byteSayi];
+                    portum.Read(gelen, 0, byteSayi);
                     Reply = bytToHex(gelen);
                 }
                 if (Reply.StartsWith("AAAA01"))
@@ -1092,9 +1092,9 @@ namespace AK_D2
                 Thread.Sleep(delay);
                 if (portum.BytesToRead > 0)
                 {
-                    int derece = portum.BytesToRead;
-                    byte[] gelen = new byte[derece];
-                    portum.Read(gelen, 0, derece);
+                    int byteSayi = portum.BytesToRead;
+                    byte[] gelen = new byte[byteSayi];
+                    portum.Read(gelen, 0, byteSayi);
                     Reply = bytToHex(gelen);
                 }
                 // A wrong length only sets the error outputs. The loop goes on, and a later good
@@ -1161,18 +1161,18 @@ namespace AK_D2
         public static bool KayitSil(SerialPort portum,out string hataMesaji)
         {
             Byte[] Gonder;      //Gonderilecek dizi
-            byte[] Gelen;      //Gonderilecek komut
+            byte[] Giden;      //Gonderilecek komut
             string Reply;   //Gelen cevap
             Gonder = new byte[1];
-            Gelen = new byte[6];
+            Giden = new byte[6];
             Reply = "";
             Gonder[0] = 0;
-            Gelen[0] = 0xAA;    //Header 
-            Gelen[1] = 0xAA;    //Header 
-            Gelen[2] = 0x03;    //Komut 
-            Gelen[3] = 0x03;    //Parametre 
-            Gelen[4] = 0x03;    //Parametre 
-            Gelen[5] = 0x09;    //Checksum=(Komut+Parametre0+Parametre1+...)
+            Giden[0] = 0xAA;    //Header 
+            Giden[1] = 0xAA;    //Header 
+            Giden[2] = 0x03;    //Komut 
+            Giden[3] = 0x03;    //Parametre 
+            Giden[4] = 0x03;    //Parametre 
+            Giden[5] = 0x09;    //Checksum=(Komut+Parametre0+Parametre1+...)
             try { portum.Open(); }
             catch (Exception) { }
             try
@@ -1197,23 +1197,23 @@ namespace AK_D2
                 Thread.Sleep(20);
                 if (portum.BytesToRead > 0)
                 {
-                    int derece = portum.BytesToRead;
-                    byte[] gelen = new byte[derece];
-                    portum.Read(gelen, 0, derece);
+                    int byteSayi = portum.BytesToRead;
+                    byte[] gelen = new byte[byteSayi];
+                    portum.Read(gelen, 0, byteSayi);
                 }
             }
             Thread.Sleep(20);
             portum.DtrEnable = true;
             portum.RtsEnable = true;
-            portum.Write(Gelen, 0, Gelen.Length);
+            portum.Write(Giden, 0, Giden.Length);
             portum.DtrEnable = true;
             portum.RtsEnable = false;
             Thread.Sleep(40);
             if (portum.BytesToRead > 0)
             {
-                int derece = portum.BytesToRead;
-                byte[] gelen = new byte[derece];
-                portum.Read(gelen, 0, derece);
+                int byteSayi = portum.BytesToRead;
+                byte[] gelen = new byte[byteSayi];
+                portum.Read(gelen, 0, byteSayi);
                 Reply = bytToHex(gelen);
             }
             if (Reply.Length < 18)
@@ -1251,27 +1251,27 @@ namespace AK_D2
         public static bool KalemNoKaydet(SerialPort portum,uint klmNo, out string hataMesaji)
         {
             Byte[] Gonder;      //Gonderilecek dizi
-            byte[] Gelen;      //Gonderilecek komut
+            byte[] Giden;      //Gonderilecek komut
             byte[] Komut;      //Donusturulmus bayt
             string Reply;   //Gelen cevap
             Gonder = new byte[1];
-            Gelen = new byte[6];
+            Giden = new byte[6];
             Komut = new byte[1];
             Reply = "";
             Gonder[0] = 0;
-            Gelen[0] = 0xAA;    //Header 
-            Gelen[1] = 0xAA;    //Header 
-            Gelen[2] = 0x05;    //Komut 
-            Gelen[3] = 0x00;    //Parametre 
-            Gelen[4] = 0x00;    //Parametre 
-            Gelen[5] = 0x00;    //Checksum=(Komut+Parametre0+Parametre1+...)
+            Giden[0] = 0xAA;    //Header 
+            Giden[1] = 0xAA;    //Header 
+            Giden[2] = 0x05;    //Komut 
+            Giden[3] = 0x00;    //Parametre 
+            Giden[4] = 0x00;    //Parametre 
+            Giden[5] = 0x00;    //Checksum=(Komut+Parametre0+Parametre1+...)
             // Only the first byte of the converted number is used.
             Hex data = new Hex(UIntToHex(klmNo, 1));
             Komut = data.ToBytes();
-            Gelen[3] = Komut[0];
-            Gelen[4] = Komut[0];
-            byte toplam = (byte)(Gelen[2] + Gelen[3] + Gelen[4]);
-            Gelen[5] = toplam;
+            Giden[3] = Komut[0];
+            Giden[4] = Komut[0];
+            byte toplam = (byte)(Giden[2] + Giden[3] + Giden[4]);
+            Giden[5] = toplam;
             try { portum.Open(); }
             catch (Exception) { }
             try
@@ -1296,23 +1296,23 @@ namespace AK_D2
                 Thread.Sleep(20);
                 if (portum.BytesToRead > 0)
                 {
-                    int derece = portum.BytesToRead;
-                    byte[] gelen = new byte[derece];
-                    portum.Read(gelen, 0, derece);
+                    int byteSayi = portum.BytesToRead;
+                    byte[] gelen = new byte[byteSayi];
+                    portum.Read(gelen, 0, byteSayi);
                 }
             }
             Thread.Sleep(20);
             portum.DtrEnable = true;
             portum.RtsEnable = true;
-            portum.Write(Gelen, 0, Gelen.Length);
+            portum.Write(Giden, 0, Giden.Length);
             portum.DtrEnable = true;
             portum.RtsEnable = false;
             Thread.Sleep(40);
             if (portum.BytesToRead > 0)
             {
-                int derece = portum.BytesToRead;
-                byte[] gelen = new byte[derece];
-                portum.Read(gelen, 0, derece);
+                int byteSayi = portum.BytesToRead;
+                byte[] gelen = new byte[byteSayi];
+                portum.Read(gelen, 0, byteSayi);
                 Reply = bytToHex(gelen);
             }
             if (Reply.Length<18)
@@ -1345,18 +1345,18 @@ namespace AK_D2
         public static bool TomSayisiSorgula(SerialPort portum, ref int tomSayisi, out string hataMesaji)
         {
             Byte[] Gonder;      //Gonderilecek dizi
-            byte[] Gelen;      //Gonderilecek dizi
+            byte[] Giden;      //Gonderilecek dizi
             string Reply;   //Gelen cevap
             Gonder = new byte[1];
-            Gelen = new byte[6];
+            Giden = new byte[6];
             Reply = "";
             Gonder[0] = 0;
-            Gelen[0] = 0xAA;    //Header 
-            Gelen[1] = 0xAA;    //Header 
-            Gelen[2] = 0x0A;    //Komut 
-            Gelen[3] = 0x0A;    //Parametre 
-            Gelen[4] = 0x0A;    //Parametre 
-            Gelen[5] = 0x1E;    //Checksum=(Komut+Parametre0+Parametre1+...)
+            Giden[0] = 0xAA;    //Header 
+            Giden[1] = 0xAA;    //Header 
+            Giden[2] = 0x0A;    //Komut 
+            Giden[3] = 0x0A;    //Parametre 
+            Giden[4] = 0x0A;    //Parametre 
+            Giden[5] = 0x1E;    //Checksum=(Komut+Parametre0+Parametre1+...)
             try { portum.Open(); }
             catch (Exception) { }
             try
@@ -1381,23 +1381,23 @@ namespace AK_D2
                 Thread.Sleep(20);
                 if (portum.BytesToRead > 0)
                 {
-                    int derece = portum.BytesToRead;
-                    byte[] gelen = new byte[derece];
-                    portum.Read(gelen, 0, derece);
+                    int byteSayi = portum.BytesToRead;
+                    byte[] gelen = new byte[byteSayi];
+                    portum.Read(gelen, 0, byteSayi);
                 }
             }
             Thread.Sleep(20);
             portum.DtrEnable = true;
             portum.RtsEnable = true;
-            portum.Write(Gelen, 0, Gelen.Length);
+            portum.Write(Giden, 0, Giden.Length);
             portum.DtrEnable = true;
             portum.RtsEnable = false;
             Thread.Sleep(40);
             if (portum.BytesToRead > 0)
             {
-                int derece = portum.BytesToRead;
-                byte[] gelen = new byte[derece];
-                portum.Read(gelen, 0, derece);
+                int byteSayi = portum.BytesToRead;
+                byte[] gelen = new byte[byteSayi];
+                portum.Read(gelen, 0, byteSayi);
                 Reply = bytToHex(gelen);
             }
             if (Reply.Length < 18)
@@ -1425,23 +1425,23 @@ namespace AK_D2
                     hataMesaji = "Tanımsız Sayı";
                     return false;
                 }
-                Gelen[0] = 0xAA;    //Header 
-                Gelen[1] = 0xAA;    //Header 
-                Gelen[2] = 0x0E;    //Komut 
-                Gelen[3] = 0x0E;    //Parametre 
-                Gelen[4] = 0x0E;    //Parametre 
-                Gelen[5] = 0x2A;    //Checksum=(Komut+Parametre0+Parametre1+...)
+                Giden[0] = 0xAA;    //Header 
+                Giden[1] = 0xAA;    //Header 
+                Giden[2] = 0x0E;    //Komut 
+                Giden[3] = 0x0E;    //Parametre 
+                Giden[4] = 0x0E;    //Parametre 
+                Giden[5] = 0x2A;    //Checksum=(Komut+Parametre0+Parametre1+...)
                 portum.DtrEnable = true;
                 portum.RtsEnable = true;
-                portum.Write(Gelen, 0, Gelen.Length);
+                portum.Write(Giden, 0, Giden.Length);
                 portum.DtrEnable = true;
                 portum.RtsEnable = false;
                 Thread.Sleep(40);
                 if (portum.BytesToRead > 0)
                 {
-                    int derece = portum.BytesToRead;
-                    byte[] gelen = new byte[derece];
-                    portum.Read(gelen, 0, derece);
+                    int byteSayi = portum.BytesToRead;
+                    byte[] gelen = new byte[byteSayi];
+                    portum.Read(gelen, 0, byteSayi);
                     Reply = bytToHex(gelen);
                 }
                 if (Reply.Length<18)
@@ -1499,9 +1499,9 @@ namespace AK_D2
             {
                 try
                 {
-                    int derece = portum.BytesToRead;
-                    byte[] gelen = new byte[derece];
-                    portum.Read(gelen, 0, derece);
+                    int byteSayi = portum.BytesToRead;
+                    byte[] gelen = new byte[byteSayi];
+                    portum.Read(gelen, 0, byteSayi);
                     Reply = bytToHex(gelen);
                     // A reply shorter than 13 bytes makes Substring throw, which is reported as
                     // undefined data.
@@ -1544,7 +1544,7 @@ namespace AK_D2
             portum.RtsEnable = true;
             for (int i = 0; i < kytSys; i++)
             {
-                clsKayit klk = new clsKayit();
+                clsKayit kayit = new clsKayit();
                 Reply = "";
                 Gonder[0] = 0xAA;    //Header 
                 Gonder[1] = 0xAA;    //Header 
@@ -1556,22 +1556,22 @@ namespace AK_D2
                 Thread.Sleep(delay);
                 if (portum.BytesToRead > 0)
                 {
-                    int derece = portum.BytesToRead;
-                    byte[] gelen = new byte[derece];
-                    portum.Read(gelen, 0, derece);
+                    int byteSayi = portum.BytesToRead;
+                    byte[] gelen = new byte[byteSayi];
+                    portum.Read(gelen, 0, byteSayi);
                     Reply = bytToHex(gelen);
                 }
                 try
                 {
-                    klk.tomID = Reply.Substring(16, 8);                
+                    kayit.tomID = Reply.Substring(16, 8);                
                     // Uses the same field rules as KayitOku: the month is read as a hex value, the
                     // day and time as decimal digits, the year comes from the PC clock, and
                     // seconds are always 0.
-                    klk.tarih = new DateTime(DateTime.Now.Year, Convert.ToInt32(HexToUInt(Reply.Substring(26, 2))), Convert.ToInt32(Reply.Substring(28, 2)), Convert.ToInt32(Reply.Substring(30, 2)), Convert.ToInt32(Reply.Substring(32, 2)), 0);
-                    klk.tipID = (int)HexToUInt(Reply.Substring(24, 2));
+                    kayit.tarih = new DateTime(DateTime.Now.Year, Convert.ToInt32(HexToUInt(Reply.Substring(26, 2))), Convert.ToInt32(Reply.Substring(28, 2)), Convert.ToInt32(Reply.Substring(30, 2)), Convert.ToInt32(Reply.Substring(32, 2)), 0);
+                    kayit.tipID = (int)HexToUInt(Reply.Substring(24, 2));
                     lbl.Text = (i + 1).ToString();
                     progressBar1.PerformStep();
-                    kayitlar.Add(klk);
+                    kayitlar.Add(kayit);
                 }
                 catch (Exception)
                 {
@@ -1618,14 +1618,14 @@ namespace AK_D2
                 {
                     try
                     {
-                        clsTOM klk = new clsTOM();
-                        int derece = portum.BytesToRead;
-                        byte[] gelen = new byte[derece];
-                        portum.Read(gelen, 0, derece);
+                        clsTOM tom = new clsTOM();
+                        int byteSayi = portum.BytesToRead;
+                        byte[] gelen = new byte[byteSayi];
+                        portum.Read(gelen, 0, byteSayi);
                         Reply = bytToHex(gelen);
-                        klk.tomID = Reply.Substring(16, 8);
-                        klk.tipID = Reply.Substring(24, 2);
-                        tomlar.Add(klk);
+                        tom.tomID = Reply.Substring(16, 8);
+                        tom.tipID = Reply.Substring(24, 2);
+                        tomlar.Add(tom);
                     }
                     catch (Exception ex)
                     {
