@@ -328,43 +328,43 @@ namespace AK_D2
                 {
                     if (grdAracDuzelt.SelectedRows[0].Cells[0].Value.ToString() == "Giriş")
                     {
-                        int satirSayi, kalanKm;
+                        int satirNo, girisKm;
                         if (e.ColumnIndex == clKm.Index)
                         {
-                            satirSayi = grdAracDuzelt.SelectedRows[0].Index;
-                            if (satirSayi > 0)
+                            satirNo = grdAracDuzelt.SelectedRows[0].Index;
+                            if (satirNo > 0)
                             {
-                                kalanKm = Convert.ToInt32(grdAracDuzelt.SelectedRows[0].Cells[4].Value.ToString());
+                                girisKm = Convert.ToInt32(grdAracDuzelt.SelectedRows[0].Cells[4].Value.ToString());
                                 // The difference is taken against the nearest row above with a
                                 // km, as the loader takes it (0 when there is none).
                                 int oncekiKm = 0;
-                                for (int k = satirSayi - 1; k >= 0 && oncekiKm == 0; k--)
+                                for (int k = satirNo - 1; k >= 0 && oncekiKm == 0; k--)
                                     int.TryParse(Convert.ToString(grdAracDuzelt.Rows[k].Cells[4].Value), out oncekiKm);
-                                grdAracDuzelt.Rows[satirSayi].Cells[5].Value = (kalanKm - oncekiKm).ToString();
+                                grdAracDuzelt.Rows[satirNo].Cells[5].Value = (girisKm - oncekiKm).ToString();
                             }
                         }
                         TimeSpan sure;
                         if (e.ColumnIndex == clSaat.Index)
                         {
-                            satirSayi = grdAracDuzelt.SelectedRows[0].Index;
-                            if (satirSayi > 0)
+                            satirNo = grdAracDuzelt.SelectedRows[0].Index;
+                            if (satirNo > 0)
                             {
                                 gunSaat = 0;
                                 // Date and time of both rows, so a gap over midnight is counted
                                 // as the loader counts it.
-                                sure = KayitZamani(grdAracDuzelt.SelectedRows[0]).Subtract(KayitZamani(grdAracDuzelt.Rows[satirSayi - 1]));
+                                sure = KayitZamani(grdAracDuzelt.SelectedRows[0]).Subtract(KayitZamani(grdAracDuzelt.Rows[satirNo - 1]));
                                 if (sure.Days > 0)
                                     gunSaat = (24 * sure.Days);
                                 // Both parts are padded to two digits. For example, 5 h 7 min is
                                 // shown as "05:07".
                                 if ((gunSaat + sure.Hours).ToString().Length == 2 && sure.Minutes.ToString().Length == 2)
-                                    grdAracDuzelt.Rows[satirSayi].Cells[3].Value = (gunSaat + sure.Hours).ToString() + ":" + sure.Minutes.ToString();
+                                    grdAracDuzelt.Rows[satirNo].Cells[3].Value = (gunSaat + sure.Hours).ToString() + ":" + sure.Minutes.ToString();
                                 else if ((gunSaat + sure.Hours).ToString().Length == 1 && sure.Minutes.ToString().Length == 2)
-                                    grdAracDuzelt.Rows[satirSayi].Cells[3].Value = "0" + (gunSaat + sure.Hours).ToString() + ":" + sure.Minutes.ToString();
+                                    grdAracDuzelt.Rows[satirNo].Cells[3].Value = "0" + (gunSaat + sure.Hours).ToString() + ":" + sure.Minutes.ToString();
                                 else if ((gunSaat + sure.Hours).ToString().Length == 2 && sure.Minutes.ToString().Length == 1)
-                                    grdAracDuzelt.Rows[satirSayi].Cells[3].Value = (gunSaat + sure.Hours).ToString() + ":0" + sure.Minutes.ToString();
+                                    grdAracDuzelt.Rows[satirNo].Cells[3].Value = (gunSaat + sure.Hours).ToString() + ":0" + sure.Minutes.ToString();
                                 else if ((gunSaat + sure.Hours).ToString().Length == 1 && sure.Minutes.ToString().Length == 1)
-                                    grdAracDuzelt.Rows[satirSayi].Cells[3].Value = "0" + (gunSaat + sure.Hours).ToString() + ":0" + sure.Minutes.ToString();
+                                    grdAracDuzelt.Rows[satirNo].Cells[3].Value = "0" + (gunSaat + sure.Hours).ToString() + ":0" + sure.Minutes.ToString();
                             }
                         }
                     }

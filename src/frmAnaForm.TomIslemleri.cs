@@ -130,9 +130,9 @@ namespace AK_D2
                             }
                             progressBar1.Visible = false;
                             RprFrm frmRpr = new RprFrm();
-                            CRTomListesi streTomList = new CRTomListesi();
-                            streTomList.SetDataSource(OrtakDegerler.lstTomlar);
-                            frmRpr.CrRpr.ReportSource = streTomList;
+                            CRTomListesi rprTomListesi = new CRTomListesi();
+                            rprTomListesi.SetDataSource(OrtakDegerler.lstTomlar);
+                            frmRpr.CrRpr.ReportSource = rprTomListesi;
                             OrtakDegerler.lstRpr.Clear();
                             frmRpr.Text = "TANIMLI TOM LİSTESİ";
                             frmRpr.ShowDialog();
@@ -221,12 +221,12 @@ namespace AK_D2
                             List<clsTOM> ogrenilecekTom = new List<clsTOM>();
                             while (dr.Read())
                             {
-                                clsTOM l1 = new clsTOM();
+                                clsTOM tom = new clsTOM();
                                 // The pen format uses two-digit type codes; for example, TipID 1
                                 // becomes "01".
-                                l1.tipID = dr[0].ToString().PadLeft(2, '0');
-                                l1.tomID = dr[1].ToString();
-                                ogrenilecekTom.Add(l1);
+                                tom.tipID = dr[0].ToString().PadLeft(2, '0');
+                                tom.tomID = dr[1].ToString();
+                                ogrenilecekTom.Add(tom);
                             }
                             lblKytCnt.Visible = true;
                             if (KalemHaberlesme.TomOgret(portum,ogrenilecekTom, progressBar1,lblKytCnt, out olan))

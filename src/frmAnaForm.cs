@@ -655,33 +655,33 @@ namespace AK_D2
                     {
                         // Every row becomes a TomTanim entry. The firm name and checker are copied
                         // onto each entry so the report can print them beside every row.
-                        TomTanim ad = new TomTanim();
-                        ad.Ad = dr[1].ToString().Trim();
-                        ad.Sicil = dr[0].ToString().Trim();
-                        ad.Tur = dr[2].ToString().Trim();
-                        ad.TomTanimID = dr[4].ToString().Trim();
-                        ad.firmaAd = fAdi;
-                        ad.kontolEden = kntrlEden;
+                        TomTanim tom = new TomTanim();
+                        tom.Ad = dr[1].ToString().Trim();
+                        tom.Sicil = dr[0].ToString().Trim();
+                        tom.Tur = dr[2].ToString().Trim();
+                        tom.TomTanimID = dr[4].ToString().Trim();
+                        tom.firmaAd = fAdi;
+                        tom.kontolEden = kntrlEden;
                         // The entries are appended to the shared static list, which is what the
                         // report is bound to.
-                        OrtakDegerler.lstTomlar.Add(ad);
+                        OrtakDegerler.lstTomlar.Add(tom);
                     }
                     // The total count is written only on the last entry, for the report to print.
                     // For example, with 12 entries, index 11 gets tomSayisi "12" and the others
                     // keep their default.
                     OrtakDegerler.lstTomlar[OrtakDegerler.lstTomlar.Count - 1].tomSayisi = OrtakDegerler.lstTomlar.Count.ToString();
-                    RprFrm cs = new RprFrm();
-                    CRTomListesi ctx = new CRTomListesi();
+                    RprFrm frmRpr = new RprFrm();
+                    CRTomListesi rprTomListesi = new CRTomListesi();
                     // The report reads its rows from the list object itself through SetDataSource.
-                    ctx.SetDataSource(OrtakDegerler.lstTomlar);
-                    cs.CrRpr.ReportSource = ctx; 
+                    rprTomListesi.SetDataSource(OrtakDegerler.lstTomlar);
+                    frmRpr.CrRpr.ReportSource = rprTomListesi; 
                     // This empties the separate shared list lstRpr, not lstTomlar, which is still
                     // bound to the report.
                     OrtakDegerler.lstRpr.Clear();
-                    cs.Text = "TANIMLI TOM LİSTESİ";
+                    frmRpr.Text = "TANIMLI TOM LİSTESİ";
                     // The viewer is modal, so the con.Close below runs only after the user closes
                     // the report.
-                    cs.ShowDialog(); 
+                    frmRpr.ShowDialog(); 
                 }
                 con.Close();
             }
