@@ -239,8 +239,8 @@ namespace AK_D2
             con.Close();
             for (int i = 0; i < lstArac.Count; i++)
             {
-                cmbNo.Items.Add(lstArac[i].Sicil.ToString());
-                cmbPlaka.Items.Add(lstArac[i].Ad.ToString());
+                cmbNo.Items.Add(lstArac[i].Sicil);
+                cmbPlaka.Items.Add(lstArac[i].Ad);
             }
             // Assigning the data source raises CurrentChanged, which loads the first vehicle's
             // records.

@@ -588,7 +588,7 @@ namespace AK_D2
                                                 tekrarlar = new Hashtable();
                                                 tmpNktId = "";
                                                 turKim = item[8].ToString();
-                                                turBasSaat = Convert.ToDateTime(Convert.ToDateTime(item[2])).ToShortDateString() + " " + Convert.ToDateTime(Convert.ToDateTime(item[2])).ToShortTimeString();
+                                                turBasSaat = Convert.ToDateTime(item[2]).ToShortDateString() + " " + Convert.ToDateTime(item[2]).ToShortTimeString();
                                                 turTrSaat = yeniSaatler[i];
                                                 turKimSicil = item[6].ToString();
                                                 // Early and late are judged against the slot plus or
@@ -627,13 +627,13 @@ namespace AK_D2
                                                 rpr.kime = item[7].ToString();//NOKTA ADI VERİTABANINDAN GELİYOR
                                                 rpr.kimeSicil = item[6].ToString();//TOM ID(SICIL)
                                                 rpr.turAd = cmbTur.Text;
-                                                rpr.basSaat = Convert.ToDateTime(Convert.ToDateTime(item[2])).ToShortTimeString();
+                                                rpr.basSaat = Convert.ToDateTime(item[2]).ToShortTimeString();
                                                 rpr.kim = turKim;
                                                 rpr.kimSicil = turKimSicil;
                                                 rpr.basSaat = turBasSaat;
                                                 rpr.basHata = turBasHata;
                                                 rpr.trSaat = turTrSaat;
-                                                rpr.vrlTarih = Convert.ToDateTime(Convert.ToDateTime(item[2])).ToShortDateString() + " " + Convert.ToDateTime(Convert.ToDateTime(item[2])).ToShortTimeString();
+                                                rpr.vrlTarih = Convert.ToDateTime(item[2]).ToShortDateString() + " " + Convert.ToDateTime(item[2]).ToShortTimeString();
                                                 rpr.durum = "*OK*";
                                                 // Looks the point up in this tour's point table. No
                                                 // match means the point is not part of the tour.
@@ -1980,10 +1980,10 @@ namespace AK_D2
                                     else
                                         arcBul.girisKalemNo = 0;
                                     if (!(dt.Rows[i][5] == DBNull.Value))
-                                        arcBul.kmFark = (Convert.ToInt32(dt.Rows[i][5]) - Convert.ToInt32(arcBul.cikisKm)).ToString();
+                                        arcBul.kmFark = (Convert.ToInt32(dt.Rows[i][5]) - arcBul.cikisKm).ToString();
                                     else
                                         arcBul.kmFark = "";
-                                    tsArac = Convert.ToDateTime(dt.Rows[i][0]).Subtract(Convert.ToDateTime(arcBul.cikisZamani));
+                                    tsArac = Convert.ToDateTime(dt.Rows[i][0]).Subtract(arcBul.cikisZamani);
                                     // Whole days are folded into hours: 1 day 3 h 5 min gives
                                     // "27:05".
                                     gunSaat = tsArac.Days > 0 ? 24 * tsArac.Days : 0;
@@ -2099,7 +2099,7 @@ namespace AK_D2
                             }
                             else
                             {
-                                if (OrtakDegerler.lstArac.Count > 0 && dt.Rows[i][10].ToString() == "2" && Convert.ToBoolean(OrtakDegerler.lstArac[OrtakDegerler.lstArac.Count - 1].Yon))
+                                if (OrtakDegerler.lstArac.Count > 0 && dt.Rows[i][10].ToString() == "2" && OrtakDegerler.lstArac[OrtakDegerler.lstArac.Count - 1].Yon)
                                 {
                                     OrtakDegerler.lstArac[OrtakDegerler.lstArac.Count - 1].cikisNokta = dt.Rows[i][2].ToString();
                                 }
@@ -2157,7 +2157,7 @@ namespace AK_D2
                             }
                             else
                             {
-                                if (OrtakDegerler.lstArac.Count > 0 && (dt.Rows[i][10].ToString() == "2" && Convert.ToBoolean(OrtakDegerler.lstArac[OrtakDegerler.lstArac.Count - 1].Yon) == false))
+                                if (OrtakDegerler.lstArac.Count > 0 && (dt.Rows[i][10].ToString() == "2" && OrtakDegerler.lstArac[OrtakDegerler.lstArac.Count - 1].Yon == false))
                                 {
                                     OrtakDegerler.lstArac[OrtakDegerler.lstArac.Count - 1].cikisNokta = dt.Rows[i][2].ToString();
                                 }
@@ -2240,12 +2240,12 @@ namespace AK_D2
                                     {
                                         OrtakDegerler.lstArac[OrtakDegerler.lstArac.Count - 1].girisZamani = Convert.ToDateTime(dt.Rows[i][0]);
                                         OrtakDegerler.lstArac[OrtakDegerler.lstArac.Count - 1].girisKm = Convert.ToInt32(dt.Rows[i][5]);
-                                        OrtakDegerler.lstArac[OrtakDegerler.lstArac.Count - 1].kmFark = (Convert.ToInt32(dt.Rows[i][5]) - Convert.ToInt32(OrtakDegerler.lstArac[OrtakDegerler.lstArac.Count - 1].cikisKm)).ToString();
+                                        OrtakDegerler.lstArac[OrtakDegerler.lstArac.Count - 1].kmFark = (Convert.ToInt32(dt.Rows[i][5]) - OrtakDegerler.lstArac[OrtakDegerler.lstArac.Count - 1].cikisKm).ToString();
                                         if (dt.Rows[i][10].ToString() != "")//Kalem No eğer araç girişi ile kalem 
                                             OrtakDegerler.lstArac[OrtakDegerler.lstArac.Count - 1].girisKalemNo = Convert.ToInt32(dt.Rows[i][10]);//verisi eşleşmiyorsa..
                                         else
                                             OrtakDegerler.lstArac[OrtakDegerler.lstArac.Count - 1].girisKalemNo = 0;
-                                        tsArac = Convert.ToDateTime(dt.Rows[i][0]).Subtract(Convert.ToDateTime(OrtakDegerler.lstArac[OrtakDegerler.lstArac.Count - 1].cikisZamani));
+                                        tsArac = Convert.ToDateTime(dt.Rows[i][0]).Subtract(OrtakDegerler.lstArac[OrtakDegerler.lstArac.Count - 1].cikisZamani);
                                         gunSaat = tsArac.Days > 0 ? 24 * tsArac.Days : 0;
                                         // Not zero-padded here, so 3 h 5 min shows as "3:5".
                                         OrtakDegerler.lstArac[OrtakDegerler.lstArac.Count - 1].sure = (gunSaat + tsArac.Hours) + ":" + tsArac.Minutes;
@@ -2254,8 +2254,8 @@ namespace AK_D2
                                     {
                                         OrtakDegerler.lstArac[OrtakDegerler.lstArac.Count - 1].cikisKm = Convert.ToInt32(dt.Rows[i][5]);
                                         OrtakDegerler.lstArac[OrtakDegerler.lstArac.Count - 1].cikisZamani = Convert.ToDateTime(dt.Rows[i][0]);
-                                        OrtakDegerler.lstArac[OrtakDegerler.lstArac.Count - 1].kmFark = (Convert.ToInt32(dt.Rows[i][5]) - Convert.ToInt32(OrtakDegerler.lstArac[OrtakDegerler.lstArac.Count - 1].girisKm)).ToString();
-                                        tsArac = Convert.ToDateTime(dt.Rows[i][0]).Subtract(Convert.ToDateTime(OrtakDegerler.lstArac[OrtakDegerler.lstArac.Count - 1].girisZamani));
+                                        OrtakDegerler.lstArac[OrtakDegerler.lstArac.Count - 1].kmFark = (Convert.ToInt32(dt.Rows[i][5]) - OrtakDegerler.lstArac[OrtakDegerler.lstArac.Count - 1].girisKm).ToString();
+                                        tsArac = Convert.ToDateTime(dt.Rows[i][0]).Subtract(OrtakDegerler.lstArac[OrtakDegerler.lstArac.Count - 1].girisZamani);
                                         gunSaat = tsArac.Days > 0 ? 24 * tsArac.Days : 0;
                                         OrtakDegerler.lstArac[OrtakDegerler.lstArac.Count - 1].sure = (gunSaat + tsArac.Hours) + ":" + tsArac.Minutes;
                                     }
@@ -2375,12 +2375,12 @@ namespace AK_D2
                                     {
                                         OrtakDegerler.lstArac[OrtakDegerler.lstArac.Count - 1].girisZamani = Convert.ToDateTime(dt.Rows[i][0]);
                                         OrtakDegerler.lstArac[OrtakDegerler.lstArac.Count - 1].girisKm = Convert.ToInt32(dt.Rows[i][5]);
-                                        OrtakDegerler.lstArac[OrtakDegerler.lstArac.Count - 1].kmFark = (Convert.ToInt32(dt.Rows[i][5]) - Convert.ToInt32(OrtakDegerler.lstArac[OrtakDegerler.lstArac.Count - 1].cikisKm)).ToString();
+                                        OrtakDegerler.lstArac[OrtakDegerler.lstArac.Count - 1].kmFark = (Convert.ToInt32(dt.Rows[i][5]) - OrtakDegerler.lstArac[OrtakDegerler.lstArac.Count - 1].cikisKm).ToString();
                                         if (dt.Rows[i][10].ToString() != "")//Kalem No eğer araç girişi ile kalem 
                                             OrtakDegerler.lstArac[OrtakDegerler.lstArac.Count - 1].girisKalemNo = Convert.ToInt32(dt.Rows[i][10]);//verisi eşleşmiyorsa..
                                         else
                                             OrtakDegerler.lstArac[OrtakDegerler.lstArac.Count - 1].girisKalemNo = 0;
-                                        tsArac = Convert.ToDateTime(dt.Rows[i][0]).Subtract(Convert.ToDateTime(OrtakDegerler.lstArac[OrtakDegerler.lstArac.Count - 1].cikisZamani));
+                                        tsArac = Convert.ToDateTime(dt.Rows[i][0]).Subtract(OrtakDegerler.lstArac[OrtakDegerler.lstArac.Count - 1].cikisZamani);
                                         gunSaat = tsArac.Days > 0 ? 24 * tsArac.Days : 0;
                                         OrtakDegerler.lstArac[OrtakDegerler.lstArac.Count - 1].sure = (gunSaat + tsArac.Hours) + ":" + tsArac.Minutes;
                                     }
@@ -2388,8 +2388,8 @@ namespace AK_D2
                                     {
                                         OrtakDegerler.lstArac[OrtakDegerler.lstArac.Count - 1].cikisKm = Convert.ToInt32(dt.Rows[i][5]);
                                         OrtakDegerler.lstArac[OrtakDegerler.lstArac.Count - 1].cikisZamani = Convert.ToDateTime(dt.Rows[i][0]);
-                                        OrtakDegerler.lstArac[OrtakDegerler.lstArac.Count - 1].kmFark = (Convert.ToInt32(dt.Rows[i][5]) - Convert.ToInt32(OrtakDegerler.lstArac[OrtakDegerler.lstArac.Count - 1].girisKm)).ToString();
-                                        tsArac = Convert.ToDateTime(dt.Rows[i][0]).Subtract(Convert.ToDateTime(OrtakDegerler.lstArac[OrtakDegerler.lstArac.Count - 1].girisZamani));
+                                        OrtakDegerler.lstArac[OrtakDegerler.lstArac.Count - 1].kmFark = (Convert.ToInt32(dt.Rows[i][5]) - OrtakDegerler.lstArac[OrtakDegerler.lstArac.Count - 1].girisKm).ToString();
+                                        tsArac = Convert.ToDateTime(dt.Rows[i][0]).Subtract(OrtakDegerler.lstArac[OrtakDegerler.lstArac.Count - 1].girisZamani);
                                         gunSaat = tsArac.Days > 0 ? 24 * tsArac.Days : 0;
                                         OrtakDegerler.lstArac[OrtakDegerler.lstArac.Count - 1].sure = (gunSaat + tsArac.Hours) + ":" + tsArac.Minutes;
                                     }

@@ -103,14 +103,14 @@ namespace AK_D2
                                 // Each byte carries two decimal digits in its hex form: it is
                                 // printed as hex and that text is parsed as a decimal number, so
                                 // byte 0x23 gives "23" and then 23, not 35.
-                                saat = Convert.ToInt32(Convert.ToInt32(bytelar[0]).ToString("X"));
-                                dakika = Convert.ToInt32(Convert.ToInt32(bytelar[1]).ToString("X"));
-                                saniye = Convert.ToInt32(Convert.ToInt32(bytelar[2]).ToString("X"));
-                                gun = Convert.ToInt32(Convert.ToInt32(bytelar[3]).ToString("X"));
-                                ay = Convert.ToInt32(Convert.ToInt32(bytelar[4]).ToString("X"));
+                                saat = Convert.ToInt32(bytelar[0].ToString("X"));
+                                dakika = Convert.ToInt32(bytelar[1].ToString("X"));
+                                saniye = Convert.ToInt32(bytelar[2].ToString("X"));
+                                gun = Convert.ToInt32(bytelar[3].ToString("X"));
+                                ay = Convert.ToInt32(bytelar[4].ToString("X"));
                                 // The pen sends only the last two digits of the year, read the
                                 // same way, so 2000 is added to the result.
-                                yil = Convert.ToInt32(Convert.ToInt32(bytelar[5]).ToString("X")) + 2000; 
+                                yil = Convert.ToInt32(bytelar[5].ToString("X")) + 2000; 
 
                                 portum.Close();
                                 hataMesaji = "OK";
@@ -456,54 +456,54 @@ namespace AK_D2
                                             // Offset 0 starts a new tag id string; each later
                                             // tag id byte appends two hex digits, so bytes 0x01,
                                             // 0x0A give "010A".
-                                            tomId = Convert.ToInt32(bytelar[i]).ToString("X").PadLeft(2, '0');
+                                            tomId = bytelar[i].ToString("X").PadLeft(2, '0');
                                             break;
                                         case 1:
-                                            tomId += Convert.ToInt32(bytelar[i]).ToString("X").PadLeft(2, '0');
+                                            tomId += bytelar[i].ToString("X").PadLeft(2, '0');
                                             break;
                                         case 2:
-                                            tomId += Convert.ToInt32(bytelar[i]).ToString("X").PadLeft(2, '0');
+                                            tomId += bytelar[i].ToString("X").PadLeft(2, '0');
                                             break;
                                         case 3:
-                                            tomId += Convert.ToInt32(bytelar[i]).ToString("X").PadLeft(2, '0');
+                                            tomId += bytelar[i].ToString("X").PadLeft(2, '0');
                                             break;
                                         case 4:
-                                            tomId += Convert.ToInt32(bytelar[i]).ToString("X").PadLeft(2, '0');
+                                            tomId += bytelar[i].ToString("X").PadLeft(2, '0');
                                             break;
                                         case 5:
-                                            tomId += Convert.ToInt32(bytelar[i]).ToString("X").PadLeft(2, '0');
+                                            tomId += bytelar[i].ToString("X").PadLeft(2, '0');
                                             break;
                                         case 6:
-                                            tomId += Convert.ToInt32(bytelar[i]).ToString("X").PadLeft(2, '0');
+                                            tomId += bytelar[i].ToString("X").PadLeft(2, '0');
                                             break;
                                         case 7:
-                                            tomId += Convert.ToInt32(bytelar[i]).ToString("X").PadLeft(2, '0');
+                                            tomId += bytelar[i].ToString("X").PadLeft(2, '0');
                                             break;
                                         case 8:
                                             // The time and date bytes are read like the clock
                                             // reply: the hex digits are taken as a decimal number,
                                             // so 0x59 becomes 59.
-                                            sat = Convert.ToInt32(Convert.ToInt32(bytelar[i]).ToString("X"));
+                                            sat = Convert.ToInt32(bytelar[i].ToString("X"));
                                             break;
                                         case 9:
-                                            dki = Convert.ToInt32(Convert.ToInt32(bytelar[i]).ToString("X"));
+                                            dki = Convert.ToInt32(bytelar[i].ToString("X"));
                                             break;
                                         case 10:
-                                            saniye = Convert.ToInt32(Convert.ToInt32(bytelar[i]).ToString("X"));
+                                            saniye = Convert.ToInt32(bytelar[i].ToString("X"));
                                             break;
                                         case 11:
-                                            gun = Convert.ToInt32(Convert.ToInt32(bytelar[i]).ToString("X"));
+                                            gun = Convert.ToInt32(bytelar[i].ToString("X"));
                                             break;
                                         case 12:
-                                            ay = Convert.ToInt32(Convert.ToInt32(bytelar[i]).ToString("X"));
+                                            ay = Convert.ToInt32(bytelar[i].ToString("X"));
                                             break;
                                         case 13:
                                             // yil is the two-digit year; 2000 is added when the
                                             // DateTime is built.
-                                            yil = Convert.ToInt32(Convert.ToInt32(bytelar[i]).ToString("X"));
+                                            yil = Convert.ToInt32(bytelar[i].ToString("X"));
                                             break;
                                         case 14:
-                                            kalemNo = Convert.ToInt32(Convert.ToInt32(bytelar[i]).ToString("X"));
+                                            kalemNo = Convert.ToInt32(bytelar[i].ToString("X"));
                                             // The record is built at offset 14, once all its
                                             // fields are set. Only the first 12 of the 16 hex
                                             // characters are kept, which are the first six tag id
@@ -537,49 +537,49 @@ namespace AK_D2
                                             // Without padding, a byte below 0x10 adds a single
                                             // digit: bytes 0x01, 0x0A give "1A" here instead of
                                             // "010A".
-                                            tomId = Convert.ToInt32(bytelar[i]).ToString("X");
+                                            tomId = bytelar[i].ToString("X");
                                             break;
                                         case 1:
-                                            tomId += Convert.ToInt32(bytelar[i]).ToString("X");
+                                            tomId += bytelar[i].ToString("X");
                                             break;
                                         case 2:
-                                            tomId += Convert.ToInt32(bytelar[i]).ToString("X");
+                                            tomId += bytelar[i].ToString("X");
                                             break;
                                         case 3:
-                                            tomId += Convert.ToInt32(bytelar[i]).ToString("X");
+                                            tomId += bytelar[i].ToString("X");
                                             break;
                                         case 4:
-                                            tomId += Convert.ToInt32(bytelar[i]).ToString("X");
+                                            tomId += bytelar[i].ToString("X");
                                             break;
                                         case 5:
-                                            tomId += Convert.ToInt32(bytelar[i]).ToString("X");
+                                            tomId += bytelar[i].ToString("X");
                                             break;
                                         case 6:
-                                            tomId += Convert.ToInt32(bytelar[i]).ToString("X");
+                                            tomId += bytelar[i].ToString("X");
                                             break;
                                         case 7:
-                                            tomId += Convert.ToInt32(bytelar[i]).ToString("X");
+                                            tomId += bytelar[i].ToString("X");
                                             break;
                                         case 8:
-                                            sat = Convert.ToInt32(Convert.ToInt32(bytelar[i]).ToString("X"));
+                                            sat = Convert.ToInt32(bytelar[i].ToString("X"));
                                             break;
                                         case 9:
-                                            dki = Convert.ToInt32(Convert.ToInt32(bytelar[i]).ToString("X"));
+                                            dki = Convert.ToInt32(bytelar[i].ToString("X"));
                                             break;
                                         case 10:
-                                            saniye = Convert.ToInt32(Convert.ToInt32(bytelar[i]).ToString("X"));
+                                            saniye = Convert.ToInt32(bytelar[i].ToString("X"));
                                             break;
                                         case 11:
-                                            gun = Convert.ToInt32(Convert.ToInt32(bytelar[i]).ToString("X"));
+                                            gun = Convert.ToInt32(bytelar[i].ToString("X"));
                                             break;
                                         case 12:
-                                            ay = Convert.ToInt32(Convert.ToInt32(bytelar[i]).ToString("X"));
+                                            ay = Convert.ToInt32(bytelar[i].ToString("X"));
                                             break;
                                         case 13:
-                                            yil = Convert.ToInt32(Convert.ToInt32(bytelar[i]).ToString("X"));
+                                            yil = Convert.ToInt32(bytelar[i].ToString("X"));
                                             break;
                                         case 14:
-                                            kalemNo = Convert.ToInt32(Convert.ToInt32(bytelar[i]).ToString("X"));
+                                            kalemNo = Convert.ToInt32(bytelar[i].ToString("X"));
                                             // The whole unpadded string is kept as the tag
                                             // id, with no cut to 12 characters.
                                             kayitlar.Add(new clsKayit2(tomId, new DateTime(yil + 2000, ay, gun, sat, dki, saniye), kalemNo));
@@ -741,7 +741,7 @@ namespace AK_D2
                                 {
                                     // The number is in the first reply byte and is read by its hex
                                     // digits: 0x12 gives 12.
-                                    kalemNo = Convert.ToInt32(Convert.ToInt32(bytelar[0]).ToString("X"));
+                                    kalemNo = Convert.ToInt32(bytelar[0].ToString("X"));
                                     portum.Close();
                                     hataMesaji = "OK";
                                     return true;
@@ -916,8 +916,8 @@ namespace AK_D2
                                 {
                                     // The first two reply bytes are taken as characters, not as
                                     // hex digits like the clock fields.
-                                    pilDurum = Convert.ToChar(Convert.ToInt32(bytelar[0])).ToString();
-                                    pilDurum += Convert.ToChar(Convert.ToInt32(bytelar[1]));
+                                    pilDurum = Convert.ToChar(bytelar[0]).ToString();
+                                    pilDurum += Convert.ToChar(bytelar[1]);
                                     // 48 is the code of '0'; if the third byte is above it, a "0"
                                     // is appended, so the bytes '4','5','1','!' give "450" and
                                     // '4','5','0','!' give "45".

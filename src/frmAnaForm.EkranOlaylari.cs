@@ -476,9 +476,8 @@ namespace AK_D2
                 // argbRenk holds a non-zero value.
                 if (OrtakDegerler.argbRenk != 0)
                 {
-                    // The colour is stored as the text of the signed ARGB integer, and
-                    // KullaniciIDOrtak is converted to an int for the WHERE clause.
-                    komut.CommandText = "update Kullanici set Renk='" + OrtakDegerler.argbRenk.ToString() + "' where KullaniciID=" + Convert.ToInt32(OrtakDegerler.KullaniciIDOrtak);
+                    // The colour is stored as the text of the signed ARGB integer.
+                    komut.CommandText = "update Kullanici set Renk='" + OrtakDegerler.argbRenk.ToString() + "' where KullaniciID=" + OrtakDegerler.KullaniciIDOrtak;
                     komut.Connection = con;
                     con.Open();
                     komut.ExecuteNonQuery();

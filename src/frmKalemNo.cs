@@ -24,7 +24,7 @@ namespace AK_D2
         private void btnTamam_Click(object sender, EventArgs e)
         {
             string kNo = cmbKalemNo.Value.ToString();
-            OrtakDegerler.klmNo = Convert.ToInt32(cmbKalemNo.Value);
+            OrtakDegerler.klmNo = cmbKalemNo.Value;
             // The open main window's log, not a new hidden window's, so the pen's answer is seen.
             frmAnaForm frm = Application.OpenForms.OfType<frmAnaForm>().First(f => f.Visible);
             frm.txtAna.Text += "\nAkıllı Kalem No Öğretme";
