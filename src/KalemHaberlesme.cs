@@ -30,8 +30,7 @@ namespace AK_D2
 
         private static uint HexToUInt(string p)
         {
-            Hex h = new Hex(p);
-            return h.ToUInt();
+            return new Hex(p).ToUInt();
         }
 
         private static string UIntToHex(uint klmNo, int p)

@@ -197,7 +197,6 @@ namespace AK_D2
             // Lines are counted in a separate pass so the progress bar's maximum is known before
             // importing.
             progressBar1.Maximum = SatirSayisi(dosyaAdi);
-            OleDbDataReader Oread;
             int sayi = progressBar1.Maximum;
             komut.Connection = con;
             bekciTomID = "";
@@ -210,8 +209,7 @@ namespace AK_D2
             // The tomtanim definitions are loaded once into a DataTable, so each line's TipID
             // lookup happens in memory instead of through a query.
             komut.CommandText = "select tomtanim.TipID,tomtanim.TomID from tomtanim";
-            Oread = komut.ExecuteReader();
-            dtTanimlar.Load(Oread);
+            dtTanimlar.Load(komut.ExecuteReader());
             StreamReader sr = new StreamReader(dosyaAdi);
             while ((str = sr.ReadLine()) != null)
             {

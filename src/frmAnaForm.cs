@@ -576,10 +576,9 @@ namespace AK_D2
         /// </summary>
         private void btnSilme_Click(object sender, EventArgs e)
         {
-            DialogResult sec = MessageBox.Show("Akıllı Kalemdeki tüm verileri silmek istediğinize eminmisiniz?", "VERİ SİL", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning);
             // Only OK goes on to KayitSilme; Cancel or closing the box returns without calling
             // anything.
-            if (sec == DialogResult.OK)
+            if (MessageBox.Show("Akıllı Kalemdeki tüm verileri silmek istediğinize eminmisiniz?", "VERİ SİL", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning) == DialogResult.OK)
                 KayitSilme(false); 
         }
         #endregion
