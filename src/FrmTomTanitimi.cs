@@ -505,7 +505,6 @@ namespace AK_D2
             byte[] patrolnum;
             string prxID;
             string cv;
-            short scc;
 
             if (!prxKontrol) //Tanıtımı Yap
             {
@@ -548,7 +547,6 @@ namespace AK_D2
                                     if (tabGuvNoktasi.IsSelected)
                                         neye = "Nokta";
                                     onayMsg = "Okutma Sırası - " + neye;
-                                    scc = 0;
                                     Kartlar = "";
 
                                     for (int k = 0; k < count; k++)
@@ -1147,7 +1145,6 @@ namespace AK_D2
                 // row, and stores it in lstID.
                 for (int k = 0; k < lstTomTanim.Count; k++)
                 {
-                    string vbc = grdTomTanitim.SelectedRows[0].Cells[1].ToString();
                     if (lstTomTanim[k].Ad == grdTomTanitim.SelectedRows[0].Cells[2].Value.ToString() &&
                         lstTomTanim[k].Sicil == grdTomTanitim.SelectedRows[0].Cells[1].Value.ToString())
                     {
@@ -1510,7 +1507,6 @@ namespace AK_D2
         /// </summary>
         private void axMTKOCX1_OnEvnet(object sender, string e)
         {
-            bool var = false;
             try
             {
                 if (ilk)

@@ -517,7 +517,7 @@ namespace AK_D2
                                             break;
                                     }
                                 }
-                                catch (Exception err)
+                                catch (Exception)
                                 {
 
                                 }                                
@@ -587,7 +587,7 @@ namespace AK_D2
                                             break;
                                     }
                                 }
-                                catch (Exception err)
+                                catch (Exception)
                                 {
 
                                 }

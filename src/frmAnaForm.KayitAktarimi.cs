@@ -32,9 +32,7 @@ namespace AK_D2
             // The port name is copied from the shared settings before each use, so a port changed
             // in settings takes effect on the next transfer.
             portum.PortName = OrtakDegerler.portAdi;
-            uint i = 0;
             kayitSayisi = 0;
-            string zaman = "";
             int kazandirilanKytSyis = 0;
             bool aktarildi = false;
             komut.Connection = con;
