@@ -17,7 +17,7 @@ namespace AK_D2
     {
         /// <summary>
         /// Turns each byte into two upper-case hex characters, so the text is always twice the byte
-        /// count. For example, { 0xAA, 0x0A } becomes "AAA0A". Every reply length check below
+        /// count. For example, { 0xAA, 0x0A } becomes "AA0A". Every reply length check below
         /// counts these characters, not bytes.
         /// </summary>
         public static string bytToHex(byte[] bfr)
