@@ -459,9 +459,9 @@ namespace AK_D2
                     }
                     else
                     {
-                        DialogResult cv = MessageBox.Show("Daha önceden tanımlanmış PROX bulunmaktadır.Tanımları güncellemek istediğinizden eminmisiniz?", "UYARI",
+                        DialogResult cevap = MessageBox.Show("Daha önceden tanımlanmış PROX bulunmaktadır.Tanımları güncellemek istediğinizden eminmisiniz?", "UYARI",
                             MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
-                        if (cv == DialogResult.Yes)
+                        if (cevap == DialogResult.Yes)
                         {
                             if (MessageBox.Show("Tanıtmak istediğiniz PROX'ları listedeki sıraya göre dokundurup,\nBilgisayara bağlayınız.\nTamam'a Basınız...",
                                 "Tanıt", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning) == DialogResult.OK)
@@ -472,7 +472,7 @@ namespace AK_D2
                                 lblAciklama.Refresh();
                             }
                         }
-                        else if (cv == DialogResult.No)
+                        else if (cevap == DialogResult.No)
                         {
                             
                             // Declining the overwrite discards the reads already stored on the
@@ -504,7 +504,7 @@ namespace AK_D2
             byte[,] proxkeyid;
             byte[] patrolnum;
             string prxID;
-            string cv;
+            string tanimliAd;
 
             if (!prxKontrol) //Tanıtımı Yap
             {
@@ -537,7 +537,7 @@ namespace AK_D2
                                 try
                                 {
                                     ps = 0;
-                                    cv = "";
+                                    tanimliAd = "";
                                     if (tabGuvGorev.IsSelected)
                                         neye = "Kişi";
                                     if (tabAraclar.IsSelected)
@@ -566,11 +566,11 @@ namespace AK_D2
                                             // A non-empty result is the name already bound to this
                                             // tag. It is shown in the confirmation but still
                                             // written, so the new assignment takes the tag over.
-                                            cv = ProxKontrol(prxID);
-                                            if (cv == "")
+                                            tanimliAd = ProxKontrol(prxID);
+                                            if (tanimliAd == "")
                                                 onayMsg += "\n" + (k + 1).ToString() + " - " + grdTomTanitim.Rows[Convert.ToInt32(prxSicil.Split(',')[ps].Trim())].Cells[2].Value.ToString();
                                             else
-                                                onayMsg += "\n" + (k + 1) + " - Önceden tanıtılmış : " + cv;
+                                                onayMsg += "\n" + (k + 1) + " - Önceden tanıtılmış : " + tanimliAd;
 
                                             Kartlar += prxID + ",";
 
@@ -783,7 +783,7 @@ namespace AK_D2
                 {
                     try
                     {
-                        string kills;
+                        string eskiTomId;
 
                         // Checked again after the pen write, so a button that got bound elsewhere
                         // in the meantime is not given a second owner.
@@ -797,19 +797,19 @@ namespace AK_D2
                             komut.Parameters.AddWithValue("?", grdTomTanitim.SelectedRows[0].Cells[2].Value.ToString());
                             // The old id is read first so pen history can be moved to the new id,
                             // as in ProxTanitim.
-                            kills = komut.ExecuteScalar().ToString();
-                            if (kills != "")
+                            eskiTomId = komut.ExecuteScalar().ToString();
+                            if (eskiTomId != "")
                             {
                                 komut.Parameters.Clear();
                                 komut.CommandText = "Update KalemVerileri Set TomID=? where TomID=?";
                                 komut.Parameters.AddWithValue("?", gelenTomId);
-                                komut.Parameters.AddWithValue("?", kills);
+                                komut.Parameters.AddWithValue("?", eskiTomId);
                                 komut.ExecuteNonQuery();
 
                                 komut.Parameters.Clear();
                                 komut.CommandText = "Update KalemVerileri Set Kimin=? where Kimin=?";
                                 komut.Parameters.AddWithValue("?", gelenTomId);
-                                komut.Parameters.AddWithValue("?", kills);
+                                komut.Parameters.AddWithValue("?", eskiTomId);
                                 komut.ExecuteNonQuery();
                             }
 
@@ -1618,7 +1618,7 @@ namespace AK_D2
         {
             prxKomut = "ver";
             ps = 0;
-            string cv = "";
+            string tanimliAd = "";
             aryKayit = System.Text.RegularExpressions.Regex.Split(p, "\r\n");
             if (tabGuvGorev.IsSelected)
                 neye = "Kişi";
@@ -1639,11 +1639,11 @@ namespace AK_D2
                     {
                         // The lookup uses the id without its leading zeros, and ProxKontrol pads
                         // it back to 8 with '0'. Kartlar stores the raw 8 characters.
-                        cv = ProxKontrol(aryKayit[i].Substring(33, 8).TrimStart('0'));
-                        if (cv == "")
+                        tanimliAd = ProxKontrol(aryKayit[i].Substring(33, 8).TrimStart('0'));
+                        if (tanimliAd == "")
                             onayMsg += "\n" + aryKayit[i].Substring(0, 5).Replace('0', ' ').Trim() + " - " + grdTomTanitim.Rows[Convert.ToInt32(prxSicil.Split(',')[ps].Trim())].Cells[2].Value.ToString();
                         else
-                            onayMsg += "\n" + aryKayit[i].Substring(0, 5).Replace('0', ' ').Trim() + " - Önceden tanıtılmış : " + cv;
+                            onayMsg += "\n" + aryKayit[i].Substring(0, 5).Replace('0', ' ').Trim() + " - Önceden tanıtılmış : " + tanimliAd;
                         Kartlar += aryKayit[i].Substring(33, 8) + ",";
 
                         ps++;
